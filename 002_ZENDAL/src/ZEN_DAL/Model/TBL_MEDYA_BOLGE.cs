@@ -1,0 +1,11 @@
+using System;
+
+namespace ZEN_DAL.Model
+{
+    public class TBL_MEDYA_BOLGE
+    {
+        public int ID { get; set; }
+        public Nullable<int> MEDYA_ID { get; set; }
+        public Nullable<int> BOLGE_ID { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace ZEN_DAL.Model
+{
+    public class TBL_MTS_FIRSAT
+    {
+        public int ID { get; set; }
+        public Nullable<System.DateTime> TARIH { get; set; }
+        public Nullable<int> PERSONEL_ID { get; set; }
+        public string ACIKLAMA { get; set; }
+        public string OZEL_ACIKLAMA { get; set; }
+        public string UYGULAMA_ID { get; set; }
+        public string GORUSULEN_KISI { get; set; }
+        public string YORUM { get; set; }
+        public Nullable<bool> SON_DURUM { get; set; }
+        public Nullable<int> MTS_ID { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace ZEN_DAL.Model
+{
+    public class TBL_UYGULAMA_PAKET_SAYFA
+    {
+        public int ID { get; set; }
+        public Nullable<int> UYGULAMA_PAKET_ID { get; set; }
+        public Nullable<int> SAYFA_ID { get; set; }
+    }
+}

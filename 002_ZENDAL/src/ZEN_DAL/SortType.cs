@@ -1,0 +1,8 @@
+namespace ZEN_DAL
+{
+    public enum SortType
+    {
+        Ascending,
+        Descending
+    }
+}

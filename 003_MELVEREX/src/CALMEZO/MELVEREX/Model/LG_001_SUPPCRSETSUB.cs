@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+namespace MELVEREX.Model
+{
+    public class LG_001_SUPPCRSETSUB
+    {
+        [Key]
+        public int LOGICALREF { get; set; }
+        public Nullable<int> SPEVALCRSETREF { get; set; }
+        public Nullable<int> SPEVALCRSETLNREF { get; set; }
+        public Nullable<int> SPEVALCRREF { get; set; }
+        public Nullable<int> SPEVALCRLNREF { get; set; }
+        public Nullable<short> LINENO_ { get; set; }
+        public Nullable<double> WEIGHT { get; set; }
+        public Nullable<short> SITEID { get; set; }
+        public Nullable<short> RECSTATUS { get; set; }
+        public Nullable<int> ORGLOGICREF { get; set; }
+        public Nullable<int> WFSTATUS { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace MELVEREX.Entities
+{
+    public class StokView
+    {
+        public SP_001_01_ONLINE_ITEMS_Result STOK_KARTI { get; set; }
+        public StokFiyatNesne STOK_FIYAT_JSON { get; set; }
+        public FIYAT_LISTESI FIYAT_OBJ { get; set; }
+    }
+}

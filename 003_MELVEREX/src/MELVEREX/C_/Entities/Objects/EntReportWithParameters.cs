@@ -1,0 +1,6 @@
+namespace MELVEREX.Entities.Objects
+{
+    public  class EntReportWithParameters
+    {
+    }
+}

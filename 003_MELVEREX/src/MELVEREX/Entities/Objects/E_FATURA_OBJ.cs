@@ -1,0 +1,6 @@
+namespace MELVEREX.Entities.Objects
+{
+    class E_FATURA_OBJ
+    {
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace MELVEREX.Model
+{
+  public partial class  LG_001_OVRHDCENTER
+  {
+    [Key]
+    public int LOGICALREF { get; set; }	
+    [StringLength(25)]
+    public string CODE { get; set; }	
+    [StringLength(51)]
+    public string DEFINITION { get; set; }	
+    [StringLength(11)]
+    public string SPECODE { get; set; }	
+    [StringLength(11)]
+    public string CYPHCODE { get; set; }	
+    public Nullable<int> EXPCENTERREF { get; set; }	
+    public Nullable<short> CENTERTYPE { get; set; }	
+    public Nullable<short> CPCTYDRIVER { get; set; }	
+    public Nullable<short> ACTIVE { get; set; }	
+    public Nullable<double> DISTRATE { get; set; }	
+    public Nullable<short> CAPIBLOCK_CREATEDBY { get; set; }	
+    public Nullable<System.DateTime> CAPIBLOCK_CREADEDDATE { get; set; }	
+    public Nullable<short> CAPIBLOCK_CREATEDHOUR { get; set; }	
+    public Nullable<short> CAPIBLOCK_CREATEDMIN { get; set; }	
+    public Nullable<short> CAPIBLOCK_CREATEDSEC { get; set; }	
+    public Nullable<short> CAPIBLOCK_MODIFIEDBY { get; set; }	
+    public Nullable<System.DateTime> CAPIBLOCK_MODIFIEDDATE { get; set; }	
+    public Nullable<short> CAPIBLOCK_MODIFIEDHOUR { get; set; }	
+    public Nullable<short> CAPIBLOCK_MODIFIEDMIN { get; set; }	
+    public Nullable<short> CAPIBLOCK_MODIFIEDSEC { get; set; }	
+    public Nullable<short> SITEID { get; set; }	
+    public Nullable<short> RECSTATUS { get; set; }	
+    public Nullable<int> ORGLOGICREF { get; set; }	
+    public Nullable<short> TEXTINC { get; set; }	
+    public Nullable<int> WFSTATUS { get; set; }	
+    public Nullable<short> PRINTCNT { get; set; }	
+    [StringLength(37)]
+    public string GUID { get; set; }	
+  }
+}

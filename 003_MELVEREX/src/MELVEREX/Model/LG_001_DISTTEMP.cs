@@ -1,0 +1,62 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Entity.Spatial;
+
+namespace MELVEREX.Model
+{
+    public class LG_001_DISTTEMP
+    {
+        [Key]
+        public int LOGICALREF { get; set; }
+
+        [StringLength(25)]
+        public string CODE { get; set; }
+
+        [StringLength(51)]
+        public string NAME { get; set; }
+
+        public int? ITEMREF { get; set; }
+
+        public int? UOMREF { get; set; }
+
+        [StringLength(11)]
+        public string SPECODE { get; set; }
+
+        [StringLength(11)]
+        public string CYPHCODE { get; set; }
+
+        public DateTime? BEGDATE { get; set; }
+
+        public DateTime? ENDDATE { get; set; }
+
+        public short? CAPIBLOCK_CREATEDBY { get; set; }
+
+        public DateTime? CAPIBLOCK_CREADEDDATE { get; set; }
+
+        public short? CAPIBLOCK_CREATEDHOUR { get; set; }
+
+        public short? CAPIBLOCK_CREATEDMIN { get; set; }
+
+        public short? CAPIBLOCK_CREATEDSEC { get; set; }
+
+        public short? CAPIBLOCK_MODIFIEDBY { get; set; }
+
+        public DateTime? CAPIBLOCK_MODIFIEDDATE { get; set; }
+
+        public short? CAPIBLOCK_MODIFIEDHOUR { get; set; }
+
+        public short? CAPIBLOCK_MODIFIEDMIN { get; set; }
+
+        public short? CAPIBLOCK_MODIFIEDSEC { get; set; }
+
+        [StringLength(25)]
+        public string BARCODE { get; set; }
+
+        public short? SITEID { get; set; }
+
+        public short? RECSTATUS { get; set; }
+
+        public int? ORGLOGICREF { get; set; }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+namespace MELVEREX.Model
+{
+    public class LG_001_OPERTION
+    {
+        [Key]
+        public int LOGICALREF { get; set; }
+        [StringLength(25)]
+        public string CODE { get; set; }
+        [StringLength(51)]
+        public string NAME { get; set; }
+        [StringLength(11)]
+        public string SPECODE { get; set; }
+        [StringLength(11)]
+        public string CYPHCODE { get; set; }
+        public short? APPROVED { get; set; }
+        public short? ACTIVE { get; set; }
+        public int? QCCSETREF { get; set; }
+        public short? CAPIBLOCK_CREATEDBY { get; set; }
+        public DateTime? CAPIBLOCK_CREADEDDATE { get; set; }
+        public short? CAPIBLOCK_CREATEDHOUR { get; set; }
+        public short? CAPIBLOCK_CREATEDMIN { get; set; }
+        public short? CAPIBLOCK_CREATEDSEC { get; set; }
+        public short? CAPIBLOCK_MODIFIEDBY { get; set; }
+        public DateTime? CAPIBLOCK_MODIFIEDDATE { get; set; }
+        public short? CAPIBLOCK_MODIFIEDHOUR { get; set; }
+        public short? CAPIBLOCK_MODIFIEDMIN { get; set; }
+        public short? CAPIBLOCK_MODIFIEDSEC { get; set; }
+        public short? TEXTINC { get; set; }
+        public short? SITEID { get; set; }
+        public short? RECSTATUS { get; set; }
+        public int? ORGLOGICREF { get; set; }
+        public int? WFSTATUS { get; set; }
+        public short? PRINTCNT { get; set; }
+        public short? DISTTYPE { get; set; }
+        public short? DOCOUNTING { get; set; }
+        [StringLength(37)]
+        public string GUID { get; set; }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+namespace MELVEREX.Model
+{
+    public class LG_001_OVERHEADS
+    {
+        [Key]
+        public int LOGICALREF { get; set; }
+        [StringLength(25)]
+        public string CODE { get; set; }
+        [StringLength(51)]
+        public string DEFINITION { get; set; }
+        [StringLength(11)]
+        public string SPECODE { get; set; }
+        [StringLength(11)]
+        public string CYPHCODE { get; set; }
+        [StringLength(11)]
+        public string UNITCODE { get; set; }
+        public short? ACTIVE { get; set; }
+        public short? ACTIVITY { get; set; }
+        public int? REFLECTACCREF { get; set; }
+        public int? BUDGETDIFACCREF { get; set; }
+        public int? CPCTYDIFACCREF { get; set; }
+        public int? PRDCTVDIFACCREF { get; set; }
+        public int? REFLECTCENTER { get; set; }
+        public int? BUDGETCENTER { get; set; }
+        public int? CPCTYCENTER { get; set; }
+        public int? PRDCTVCENTER { get; set; }
+        public short? CAPIBLOCK_CREATEDBY { get; set; }
+        public DateTime? CAPIBLOCK_CREADEDDATE { get; set; }
+        public short? CAPIBLOCK_CREATEDHOUR { get; set; }
+        public short? CAPIBLOCK_CREATEDMIN { get; set; }
+        public short? CAPIBLOCK_CREATEDSEC { get; set; }
+        public short? CAPIBLOCK_MODIFIEDBY { get; set; }
+        public DateTime? CAPIBLOCK_MODIFIEDDATE { get; set; }
+        public short? CAPIBLOCK_MODIFIEDHOUR { get; set; }
+        public short? CAPIBLOCK_MODIFIEDMIN { get; set; }
+        public short? CAPIBLOCK_MODIFIEDSEC { get; set; }
+        public short? SITEID { get; set; }
+        public short? RECSTATUS { get; set; }
+        public int? ORGLOGICREF { get; set; }
+        public short? TEXTINC { get; set; }
+        public int? WFSTATUS { get; set; }
+        public short? GRPCODENR { get; set; }
+        [StringLength(37)]
+        public string GUID { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System.ComponentModel.DataAnnotations;
+
+
+namespace MELVEREX.Model
+{
+    public class MMX_001_SETTING
+    {
+        public int ID { get; set; }
+
+        public string AYAR_JSON { get; set; }
+
+        [StringLength(50)]
+        public string OZEL_ALAN1 { get; set; }
+
+        public bool? OZEL_ALAN2 { get; set; }
+
+        public decimal? OZEL_ALAN3 { get; set; }
+    }
+}

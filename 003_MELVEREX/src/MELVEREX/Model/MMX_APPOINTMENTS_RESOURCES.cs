@@ -1,0 +1,25 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+
+namespace MELVEREX.Model
+{
+    public class MMX_APPOINTMENTS_RESOURCES
+    {
+        public int ID { get; set; }
+
+        public int ResourceID { get; set; }
+
+        [Required]
+        [StringLength(50)]
+        public string ResourceName { get; set; }
+
+        public int? Color { get; set; }
+
+        [Column(TypeName = "image")]
+        public byte[] Image { get; set; }
+
+        public string CustomField1 { get; set; }
+
+    }
+}

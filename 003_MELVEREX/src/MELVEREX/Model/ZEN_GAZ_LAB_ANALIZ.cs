@@ -1,0 +1,23 @@
+namespace MELVEREX.Model
+{
+    using System;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+
+    public class ZEN_GAZ_LAB_ANALIZ
+    {
+        public int ID { get; set; }
+
+        public int? GAZ_STOK_ID { get; set; }
+
+        public string TEST_SONUC_JSON { get; set; }
+
+        public int? DOLUM_ISLEM_ID { get; set; }
+
+        public int? TUP_KIMLIK_KART_ID { get; set; }
+
+        public DateTime? ISLEM_TARIHI { get; set; }
+
+        public short? ISLEM_SONUCU { get; set; }
+    }
+}

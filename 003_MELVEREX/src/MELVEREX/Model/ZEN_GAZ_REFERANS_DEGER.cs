@@ -1,0 +1,14 @@
+namespace MELVEREX.Model
+{
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+
+    public class ZEN_GAZ_REFERANS_DEGER
+    {
+        public int ID { get; set; }
+
+        public int? GAZ_STOK_ID { get; set; }
+
+        public string REFERANS_JSON { get; set; }
+    }
+}

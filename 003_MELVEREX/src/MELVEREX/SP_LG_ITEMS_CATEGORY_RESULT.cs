@@ -1,0 +1,7 @@
+namespace MELVEREX.Entities
+{
+    public class SP_LG_ITEMS_CATEGORY_RESULT
+    {
+        public string STGRPCODE { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace MELVEREX.Entities
+{
+    public class M120StokView
+    {
+        public SP_001_01_M120_ONLINE_ITEMS_Result STOK_KARTI { get; set; }
+
+        public M120StokFiyatNesne STOK_FIYAT_JSON { get; set; }
+
+        public M120_FIYAT_LISTESI FIYAT_OBJ { get; set; }
+    }
+}

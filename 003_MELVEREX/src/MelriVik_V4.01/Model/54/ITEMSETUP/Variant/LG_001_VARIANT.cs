@@ -1,0 +1,54 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace MELVEREX.Model
+{
+    public class LG_001_VARIANT
+    {
+        [Key]
+        public int LOGICALREF { get; set; }
+        public int? ITEMREF { get; set; }
+        public short? CARDTYPE { get; set; }
+
+        [StringLength(25)]
+        public string CODE { get; set; }
+
+        [StringLength(51)]
+        public string NAME { get; set; }
+        public short? ACTIVE { get; set; }
+
+        [StringLength(11)]
+        public string SPECODE { get; set; }
+
+        [StringLength(11)]
+        public string CYPHCODE { get; set; }
+        public int? UNITSETREF { get; set; }
+        public int? QCCSETREF { get; set; }
+        public short? TEXTINC { get; set; }
+        public short? SITEID { get; set; }
+        public short? RECSTATUS { get; set; }
+        public int? ORGLOGICREF { get; set; }
+        public short? CAPIBLOCK_CREATEDBY { get; set; }
+        public DateTime? CAPIBLOCK_CREADEDDATE { get; set; }
+        public short? CAPIBLOCK_CREATEDHOUR { get; set; }
+        public short? CAPIBLOCK_CREATEDMIN { get; set; }
+        public short? CAPIBLOCK_CREATEDSEC { get; set; }
+        public short? CAPIBLOCK_MODIFIEDBY { get; set; }
+        public DateTime? CAPIBLOCK_MODIFIEDDATE { get; set; }
+        public short? CAPIBLOCK_MODIFIEDHOUR { get; set; }
+        public short? CAPIBLOCK_MODIFIEDMIN { get; set; }
+        public short? CAPIBLOCK_MODIFIEDSEC { get; set; }
+        public short? USEDINPERIODS { get; set; }
+
+        [StringLength(25)]
+        public string ORGLOGOID { get; set; }
+        public short? CREATEDIN { get; set; }
+
+        [StringLength(37)]
+        public string GUID { get; set; }
+
+        [StringLength(201)]
+        public string NAME2 { get; set; }
+    }
+}

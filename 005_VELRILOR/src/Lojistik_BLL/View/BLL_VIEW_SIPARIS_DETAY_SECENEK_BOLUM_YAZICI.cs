@@ -1,0 +1,10 @@
+using MELVEREX;
+using DRANOREL;
+using VELRILOR;
+
+namespace VELRILOR.View
+{
+    public  class BLL_VIEW_SIPARIS_DETAY_SECENEK_BOLUM_YAZICI : BllBaseAbstract<VW_SIPARIS_DETAY_SECENEK_BOLUM_YAZICI>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using DRANOREL;
+using Newtonsoft.Json;
+
+namespace VELRILOR.Business
+{
+    public class BLL_BANKA
+    {
+    }
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using System.Linq;
+using DRANOREL;
+
+namespace VELRILOR.Business
+{
+    public class BLL_URUN_YORUM : BllBaseAbstract<TBL_URUN_YORUM>
+    {
+        public decimal UrunYorumRatingGetir()
+        {
+            int begeniOrani = 1;
+            int urunYorumSayisi = 1;
+
+            List<TBL_URUN_YORUM> urunYorumList = new BLL_URUN_YORUM()
+                .GetAll(p => p.ONAYLANDI == true).ToList();
+
+            foreach (var item in urunYorumList)
+            {
+                byte ort = item.BEGENI_ORANI.Value;
+                begeniOrani += ort;
+                urunYorumSayisi++;
+            }
+            decimal urunRating = (decimal)begeniOrani / urunYorumSayisi;
+            return urunRating;
+        }
+    }
+}

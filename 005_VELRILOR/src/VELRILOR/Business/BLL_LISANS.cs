@@ -1,0 +1,8 @@
+using DRANOREL;
+
+namespace VELRILOR.Business
+{
+    public class BLL_LISANS
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using DRANOREL;
+
+namespace VELRILOR.Business.YemekSepeti
+{
+    public class BLL_YS_MESSAGES_ORDER : BllBaseAbstract<TBL_YS_MESSAGES_ORDER>
+    {
+       
+    }
+}

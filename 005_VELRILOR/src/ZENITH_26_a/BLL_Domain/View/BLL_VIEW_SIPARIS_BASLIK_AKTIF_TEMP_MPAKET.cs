@@ -1,0 +1,17 @@
+#region NameSpaces
+using System.Linq.Expressions;
+#endregion
+using DRANOREL;
+using DRANOREL.Entity;
+
+
+
+namespace VELRILOR.View
+{
+    public class BLL_VIEW_SIPARIS_BASLIK_AKTIF_TEMP_MPAKET : BllBaseAbstract<VW_SIPARIS_BASLIK_AKTIF_TEMP_MPAKET>
+    {
+
+
+
+    }
+}

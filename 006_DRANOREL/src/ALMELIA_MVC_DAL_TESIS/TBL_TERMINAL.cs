@@ -1,0 +1,33 @@
+using System;
+
+namespace DRANOREL
+{
+    public partial class TBL_TERMINAL
+    {
+        public int ID { get; set; }
+        public string ADI { get; set; }
+        public string UNIQUE_DATA { get; set; }
+        public string DEVICE_ID { get; set; }
+        public string CORDOVA_VER { get; set; }
+        public string MANUFACTURER { get; set; }
+        public string MODEL { get; set; }
+        public string PLATFORM { get; set; }
+        public string SERIAL { get; set; }
+        public string UUID { get; set; }
+        public string VERSION { get; set; }
+        public Nullable<bool> ERP_SYNC_YETKI { get; set; }
+        public string OZEL_ALAN_1 { get; set; }
+        public string OZEL_ALAN_2 { get; set; }
+        public Nullable<bool> OZEL_ALAN_3 { get; set; }
+        public Nullable<decimal> OZEL_ALAN_4 { get; set; }
+        public Nullable<System.DateTime> OZEL_ALAN_5 { get; set; }
+        public Nullable<System.DateTime> T_ISLEM_TARIHI { get; set; }
+        public Nullable<int> T_ISLEMI_YAPAN_KULLANICI_ID { get; set; }
+        public string FIRMA_KODU { get; set; }
+        public string SENK_KODU { get; set; }
+        public Nullable<short> SENK_DURUMU { get; set; }
+        public Nullable<bool> AKTIF { get; set; }
+        public string NFC_ID { get; set; }
+        public string RF_ID { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace DRANOREL.Entity
+{
+    public class AkilliMasaMessageEnt
+    {
+        public int MesajTipi { get; set; }
+        public string Mesaj { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DRANOREL.Entity
+{
+    public class CariKartAdresResult
+    {
+        public string CariBaslik { get; set; }
+    }
+}

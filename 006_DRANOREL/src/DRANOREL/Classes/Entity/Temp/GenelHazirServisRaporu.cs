@@ -1,0 +1,7 @@
+namespace DRANOREL.Entity
+{
+    public class GenelHazirServisRaporu
+    {
+        public object RaporListe { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+namespace DRANOREL
+{
+    using System;
+    
+    public partial class TBL_ISTEK_SIKAYET
+    {
+        public int ID { get; set; }
+        public Nullable<short> ISLEM_KONUSU { get; set; }
+        public string ADI_SOYADI { get; set; }
+        public string ACIKLAMA { get; set; }
+        public Nullable<short> DEGERLENDIRME { get; set; }
+        public Nullable<int> GOREN_KULLANICI_ID { get; set; }
+        public Nullable<System.DateTime> ISLEM_TARIHI { get; set; }
+        public Nullable<System.DateTime> ISLEM_GORME_TARIHI { get; set; }
+        public Nullable<bool> GORULDU { get; set; }
+        public string TELEFON { get; set; }
+        public string EPOSTA { get; set; }
+        public string OZEL_ALAN_1 { get; set; }
+        public string OZEL_ALAN_2 { get; set; }
+        public Nullable<bool> OZEL_ALAN_3 { get; set; }
+        public Nullable<decimal> OZEL_ALAN_4 { get; set; }
+        public Nullable<System.DateTime> OZEL_ALAN_5 { get; set; }
+        public Nullable<System.DateTime> T_ISLEM_TARIHI { get; set; }
+        public Nullable<int> T_ISLEMI_YAPAN_KULLANICI_ID { get; set; }
+        public string FIRMA_KODU { get; set; }
+        public string SENK_KODU { get; set; }
+        public Nullable<short> SENK_DURUMU { get; set; }
+        public Nullable<bool> AKTIF { get; set; }
+        public string NFC_ID { get; set; }
+        public string RF_ID { get; set; }
+    }
+}

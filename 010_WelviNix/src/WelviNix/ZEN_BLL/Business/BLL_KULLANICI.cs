@@ -1,0 +1,10 @@
+using System.Web;
+using ZEN_DAL.Model;
+
+namespace ZEN_BLL.Business
+{
+    public class BLL_KULLANICI : BllBaseAbstract<TBL_KULLANICI>
+    {
+
+    }
+}

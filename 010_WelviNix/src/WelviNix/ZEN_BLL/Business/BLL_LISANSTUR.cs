@@ -1,0 +1,9 @@
+using System.Web;
+using ZEN_DAL.Model;
+
+namespace ZEN_BLL.Business
+{
+    public class BLL_LISANSTUR : BllBaseAbstract<SBT_LISANS_TUR>
+    {
+    }
+}

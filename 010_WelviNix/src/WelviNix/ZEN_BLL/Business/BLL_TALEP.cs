@@ -1,0 +1,9 @@
+using System.Web;
+using ZEN_DAL.Model;
+
+namespace ZEN_BLL.Business
+{
+    public class BLL_TALEP : BllBaseAbstract<TBL_TALEP>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Web;
+using ZEN_DAL.Model;
+
+namespace ZEN_BLL.Business
+{
+    public class BLL_UYGULAMA_PAKET_SAYFA : BllBaseAbstract<TBL_UYGULAMA_PAKET_SAYFA>
+    {
+    }
+}

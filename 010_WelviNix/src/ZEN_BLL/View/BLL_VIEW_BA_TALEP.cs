@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using ZEN_DAL;
+using ZEN_DAL.Model;
+using Modeller.Model;
+using System.Data.Entity;
+using ZEN_BLL.Database;
+using ZEN_BLL.Business;
+using ZEN_DAL.Entities;
+
+namespace ZEN_BLL.View
+{
+    public class BLL_VIEW_BA_TALEP : BllBaseAbstract<VW_BA_TALEP>
+    {
+        public List<VW_BA_TALEP> TalepAra(int durumID, string aranan,int cariID)
+        {
+            List<VW_BA_TALEP> list = new BLL_VIEW_BA_TALEP()
+            .GetAll(a =>
+                (aranan == string.Empty ? true : a.CARI_UNVAN.ToLower().Contains(aranan.ToLower()))
+                && (durumID == -1 ? true : a.TALEP_DURUM_ID == durumID)
+                && (cariID == -1 ? true : a.CARI_KART_ID == cariID)).ToList();
+            return list;
+        }
+
+        public VW_BA_TALEP TalepGetirID(int ID)
+        {
+            try
+            {
+                VW_BA_TALEP talep = new BLL_VIEW_BA_TALEP()
+                .GetAll(a => a.ID == ID  ).FirstOrDefault();
+                return talep;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+    }
+}
