@@ -19,6 +19,7 @@ namespace DRANOREL
         public Nullable<bool> AKTIFLIK { get; set; }
         public string RESIM { get; set; }
         public Nullable<byte> REFERANS_TIP { get; set; }
+        public Nullable<int> DEPARTMAN_ID { get; set; }
         public string OZEL_ALAN_1 { get; set; }
         public string OZEL_ALAN_2 { get; set; }
         public Nullable<bool> OZEL_ALAN_3 { get; set; }

@@ -1,6 +1,5 @@
 using System;
 using System.Transactions;
-using EntityFramework.BulkInsert.Extensions;
 
 namespace DRANOREL
 {

@@ -5,9 +5,6 @@ namespace ZEN_DAL.Model
     
     public partial class TBL_MEDYA_BOLGE
     {
-        public int ID { get; set; }
-        public int MEDYA_ID { get; set; }
-        public int BOLGE_ID { get; set; }
     
         public virtual TBL_BOLGE TBL_BOLGE { get; set; }
         public virtual TBL_MEDYA TBL_MEDYA { get; set; }

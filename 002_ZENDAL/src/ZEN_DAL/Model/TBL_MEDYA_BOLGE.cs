@@ -2,7 +2,7 @@ using System;
 
 namespace ZEN_DAL.Model
 {
-    public class TBL_MEDYA_BOLGE
+    public partial class TBL_MEDYA_BOLGE
     {
         public int ID { get; set; }
         public Nullable<int> MEDYA_ID { get; set; }

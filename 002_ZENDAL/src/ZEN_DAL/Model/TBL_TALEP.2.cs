@@ -6,10 +6,7 @@ namespace ZEN_DAL.Model
     
     public partial class TBL_TALEP
     {
-        public int ID { get; set; }
         public Nullable<int> CARIKART_ID { get; set; }
-        public Nullable<int> PERSONEL_ID { get; set; }
-        public Nullable<int> URUN_HIZMET_ID { get; set; }
         public string TALEP_ACIKLAMA { get; set; }
         public Nullable<decimal> UCRETLENDIRME { get; set; }
     

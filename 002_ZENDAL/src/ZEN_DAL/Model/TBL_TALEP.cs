@@ -2,7 +2,7 @@ using System;
 
 namespace ZEN_DAL.Model
 {
-    public class TBL_TALEP
+    public partial class TBL_TALEP
     {
         public int ID { get; set; }
         public Nullable<int> CARI_KART_ID { get; set; }

@@ -1,5 +1,5 @@
 using System;
-using ZEN.DAL;
+using ZEN_DAL;
 using System.Web;
 using Newtonsoft.Json;
 using System.Data.Entity;
@@ -386,6 +386,7 @@ namespace DRANOREL
         public string CARI_KOD { get; set; }
         public string UNVAN { get; set; }
         public string YETKILI_KISI { get; set; }
+        public string ADRES { get; set; }
         public Nullable<byte> VIP_UYELIK { get; set; }
         public string TELEFON { get; set; }
         public string TELEFON2 { get; set; }

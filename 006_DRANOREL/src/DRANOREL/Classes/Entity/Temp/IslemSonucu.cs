@@ -2,7 +2,7 @@ using System.Web;
 
 namespace DRANOREL.Entity
 {
-    public class IslemSonucu
+    public partial class IslemSonucu
     {
         public int Sonuc { get; set; }
         public string SonucMesaji { get; set; }
