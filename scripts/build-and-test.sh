@@ -4,7 +4,7 @@ set -euo pipefail
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 cd "$ROOT"
 
-PACKAGES="mono-complete mono-fastcgi-server4 nginx-light curl"
+PACKAGES="mono-complete mono-fastcgi-server4 nginx-light curl mariadb-server"
 missing=""
 for p in $PACKAGES; do
   dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
@@ -17,4 +17,5 @@ if [ -n "$missing" ]; then
 fi
 
 dotnet build BackEnd.sln -nologo
+bash scripts/databases.sh --fresh
 dotnet test BackEnd.sln --no-build -nologo
