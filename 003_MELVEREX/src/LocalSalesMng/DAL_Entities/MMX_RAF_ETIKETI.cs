@@ -1,4 +1,3 @@
-using MELVEREX.DataAccess;
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Validation;

@@ -1,5 +1,3 @@
-using MELVEREX.BLL;
-using MELVEREX.DAL;
 using System;
 
 namespace MELVEREX.Entities

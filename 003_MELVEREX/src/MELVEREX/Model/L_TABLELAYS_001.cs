@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
-using ZEN_DAL.DBModel.CLCARDMap;
 
 namespace MELVEREX.Model
 {

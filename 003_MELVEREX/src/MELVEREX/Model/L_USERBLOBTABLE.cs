@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ZEN_DAL.DBModel.CLCARDMap;
 
 namespace MELVEREX.Model
 {

@@ -2,8 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
-using ZEN.DAL;
-using EntityFramework.BulkInsert.Extensions;
+using ZEN_DAL;
 
 namespace MELVEREX.Model
 {

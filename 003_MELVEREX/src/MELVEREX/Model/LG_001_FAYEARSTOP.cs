@@ -1,0 +1,9 @@
+using System.ComponentModel.DataAnnotations;
+namespace MELVEREX.Model
+{
+    public class LG_001_FAYEARSTOP
+    {
+        [Key]
+        public int LOGICALREF { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.ComponentModel.DataAnnotations;
+namespace MELVEREX.Model
+{
+    public class ZEN_VW_001_01_TUP_KIRA
+    {
+        [Key]
+        public int LOGICALREF { get; set; }
+    }
+}
