@@ -1,5 +1,13 @@
+using System.Configuration;
+using System.Linq;
 using System.Web;
 using System.Web.Http;
+using System.Web.Mvc;
+using System.Web.Routing;
+using DRANOREL;
+using VELRILOR.Business.Getir;
+using VELRILOR.WebSocket;
+using ZEN_DAL.Model;
 
 namespace TELVILIN
 {
@@ -10,6 +18,24 @@ namespace TELVILIN
             // Actions are called by name: api/{controller}/{action}/{id}
             GlobalConfiguration.Configure(config => config.Routes.MapHttpRoute(
                 "DefaultApi", "api/{controller}/{action}/{id}", new { id = RouteParameter.Optional }));
+            // The MVC pages: Home, Dyn, Monitor, OdemeDetay.
+            RouteTable.Routes.MapRoute("Default", "{controller}/{action}/{id}",
+                new { controller = "Home", action = "Index", id = UrlParameter.Optional });
+
+            BaseRepository.conStrDoldur();
+            GetirEntegrasyon.GetirServiceUrl = ConfigurationManager.AppSettings["GetirServiceUrl"];
+            // The WebSocket server of the terminals (/giris) and the smart tables (/gsp).
+            new WsServerProvider().SocketAc();
+            // Every IslemSonucu carries it (LisansSonucu).
+            Application["LISANS_KONTROL"] = LisansVar();
+        }
+
+        // Whether the licence database holds this company's licence of the shop application (UYGULAMA_ID 3),
+        // looked up as the user and terminal counts look it up.
+        static bool LisansVar()
+        {
+            using (var db = new JalmevexLisansEntities(BaseRepository.conStrLisans))
+                return db.VW_LISANS.Any(a => a.CARIKART_ID == BaseRepository.firmaConfig.CariID && a.UYGULAMA_ID == 3);
         }
     }
 }

@@ -4,7 +4,7 @@ set -euo pipefail
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 cd "$ROOT"
 
-PACKAGES="mono-complete mono-fastcgi-server4 nginx-light curl mariadb-server"
+PACKAGES="mono-complete mono-fastcgi-server4 nginx-light curl mariadb-server cups printer-driver-cups-pdf xvfb poppler-utils"
 missing=""
 for p in $PACKAGES; do
   dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"

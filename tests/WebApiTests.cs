@@ -1,8 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using VELRILOR.Business.Sabit;
 using Xunit;
 
 namespace BackEnd.Tests
@@ -31,16 +34,18 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public async Task TheStartedWebApiAnswersThroughItsRoute()
+        public async Task SistemAyariGetirAnswersWithTheSettingsRow()
         {
             string url = StartWebApi();
             using (var client = new HttpClient())
             {
-                var answer = await client.PostAsync(url + "api/Ortak/SistemAyariGetir", new StringContent(""));
-                string body = await answer.Content.ReadAsStringAsync();
-                // ASP.NET Web API itself answers (its own JSON message), not nginx.
-                Assert.Contains("\"Message\"", body);
-                Assert.Contains("Ortak", body);
+                // A GET action ([HttpGet]) that creates the settings row when there is none.
+                JObject answer = JObject.Parse(await client.GetStringAsync(url + "api/Ortak/SistemAyariGetir"));
+
+                Assert.Equal(1, (int)answer["Sonuc"]);
+                Assert.Equal(new BLL_SISTEM().GetAll().First().ID, (int)answer["SonucObject"]["ID"]);
+                // No licence of this shop in the licence database: every answer says so.
+                Assert.False((bool)answer["LisansSonucu"]);
             }
         }
     }

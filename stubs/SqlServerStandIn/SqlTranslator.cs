@@ -171,6 +171,7 @@ namespace SqlServerStandIn
                     else { limit = next?.Text; i++; }
                     continue;
                 }
+                if (t.Kind == Kind.Word && t.Upper == "DEFAULT" && next?.Upper == "VALUES") { items.Add(new Item { Text = "() VALUES ()" }); i++; continue; }
                 if (t.Kind == Kind.Word && t.Upper == "DELETE" && next?.Upper != "FROM") { items.Add(new Item { Text = "DELETE FROM" }); continue; }
                 if (t.Kind == Kind.Word && (t.Text == "dbo" || t.Text == "`dbo`") && next?.Text == ".") { i++; continue; }
                 if (t.Text == "(")

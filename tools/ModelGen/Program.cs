@@ -46,6 +46,10 @@ namespace ModelGen
                 .Select(p => p.PropertyType.GetGenericArguments()[0]).Distinct().ToList();
 
             var builder = new DbModelBuilder();
+            // Classes that derive from an entity class (DTOs) are no entities of their own.
+            Type[] types;
+            try { types = context.Assembly.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+            builder.Ignore(types.Where(t => !entities.Contains(t) && entities.Any(e => e != t && e.IsAssignableFrom(t))));
             builder.Conventions.Remove<PluralizingTableNameConvention>();
             builder.Conventions.Remove<PluralizingEntitySetNameConvention>();
             foreach (Type entity in entities)
@@ -106,6 +110,7 @@ namespace ModelGen
             Type result = m.ReturnType.GetGenericArguments()[0];
             string conceptual = csdl.Attribute("Namespace").Value, store = ssdl.Attribute("Namespace").Value;
             csdl.Add(new XElement(Csdl + "ComplexType", new XAttribute("Name", result.Name),
+                new XAttribute(XNamespace.Get("http://schemas.microsoft.com/ado/2013/11/edm/customannotation") + "ClrType", result.AssemblyQualifiedName),
                 result.GetProperties().Where(p => IsScalar(p.PropertyType)).Select(p => new XElement(Csdl + "Property",
                     new XAttribute("Name", p.Name), new XAttribute("Type", EdmType(p.PropertyType)),
                     new XAttribute("Nullable", Nullable.GetUnderlyingType(p.PropertyType) != null || !p.PropertyType.IsValueType)))));

@@ -7,19 +7,13 @@ using System.Data;
 using Newtonsoft.Json;
 using VELRILOR.Business;
 using VELRILOR.View;
-using VELRILOR.Arkaplan;
-using VELRILOR.Utilities;
 using DRANOREL.Entity;
 using DRANOREL;
-using IXVERIO.DTO;
 using System.Security.Cryptography;
 using System.Web.Configuration;
 using System.Transactions;
-using IXVERIO.Helper;
-using VELRILOR.Optimizasyon;
 using EntityFramework.Utilities;
 using VELRILOR;
-using MELVEREX.EF;
 
 namespace IXVERIO.Servis
 {

@@ -14,7 +14,7 @@ using System.Globalization;
 
 namespace IXVERIO.Servis
 {
-    public class MRC_SERVIS : System.Web.UI.Page
+    public partial class MRC_SERVIS : System.Web.UI.Page
     {
         [WebMethod]
         [ScriptMethod(UseHttpGet = true, ResponseFormat = ResponseFormat.Json)]

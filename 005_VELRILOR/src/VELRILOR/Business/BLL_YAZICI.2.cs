@@ -1,4 +1,3 @@
-using DRANOREL.Interface;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,11 +5,7 @@ using System.Drawing.Printing;
 using System.Drawing;
 using DRANOREL;
 using System.Media;
-using VELRILOR.Core;
-using VELRILOR.Constant;
-using VELRILOR.Utility;
 using Newtonsoft.Json;
-using VELRILOR.Report;
 using VELRILOR.View;
 using VELRILOR.Business.Sabit;
 using DRANOREL.Entity;
@@ -18,14 +13,8 @@ using QRCoder;
 
 namespace VELRILOR.Business
 {
-    public class BLL_YAZICI : BllBaseAbstract<TBL_YAZICI>
+    public partial class BLL_YAZICI : BllBaseAbstract<TBL_YAZICI>
     {
-        private List<VW_SIPARIS_DETAY> siparisDetaylari;
-        private TBL_YAZICI aktifYazici;
-
-        private decimal toplamIskonto;
-
-        float Offset = 0;
 
         //Adisyonların Tekrar alınmasında kullanılan event
 

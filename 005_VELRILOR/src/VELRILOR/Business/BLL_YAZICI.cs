@@ -1,6 +1,5 @@
 using DRANOREL;
 using DRANOREL.Entity;
-using VELRILOR.Business.Case;
 using VELRILOR.Business.Sabit;
 using VELRILOR.View;
 using Newtonsoft.Json;
@@ -15,12 +14,8 @@ using System.Windows;
 
 namespace VELRILOR.Business
 {
-    public class BLL_YAZICI : BllBaseAbstract<TBL_YAZICI>
+    public partial class BLL_YAZICI : BllBaseAbstract<TBL_YAZICI>
     {
-        private List<VW_SIPARIS_DETAY> siparisDetaylari;
-        private TBL_YAZICI aktifYazici;
-        private decimal toplamIskonto;
-        private float Offset;
 
         private void pdoc_PrintPageParcaliHesap(object sender, PrintPageEventArgs e)
         {

@@ -18,14 +18,12 @@ using ZEN_DAL;
 using MELVEREX.Model;
 using VELRILOR.Business.Sabit;
 using VELRILOR.Araclar;
-using DRANOREL.View;
-using DRANOREL.Entity.LS;
+using MELVEREX.Entities.Objects;
 using Newtonsoft.Json.Linq;
 using System.Data.SqlClient;
 using ZEN_DAL.Model;
 using ZEN_BLL.Business;
 using ZENLIB;
-using VELRILOR.Araclar.LS;
 using EntityFramework.Utilities;
 using System.Web.UI.HtmlControls;
 

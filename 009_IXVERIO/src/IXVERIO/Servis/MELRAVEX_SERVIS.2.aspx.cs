@@ -25,7 +25,7 @@ namespace IXVERIO.Servis
 
                 var islemSonucu = new IslemSonucu();
                 var SiparisDetaylari = new List<SiparisVeDetaylariEnt>();
-                var SIPARIS_BASLIK = new BLL_SIPARIS_BASLIK().SiparisOlustur(-120, (byte)4, 1, olusturan_personel, cari_id);
+                var SIPARIS_BASLIK = new BLL_SIPARIS_BASLIK().SiparisOlustur(-120, (byte)4, 1, olusturan_personel, cari_id, null);
 
                 MELRAVEXEntities MELRAVEX = new MELRAVEXEntities(BaseRepository.conStr);
                 var SipDetJson = Request.Form.Get("siparis_detaylari_json");

@@ -2,10 +2,6 @@ using VELRILOR.Business;
 using VELRILOR.View;
 using DRANOREL;
 using DRANOREL.Entity;
-using IXVERIO.Entity;
-using IXVERIO.Manager.Util;
-using IXVERIO.Raporlar;
-using IXVERIO.WSM;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -17,8 +13,6 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using IXVERIO.Models.Siparis;
-using IXVERIO.Manager.Sayfalar.Siparis;
 
 
 

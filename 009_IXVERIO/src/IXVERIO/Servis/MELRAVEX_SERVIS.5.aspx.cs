@@ -4,7 +4,6 @@ using VELRILOR.Business;
 using VELRILOR.View;
 using DRANOREL;
 using DRANOREL.Entity;
-using IXVERIO.Helpers;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -16,7 +15,6 @@ using System.Web.Script.Serialization;
 using System.Web.Services;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using ZEN_DAL.Entity;
 
 namespace IXVERIO.Servis
 {

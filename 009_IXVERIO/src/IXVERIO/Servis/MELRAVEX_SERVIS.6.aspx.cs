@@ -5,7 +5,6 @@ using System.Linq;
 using System.Web;
 using Newtonsoft.Json;
 using VELRILOR.Business;
-using IXVERIO.MenuData;
 using System.Web.Services;
 using System.Web.UI;
 using System.Web.UI.WebControls;

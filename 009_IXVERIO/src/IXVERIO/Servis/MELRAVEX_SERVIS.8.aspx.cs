@@ -15,7 +15,7 @@ namespace IXVERIO.Servis
     /// Tüm STOK ve CARİ eşitlemesi için kullanılacak
     /// service class.
     /// </summary>
-    public class MELRAVEX_SERVIS : Page
+    public partial class MELRAVEX_SERVIS : Page
     {
         [System.Web.Services.WebMethod()]
         [System.Web.Script.Services.ScriptMethod(

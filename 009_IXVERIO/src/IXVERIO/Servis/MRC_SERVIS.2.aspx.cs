@@ -12,7 +12,6 @@ using System.Web.UI;
 using System.Data;
 using System.Web.Script.Services;
 using VELRILOR.View;
-using DRANOREL.Ext;
 using VELRILOR.Business;
 using VELRILOR.Business.Sabit;
 
@@ -171,7 +170,7 @@ namespace IXVERIO.Servis
             {
                 IslemSonucu cevap = new IslemSonucu();
                 dtDovizKuru = new DataSet();
-                dtDovizKuru.ReadXml("http://www.tcmb.gov.tr/kurlar/today.xml");
+                dtDovizKuru.ReadXml(System.Configuration.ConfigurationManager.AppSettings["DovizKuruAdresi"]);
                 DataRow drDovizKuru = dtDovizKuru.Tables[1].Rows[0];
                 doviz_dolar = Convert.ToDouble(drDovizKuru[4].ToString(), CultureInfo.InvariantCulture);
                 drDovizKuru = dtDovizKuru.Tables[1].Rows[3];

@@ -54,7 +54,7 @@ namespace IXVERIO.Servis
 
 
                 IslemSonucu islemSonucu = new IslemSonucu();
-                var list = new VELRILOR.View.BLL_VIEW_KULLANICI_SAYFA_YETKI().SayfaListesi(kullanici_yetki_id);
+                var list = new VELRILOR.View.BLL_VIEW_KULLANICI_SAYFA_YETKI().SayfaListesi(kullanici_yetki_id, Request.Form.Get("culture"));
 
                 islemSonucu.Sonuc = 1;
                 islemSonucu.SonucObject = list;

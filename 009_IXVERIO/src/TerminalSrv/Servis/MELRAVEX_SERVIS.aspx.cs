@@ -99,7 +99,7 @@ namespace IXVERIO.Servis
 
 
 
-                new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(TOPLU_SATIS_FISINE_ISLENECEK_SIPARIS_DETAYLARI, false);
+                new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(TOPLU_SATIS_FISINE_ISLENECEK_SIPARIS_DETAYLARI, false, 0);
                 List<long> durumuGuncellenecekSiparisIDList = SATIS_FISINE_ISLENECEK_SIPARIS_DETAYLARI.Select(a => a.ID).ToList();
                 List<TBL_SIPARIS_DETAY> durumuGuncellenecekSiparisList = new BLL_SIPARIS_DETAY().GetAll(a => durumuGuncellenecekSiparisIDList.Contains(a.ID)).ToList();
                 foreach (var item in durumuGuncellenecekSiparisList)
@@ -139,7 +139,7 @@ namespace IXVERIO.Servis
 
             int odemeTipi = int.Parse(Request.Form.Get("odeme_tipi"));
             decimal odenecekTutar = decimal.Parse(Request.Form.Get("odenecek_tutar"), System.Globalization.CultureInfo.InvariantCulture);
-            IslemSonucu sonuc = new BLL_VIEW_SIPARIS_DETAY().ParcaliOdemeTutarBazli(siparisDetaylari, odemeTipi, odenecekTutar);
+            IslemSonucu sonuc = new BLL_VIEW_SIPARIS_DETAY().ParcaliOdemeTutarBazli(siparisDetaylari, odemeTipi, odenecekTutar, 1);
 
             sonuc.SonucMesaji = odenecekTutar.ToString();
             Response.Write(JsonConvert.SerializeObject(sonuc, Newtonsoft.Json.Formatting.Indented));

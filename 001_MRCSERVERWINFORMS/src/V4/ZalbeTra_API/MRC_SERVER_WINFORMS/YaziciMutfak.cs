@@ -12,7 +12,6 @@ using Newtonsoft.Json;
 using DRANOREL.Entity;
 using System.Drawing.Text;
 using QRCoder;
-using VELRILOR.Business.Helper;
 using Microsoft.Win32;
 using System.Management;
 using VELRILOR;

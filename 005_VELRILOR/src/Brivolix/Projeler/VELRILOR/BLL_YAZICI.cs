@@ -1,4 +1,3 @@
-using VELRILOR.Utilities.Enums;
 using VELRILOR.View;
 using DRANOREL;
 using DRANOREL.Entity;

@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using VELRILOR.View;
 using DRANOREL.Data;
-using VELRILOR.Caching;
 using ZENLIB;
 
 namespace VELRILOR.Business

@@ -4,7 +4,6 @@ using DRANOREL.Entity;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using ZEN_DAL.Enum;
 
 namespace VELRILOR.Base
 {

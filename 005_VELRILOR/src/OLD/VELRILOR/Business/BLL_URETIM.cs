@@ -1,6 +1,4 @@
 using VELRILOR.Base;
-using VELRILOR.Business.TransferObject;
-using VELRILOR.Logo.LOGOTIGER9;
 using VELRILOR.View;
 using DRANOREL;
 using Newtonsoft.Json;

@@ -1,7 +1,5 @@
-using ConnectModule;
 using EntityFramework.Utilities;
 using VELRILOR.Base;
-using VELRILOR.Logo.LOGOTIGER9;
 using VELRILOR.View;
 using DRANOREL;
 using System;

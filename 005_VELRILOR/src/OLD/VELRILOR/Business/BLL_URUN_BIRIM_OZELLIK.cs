@@ -1,5 +1,4 @@
 using VELRILOR.Base;
-using VELRILOR.EsnekYapi;
 using DRANOREL;
 
 namespace VELRILOR.Business

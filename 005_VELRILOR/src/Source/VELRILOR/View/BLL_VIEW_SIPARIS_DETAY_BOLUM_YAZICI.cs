@@ -1,4 +1,3 @@
-using VELRILOR.Helper;
 using DRANOREL;
 using DRANOREL.ENTITES;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DRANOREL;
-using VELRILOR.Ortak;
 
 namespace VELRILOR.Business
 {

@@ -2,7 +2,7 @@ using VELRILOR.Business;
 using VELRILOR.View;
 using DRANOREL;
 using DRANOREL.Entity;
-using DRANOREL.Entity.DinamikSayfaModel;
+using static DRANOREL.Entity.DinamikSayfaModel;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

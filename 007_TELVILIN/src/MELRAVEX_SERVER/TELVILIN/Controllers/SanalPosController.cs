@@ -1,4 +1,5 @@
 using DRANOREL.Entity;
+using DRANOREL.Entity.SanalPos.TurkPos;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
@@ -27,7 +28,7 @@ namespace TELVILIN.Controllers
             kart.KartSahibi = HttpContext.Current.Request.Form["KartSahibi"];
             kart.Cvc = HttpContext.Current.Request.Form["Cvc"];
 
-            List<SiparisVeDetaylariEnt> siparisler = new BLL_MASA().OpMasaDetay(islem: 0, masaID: kaynakReferans, tekilGetir: 0, isActive: 1, siparisBaslikID: 0, tur: "", siparisDurum: 1);
+            List<SiparisVeDetaylariEnt> siparisler = new BLL_MASA().OpMasaDetay(siparisTip: 1, kaynakRef: kaynakReferans, kisiSayisi: 0, olusturanPersonel: 0, rezerveDurum: 0, rezerveEden: "", siparisBaslikDurumID: 1);
 
             decimal tutar = siparisler.Sum(a => a.FiyatSonuc.IndirimliGenelToplam);
             string liste = string.Join(",", siparisler.Select(a => a.SIPARIS_BASLIK.ID));

@@ -1,7 +1,7 @@
 using VELRILOR.Business;
 using DRANOREL;
 using DRANOREL.Entity;
-using DRANOREL.Entity.DinamikSayfaModel;
+using static DRANOREL.Entity.DinamikSayfaModel;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -151,10 +151,10 @@ namespace TELVILIN.Controllers.DinamikSayfa
                 sql = sql + " " + string.Join(" AND ", sqlParametreleri);
             }
 
-            using (var sqlConnection = new System.Data.SqlClient.SqlConnection(BaseRepository.conStrBasic))
+            using (var sqlConnection = new SqlServerStandIn.StandInConnection(BaseRepository.conStrBasic))
             {
                 sqlConnection.Open();
-                using (var dataAdapter = new System.Data.SqlClient.SqlDataAdapter(sql, sqlConnection))
+                using (var dataAdapter = new SqlServerStandIn.StandInDataAdapter(sql, sqlConnection))
                 {
                     dataAdapter.SelectCommand.Parameters.AddRange(sqlDegerleri.ToArray());
                     var uds = new System.Data.DataSet();

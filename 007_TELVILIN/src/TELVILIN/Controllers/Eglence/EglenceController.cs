@@ -1,6 +1,5 @@
 using DRANOREL;
 using DRANOREL.Entity;
-using TELVILIN.Utillity;
 using System;
 using System.Collections.Generic;
 using System.Linq;

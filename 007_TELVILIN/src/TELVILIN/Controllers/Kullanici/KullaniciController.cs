@@ -1,18 +1,12 @@
 namespace TELVILIN.Controllers.Kullanici
 {
     using Araclar;
-    using Microsoft.AspNet.Identity;
-    using Microsoft.AspNet.Identity.Owin;
     using VELRILOR.Business;
     using VELRILOR.View;
     using DRANOREL;
     using DRANOREL.Entity;
     using TELVILIN.Controllers;
     using TELVILIN.Models;
-    using TELVILIN.Providers;
-    using Microsoft.AspNet.Identity.EntityFramework;
-    using Microsoft.Owin.Security;
-    using Microsoft.Owin.Security.OAuth;
     using System;
     using System.Collections.Generic;
     using System.Data.Entity;

@@ -1,9 +1,8 @@
 using EntityFramework.Utilities;
 using VELRILOR;
+using YS_Entegrasyon = VELRILOR.YS_Entegrasyon;
 using VELRILOR.Business;
 using VELRILOR.Business.YemekSepeti;
-using VELRILOR.Controller;
-using VELRILOR.Service;
 using VELRILOR.View;
 using DRANOREL;
 using DRANOREL.Entity;
@@ -19,7 +18,6 @@ using System.Linq;
 using System.Text;
 using System.Web.Http;
 using System.Web.UI;
-using ZXing;
 namespace TELVILIN.Controllers.PaketServis
 {
     public partial class PaketServisController : ApiController

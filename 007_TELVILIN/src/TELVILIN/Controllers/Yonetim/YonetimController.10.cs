@@ -6,17 +6,13 @@ using System.Web;
 using System.Web.Http;
 using DRANOREL;
 using DRANOREL.Entity;
-using DRANOREL.Entity.Rapor;
-using ZEN_DAL.Entity;
 using VELRILOR.Business;
 using VELRILOR.View;
 using System.Data.Entity;
 using EntityFramework.Utilities;
 using System.Data.Entity.Infrastructure;
-using DRANOREL.Entity.Fastraport;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using VELRILOR.Plugin;
 using VELRILOR.Business.Sabit;
 using System.Net.Mail;
 

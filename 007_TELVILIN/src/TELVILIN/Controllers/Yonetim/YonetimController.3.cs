@@ -1,6 +1,5 @@
 using VELRILOR.Business;
 using VELRILOR.Business.Sabit;
-using VELRILOR.Code;
 using DRANOREL.Entity;
 using Newtonsoft.Json;
 using System;

@@ -5,6 +5,7 @@ using DRANOREL;
 using DRANOREL.Entity;
 using Newtonsoft.Json;
 using ZEN_DAL.Model;
+using TBL_KULLANICI = DRANOREL.TBL_KULLANICI;
 using System;
 using System.Collections.Generic;
 using System.Linq;

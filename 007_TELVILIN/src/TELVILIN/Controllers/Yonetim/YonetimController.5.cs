@@ -1,7 +1,6 @@
 using VELRILOR.Business;
 using DRANOREL;
 using DRANOREL.Entity;
-using ZEN_DAL.Entity;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

@@ -3,7 +3,6 @@ namespace TELVILIN.Controllers.Yonetim
     using VELRILOR;
     using VELRILOR.Base;
     using VELRILOR.Business;
-    using VELRILOR.Business.Lib;
     using VELRILOR.Business.Sabit;
     using DRANOREL;
     using DRANOREL.Entity;

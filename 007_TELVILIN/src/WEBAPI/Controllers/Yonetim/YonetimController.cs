@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Web;
 using System.Web.Http;
-using LS.Base.Base;
 using MELVEREX;
 using MELVEREX.Entities.Objects;
 using VELRILOR;
@@ -14,8 +13,8 @@ using VELRILOR.Business.Sabit;
 using VELRILOR.View;
 using DRANOREL;
 using DRANOREL.Entity;
+using BaseRepository = DRANOREL.BaseRepository;
 using Newtonsoft.Json;
-using ZEN_DAL.Entities.Objects;
 
 namespace TELVILIN.Controllers.Yonetim
 {

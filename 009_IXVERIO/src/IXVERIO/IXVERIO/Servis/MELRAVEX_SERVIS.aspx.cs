@@ -382,8 +382,8 @@ namespace IXVERIO.Servis
 
                     List<VW_SIPARIS_DETAY> siparisDetayList = new BLL_VIEW_SIPARIS_DETAY().GetAll(a => kapatilanSiparisIdList.Contains((int)a.SIPARIS_ID)).ToList();
 
-                    new BLL_URETIM().UretimFisiOlustur(siparisDetayList);
-                    new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(siparisDetayList, false);
+                    new BLL_URETIM().UretimFisiOlustur(siparisDetayList, siparisID);
+                    new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(siparisDetayList, false, siparisID);
                 }
                 catch
                 {

@@ -13,17 +13,15 @@ using System.Linq;
 using System.Web;
 
 using System.Web.Script.Serialization;
-using IXVERIO.MRC_GENEL;
 using ZENLIB;
 using System.Linq.Expressions;
 using System.Web.UI;
 using System.Web.Services.Description;
-using DRANOREL.View;
 using EntityFramework.Utilities;
 
 namespace IXVERIO.Servis
 {
-    public class MRC_SERVIS : System.Web.UI.Page
+    public partial class MRC_SERVIS : System.Web.UI.Page
     {
 
         [System.Web.Services.WebMethod, System.Web.Script.Services.ScriptMethod(UseHttpGet = true, ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
@@ -44,7 +42,7 @@ namespace IXVERIO.Servis
 
 
                 BLL_YAZICI bLL_YAZICI = new BLL_YAZICI();
-                bLL_YAZICI.HesapFisiYazdir(siparis_id, masa_id, siparis_durum_id, yazici_id, 0);
+                bLL_YAZICI.HesapFisiYazdir(siparis_id, yazici_id, masa_id, false);
 
 
 
@@ -107,7 +105,7 @@ namespace IXVERIO.Servis
 
 
                 BLL_YAZICI bLL_YAZICI = new BLL_YAZICI();
-                bLL_YAZICI.HesapFisiYazdir(siparis_id, masa_id, siparis_durum_id, yazici_id, 0);
+                bLL_YAZICI.HesapFisiYazdir(siparis_id, yazici_id, masa_id, false);
 
 
 

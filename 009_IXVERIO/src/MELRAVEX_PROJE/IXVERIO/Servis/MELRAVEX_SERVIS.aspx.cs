@@ -3,16 +3,13 @@ using VELRILOR.View;
 using DRANOREL;
 using DRANOREL.Entity;
 using VELRILOR.Business;
-using VELRILOR.Repository;
 using System.Linq.Expressions;
 using System.Collections.Generic;
-using IXVERIO.Code_Class;
 using ZENLIB;
 using Newtonsoft.Json;
 using System.Linq;
 using System.Web.Services;
 using System.Web.Script.Services;
-using DRANOREL.melravexEntities;
 using System.Web;
 using System.Web.UI;
 namespace IXVERIO.Servis

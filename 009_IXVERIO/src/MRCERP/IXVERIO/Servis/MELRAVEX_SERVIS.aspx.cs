@@ -314,7 +314,7 @@ namespace IXVERIO.Servis
                         detayIDs.Add(long.Parse(item));
                 }
 
-                var sonuc = new BLL_SIPARIS_DETAY().SiparisHazirServis(detayIDs, hazirServis);
+                var sonuc = new BLL_SIPARIS_DETAY().SiparisHazirServis(detayIDs, hazirServis, int.Parse(Request.Form.Get("kullanici_id")));
 
                 var islem = new IslemSonucu();
                 islem.Sonuc = sonuc == true ? (int)IslemSonucu.IslemDurumu.BASARILI : (int)IslemSonucu.IslemDurumu.BASARISIZ;
@@ -376,7 +376,7 @@ namespace IXVERIO.Servis
                 var aranan = Request.Form.Get("aranan");
                 var trcode = short.Parse(Request.Form.Get("trcode"));
 
-                List<VW_STOK_FIS> list = new BLL_VIEW_STOK_FIS().StokFisleri(aranan, trcode, tarih1, tarih2, cariVisibleID).OrderByDescending(a => a.LOGICALREF).ToList();
+                List<VW_STOK_FIS> list = new BLL_VIEW_STOK_FIS().StokSiparisFisleri(aranan, trcode, tarih1, tarih2, cariVisibleID).OrderByDescending(a => a.LOGICALREF).ToList();
 
                 islem.Sonuc = (int)IslemSonucu.IslemDurumu.BASARILI;
                 islem.SonucObject = list;

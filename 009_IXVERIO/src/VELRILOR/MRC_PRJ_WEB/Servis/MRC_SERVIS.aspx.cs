@@ -141,7 +141,7 @@ namespace IXVERIO.Servis
                 if (Request.Form.Get("cari_id") != null && Request.Form.Get("cari_id") != string.Empty)
                     cariID = int.Parse(Request.Form.Get("cari_id"));
 
-                var kapaliSiparislerEnt = new BLL_VIEW_AKTIF_SIPARISLER().KapaliSiparisler(siparisID, tarih1, tarih2, tarihEsGec, cariID).ToList();
+                var kapaliSiparislerEnt = new BLL_VIEW_AKTIF_SIPARISLER().KapaliSiparisler(siparisID, tarih1, tarih2, tarihEsGec, cariID, 0, 0, -1).ToList();
 
 
                 islemSonucu.Sonuc = 1;
@@ -254,7 +254,7 @@ namespace IXVERIO.Servis
                     }
                     else
                     {
-                        var siparisOlusturulanVWDB = new BLL_SIPARIS_BASLIK().SiparisOlustur(kaynakRef, siparisTip, kisiSayisi, olusturanPersonel, 1);
+                        var siparisOlusturulanVWDB = new BLL_SIPARIS_BASLIK().SiparisOlustur(kaynakRef, siparisTip, kisiSayisi, olusturanPersonel, 1, null);
 
                         DRANOREL.Entity.SiparisVeDetaylariEnt siparisVeDetaylariOlusturulanEnt = new DRANOREL.Entity.SiparisVeDetaylariEnt();
 
@@ -285,7 +285,7 @@ namespace IXVERIO.Servis
                     }
                     else
                     {
-                        var siparisOlusturulanVWDB = new BLL_SIPARIS_BASLIK().SiparisOlustur(kaynakRef, siparisTip, kisiSayisi, olusturanPersonel, 1);
+                        var siparisOlusturulanVWDB = new BLL_SIPARIS_BASLIK().SiparisOlustur(kaynakRef, siparisTip, kisiSayisi, olusturanPersonel, 1, null);
 
                         DRANOREL.Entity.SiparisVeDetaylariEnt siparisVeDetaylariOlusturulanEnt = new DRANOREL.Entity.SiparisVeDetaylariEnt();
 
@@ -333,7 +333,7 @@ namespace IXVERIO.Servis
 
                 if (siparisID == -1)// Yeni sipariş oluştur
                 {
-                    siparisOlusturulanVWDB = new BLL_SIPARIS_BASLIK().SiparisOlustur(masaDB.ID, 2, 0, kullaniciID, cariID);
+                    siparisOlusturulanVWDB = new BLL_SIPARIS_BASLIK().SiparisOlustur(masaDB.ID, 2, 0, kullaniciID, cariID, null);
                 }
 
                 //Aktif Siparişler ve Aktif SiparişDetayları
@@ -390,7 +390,7 @@ namespace IXVERIO.Servis
 
                 if (siparisID == -1)// Yeni sipariş oluştur
                 {
-                    siparisOlusturulanVWDB = new BLL_SIPARIS_BASLIK().SiparisOlustur(masaDB.ID, 3, 0, kullaniciID, cariID);
+                    siparisOlusturulanVWDB = new BLL_SIPARIS_BASLIK().SiparisOlustur(masaDB.ID, 3, 0, kullaniciID, cariID, null);
                 }
 
                 //Aktif Siparişler ve Aktif SiparişDetayları

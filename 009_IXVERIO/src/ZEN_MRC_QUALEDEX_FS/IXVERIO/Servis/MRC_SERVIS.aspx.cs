@@ -13,11 +13,7 @@ using System.Web.Script.Services;
 using System.Web.Services;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using XrayLib;
-using ZenLib;
-using static ZenLib.Enums;
 using DRANOREL.Enum;
-using IXVERIO.Cls;
 
 namespace IXVERIO.Servis
 {
@@ -61,7 +57,7 @@ namespace IXVERIO.Servis
                             {
                                 var siparis = new BLL_VIEW_SIPARIS_DETAY().GetAll(a => a.ID == siparisDetay.ID).ToList();
 
-                                new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(siparis, true);
+                                new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(siparis, true, (int)siparisDetay.SIPARIS_ID);
                             }
                         }
                         islemSonuc.Sonuc = 1;
@@ -118,7 +114,7 @@ namespace IXVERIO.Servis
                         {
                             var siparis = new BLL_VIEW_SIPARIS_DETAY().GetAll(a => a.ID == islemGorenSiparis.ID)
                                 .ToList();
-                            new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(siparis, true);
+                            new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(siparis, true, (int)siparisDetay.SIPARIS_ID);
                         }
 
                         siparisDetay.MIKTAR = yenisipMiktar;

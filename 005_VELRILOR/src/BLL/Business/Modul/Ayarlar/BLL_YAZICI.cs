@@ -1,5 +1,4 @@
 using VELRILOR.Araclar;
-using VELRILOR.UsbThermalPrinter;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,7 @@ using System.Data.Entity;
 
 namespace VELRILOR.Business
 {
-    public class BLL_YAZICI : BllBaseAbstract<TBL_YAZICI>
+    public partial class BLL_YAZICI : BllBaseAbstract<TBL_YAZICI>
     {
       
 

@@ -1,4 +1,3 @@
-using VELRILOR.Business.Entity;
 using DRANOREL;
 using System;
 using System.Collections.Generic;

@@ -5,15 +5,11 @@ using System.Web;
 using System.Web.Http;
 using DRANOREL;
 using VELRILOR.Business;
-using DRANOREL.Helper.Ortak.Hesap;
 using DRANOREL.Entity;
 using VELRILOR.View;
 using System.Data.Entity;
 using VELRILOR.Business.Sabit;
 using Newtonsoft.Json;
-using DRANOREL.Helper.Ortak;
-using VELRILOR.User;
-using VELRILOR.Business.Sabit.Magaza;
 using System.Web.Hosting;
 
 namespace TELVILIN.Controllers.Ortak

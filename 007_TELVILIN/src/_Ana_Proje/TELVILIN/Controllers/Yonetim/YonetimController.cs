@@ -1,7 +1,5 @@
 using VELRILOR;
-using VELRILOR.Arguman;
 using DRANOREL.Entity;
-using TELVILIN.Classes;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -13,18 +11,12 @@ using System.Net.Http;
 using System.Data.Entity;
 using ZEN_DAL;
 using VELRILOR.Business;
-using ZEN_BLL.Base;
-using ZEN_DAL.DB;
 using DRANOREL;
 using System.Net.Http.Headers;
 using System.Web.Security;
 using System.Drawing.Imaging;
-using OfficeOpenXml;
 using System.Net.Mail;
-using TELVILIN.Controllers.Tanimlar;
-using VELRILOR.Business.Siparis;
 using VELRILOR.View;
-using VELRILOR.Business.Kasa;
 using VELRILOR.Business.Sabit;
 using VELRILOR.Business.YemekSepeti;
 

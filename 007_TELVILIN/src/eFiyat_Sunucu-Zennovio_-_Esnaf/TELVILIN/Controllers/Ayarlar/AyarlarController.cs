@@ -9,7 +9,7 @@ using DRANOREL.Entity;
 using Newtonsoft.Json;
 using DRANOREL;
 
-namespace TELVILIN.Controllers.Ayarlar
+namespace TELVILIN.Controllers
 {
     public class AyarlarController : ApiController
     {

@@ -1,0 +1,8 @@
+namespace DRANOREL.Entity
+{
+    public class OzellikGrupEnt
+    {
+        public int ID { get; set; }
+        public string ADI { get; set; }
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="IXVERIO.Servis.MELRAVEX_SERVIS" EnableViewState="false" ValidateRequest="false" %>

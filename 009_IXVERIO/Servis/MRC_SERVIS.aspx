@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="IXVERIO.Servis.MRC_SERVIS" EnableViewState="false" ValidateRequest="false" %>
