@@ -41,7 +41,7 @@ namespace BackEnd.Tests
             for (int i = 0; i < 120 && Calistir("lpstat", "-o " + kuyruk).Trim() != ""; i++)
                 Thread.Sleep(500);
             return Directory.GetFiles(klasor).Except(onceki)
-                .Select(f => Calistir("pdftotext", "\"" + f + "\" -"))
+                .Select(f => Calistir("pdftotext", "\"" + f + "\" -").Normalize(System.Text.NormalizationForm.FormKC)) // "ﬀ" → "ff"
                 .Where(metin => metin.Contains(masaAdi)).ToArray();
         }
 
