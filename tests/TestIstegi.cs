@@ -17,7 +17,18 @@ namespace BackEnd.Tests
         // hosted application; outside a host the tests keep reading their own App.config.
         static readonly FieldInfo ayarSistemi = typeof(System.Configuration.ConfigurationManager)
             .GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-        static readonly object testAyarlari = ayarSistemi.GetValue(null);
+        // The tests' own configuration system, made anew: by the time this class is first used, EF6 (which looks
+        // at System.Web) or an earlier request may already have put ASP.NET's in ConfigurationManager.
+        static readonly object testAyarlari = Activator.CreateInstance(
+            typeof(System.Configuration.ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true);
+
+        // The first HttpContext.Application of the process (every IslemSonucu reads it) starts ASP.NET, which
+        // takes the configuration over again: done here once, before the first request.
+        static TestIstegi()
+        {
+            _ = new HttpContext(new FormIstegi("/", "", "")).Application;
+            ayarSistemi.SetValue(null, testAyarlari);
+        }
 
         // alanlar: name, value, name, value...
         public static HttpContext Form(string yol, string sorgu, params string[] alanlar) => Form(yol, sorgu, alanlar, out _);

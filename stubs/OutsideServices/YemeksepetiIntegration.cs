@@ -1,7 +1,8 @@
 // Stand-in for the Yemeksepeti "Integration" SOAP service (an ASMX service: SOAP 1.1, namespace http://tempuri.org/), called
 // by VELRILOR.YS_Entegrasyon.IntegrationSoapClient through YemekSepetiEntegrasyon (J23). Only the operations the code calls:
 // GetRestaurantList, GetAllMessages, GetMessage, MessageSuccessful, UpdateOrder, UpdateRestaurantState, GetRestaurantStatus,
-// GetMenu, GetRestaurantPromotions, GetRestaurantDeliveryAreas, UpdateRestaurantDeliveryAreaState, SetRestaurantServiceTime.
+// GetMenu, GetRestaurantPromotions, GetRestaurantDeliveryAreas, UpdateRestaurantDeliveryAreaState, SetRestaurantServiceTime,
+// SetRestaurantForOrder (push mode: the restaurant takes the order; true when the account holds the order).
 // Every call carries the AuthHeader (UserName, Password) SOAP header, checked against the accounts the stand-in holds.
 // An account keeps its restaurants (state, service time, delivery areas), its menu, its promotions and its queue of order
 // messages; the update operations change that state and the read operations answer from it. DataSet results are written
@@ -39,7 +40,7 @@ namespace OutsideServices
         {
             public int MessageId;
             public string Id, State = "New", Reason;
-            public bool Acknowledged;
+            public bool Acknowledged, Taken;
             public XElement Xml;
         }
         class Account
@@ -134,6 +135,14 @@ namespace OutsideServices
                     order.State = state;
                     order.Reason = P("reason");
                     return Result(op.LocalName, "Order " + order.Id + " is now " + state);
+                }
+
+                case "SetRestaurantForOrder":
+                {
+                    decimal orderId = XmlConvert.ToDecimal(Required(P("orderId"), "orderId"));
+                    var order = acc.Orders.FirstOrDefault(o => decimal.TryParse(o.Id, NumberStyles.Number, CultureInfo.InvariantCulture, out var id) && id == orderId);
+                    if (order != null) order.Taken = true;
+                    return Result(op.LocalName, XmlConvert.ToString(order != null));
                 }
 
                 case "UpdateRestaurantState":
@@ -428,7 +437,7 @@ namespace OutsideServices
             ["Promotions"] = new JArray(acc.Promotions),
             ["Orders"] = new JArray(acc.Orders.Select(o => new JObject
             {
-                ["MessageId"] = o.MessageId, ["Id"] = o.Id, ["Acknowledged"] = o.Acknowledged, ["State"] = o.State, ["Reason"] = o.Reason,
+                ["MessageId"] = o.MessageId, ["Id"] = o.Id, ["Acknowledged"] = o.Acknowledged, ["Taken"] = o.Taken, ["State"] = o.State, ["Reason"] = o.Reason,
                 ["Xml"] = o.Xml.ToString(SaveOptions.DisableFormatting)
             }))
         };

@@ -263,7 +263,8 @@ namespace SqlServerStandIn
                         if (style != null && DateStyles.TryGetValue(style, out string format))
                         {
                             if (type.Contains("char")) return "DATE_FORMAT(" + arg(1) + ", '" + format + "')";
-                            if (type.Contains("date")) return "STR_TO_DATE(" + arg(1) + ", '" + format + "')";
+                            // SQL Server reads a text starting with a 4-digit year as year-month-day whatever the style.
+                            if (type.Contains("date")) return "COALESCE(STR_TO_DATE(" + arg(1) + ", '" + format + "'), CAST(" + arg(1) + " AS DATETIME(6)))";
                         }
                         return "CAST(" + arg(1) + " AS " + StoreType(toks, args[0].Item1, args[0].Item2) + ")";
                     }

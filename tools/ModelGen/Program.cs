@@ -64,6 +64,11 @@ namespace ModelGen
                     if (!e.GetProperties().Any(p => p.Name == "ID"
                         || p.GetCustomAttributes(typeof(System.ComponentModel.DataAnnotations.KeyAttribute), true).Any()))
                         c.HasKey(KeyOf(e));
+                    // A tinyint key of a table is an identity as SQL Server's was (EF's convention numbers only
+                    // smallint, int and bigint keys): TBL_BOLUM_TIP's screens add a row with ID 0 for the store to number.
+                    PropertyInfo id = e.GetProperty("ID");
+                    if (id != null && id.PropertyType == typeof(byte) && IsTable(e.Name))
+                        c.Property(id).HasDatabaseGeneratedOption(System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity);
                 });
             }
             DbModel model = builder.Build(new DbProviderInfo("System.Data.SqlClient", "2012"));

@@ -20,7 +20,7 @@ namespace VELRILOR.View
                 {
                     kosul += " OR ";
                 }
-                kosul += "(REPLACE(REPLACE(CONDITEMUNITIDARR,'[',','),']',',') LIKE '%" + m.ToString() + ",%')";
+                kosul += "(REPLACE(REPLACE(CONDITEMUNITIDARR,'[',','),']',',') LIKE '%," + m.ToString() + ",%')";
             }
 
             if (kosul != "")

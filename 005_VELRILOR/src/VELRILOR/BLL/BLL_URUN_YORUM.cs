@@ -8,8 +8,8 @@ namespace VELRILOR.Business
     {
         public decimal UrunYorumRatingGetir()
         {
-            int begeniOrani = 1;
-            int urunYorumSayisi = 1;
+            int begeniOrani = 0;
+            int urunYorumSayisi = 0;
 
             List<TBL_URUN_YORUM> urunYorumList = new BLL_URUN_YORUM()
                 .GetAll(p => p.ONAYLANDI == true).ToList();
@@ -20,7 +20,7 @@ namespace VELRILOR.Business
                 begeniOrani += ort;
                 urunYorumSayisi++;
             }
-            decimal urunRating = (decimal)begeniOrani / urunYorumSayisi;
+            decimal urunRating = urunYorumSayisi == 0 ? 0 : (decimal)begeniOrani / urunYorumSayisi;
             return urunRating;
         }
     }

@@ -9,7 +9,7 @@ namespace VELRILOR.View
     public class BLL_VIEW_RPR_SIPARIS_DETAY : BllBaseAbstract<VW_RPR_SIPARIS_DETAY>
     {
         // Order lines of the period with the filters given (-1 or an empty list: all), and their
-        // totals by line state (STATUS): sold, void, comp, return, discount.
+        // totals by line state (STATUS): sold (0, 3, 5, 6, as GunSonuRaporu counts them), void, comp, return, discount.
         public GenelRapor DetayliSatisRaporu(DateTime tarih1, DateTime tarih2, string aranan, int urunID, int kategoriID, int masaID,
             int islemiYapanKullaniciID, int durumDegistirenKullaniciID, List<int> detayDurumlari, List<int> baslikDurumlari,
             List<int> bolumler, bool indirimliler = false)
@@ -30,7 +30,7 @@ namespace VELRILOR.View
 
             Func<IEnumerable<VW_RPR_SIPARIS_DETAY>, decimal> tutar = l => l.Sum(a => (decimal)(a.SIPARIS_DETAY_MIKTAR ?? 0) * (a.SIPARIS_DETAY_BIRIM_FIYAT ?? 0));
             var satilan = satirlar.Where(a => a.SIPARIS_DETAY_DURUM_ID == (int)STATUS.NORMAL || a.SIPARIS_DETAY_DURUM_ID == (int)STATUS.ODEME_ALINMIS
-                || a.SIPARIS_DETAY_DURUM_ID == (int)STATUS.AKTARILAN);
+                || a.SIPARIS_DETAY_DURUM_ID == (int)STATUS.AKTARILAN || a.SIPARIS_DETAY_DURUM_ID == 6);
 
             var rapor = new GenelRapor();
             rapor.RaporListe = satirlar;

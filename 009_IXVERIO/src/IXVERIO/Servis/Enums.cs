@@ -14,14 +14,19 @@ namespace IXVERIO.Servis
     public enum eISLEM_SONUCU { BILDIRIM_DIREK_POPUP = 1, BILDIRIM_LISTE_OLARAK_GOSTERILIYOR = 2 }
 
     // TBL_SIPARIS_DETAY.DURUM_ID: 0 normal, 1 comp, 2 return, 4 void; 3 a void asked for
-    // (MRC_SERVIS.OpSiparisDetaySilmeOnayiIste writes it), 6 delivered.
+    // (MRC_SERVIS.OpSiparisDetaySilmeOnayiIste writes it).
     public enum EnumDurum { Aktif = 0, Iptal = 4 }
 
     public enum SiparisDetayDurum { SIPARIS_DETAY_NORMAL = 0, SIPARIS_DETAY_IKRAM_EDILDI = 1, SIPARIS_DETAY_IADE_EDILDI = 2, SIPARIS_DETAY_SILINDI = 4 }
 
-    public enum MusteriSiparisDurumuTipiEnum { Iptal = 4, Teslim = 6 }
+    // MRC_SERVIS.OpSiparisDetayDurumDegistir: a line voided (4), or returned (2): a returned line goes back to
+    // stock on a slip line of its own (BLL_LG_001_01_STLINE.StokHareketEkle takes DURUM_ID 2 as a return), which
+    // OpSiparisDetayIkramEtGeriAl deletes when the return is taken back.
+    public enum MusteriSiparisDurumuTipiEnum { Iptal = 4, Teslim = 2 }
 
-    public enum eSIPARIS_DETAY_DURUM { SILME_ISTEGI_YAPILDI = 3, IKRAM_ISTEGI_YAPILDI = 7, IADE_ISTEGI_YAPILDI = 8 }
+    // A void (3), comp (5) or return (6) asked for, waiting for the manager: the codes TrafikController reads
+    // for the same lists (7 is a timed game's line).
+    public enum eSIPARIS_DETAY_DURUM { SILME_ISTEGI_YAPILDI = 3, IKRAM_ISTEGI_YAPILDI = 5, IADE_ISTEGI_YAPILDI = 6 }
 
     // TBL_SIPARIS_DETAY.YAZDIRMA_BILGISI (0: the kitchen printer has not printed it yet) and BILDIRIM_DURUMU.
     public enum EnumTrueFalse { False = 0 }

@@ -174,12 +174,12 @@ namespace IXVERIO.Servis
                     if(detay.DURUM_ID==(int)EnumDurum.Aktif)
                     {
                         detay.YAZDIRMA_BILGISI = (byte)EnumTrueFalse.False;
-                        new BLL_SIPARIS_DETAY().Update(detay);
+                        changes = new BLL_SIPARIS_DETAY().Update(detay);
                     }
                 }
 
                 iss.Sonuc = changes ? 1 : 0;
-                Response.Write(JsonConvert.SerializeObject(changes, Newtonsoft.Json.Formatting.Indented));
+                Response.Write(JsonConvert.SerializeObject(iss, Newtonsoft.Json.Formatting.Indented));
             }
             catch (Exception ex)
             {
@@ -205,13 +205,13 @@ namespace IXVERIO.Servis
                     var odemeAlinmisMi = new BLL_ODEME_DETAY().GetAll(a => a.SIPARISDETAY_ID == detay.ID).FirstOrDefault();
                     if (odemeAlinmisMi == null)
                     {
-                        detay.DURUM_ID = (int)EnumDurum.Iptal;
+                        detay.DURUM_ID = (int)SiparisDetayDurum.SIPARIS_DETAY_IKRAM_EDILDI;
                         detay.DURUM_DEGISTIREN_KULLANICI_ID = durumdegistirenKullaniciID;
-                        new BLL_SIPARIS_DETAY().Update(detay);
+                        changes = new BLL_SIPARIS_DETAY().Update(detay);
                     }
                 }
                 iss.Sonuc = changes ? 1 : 0;
-                Response.Write(JsonConvert.SerializeObject(changes, Newtonsoft.Json.Formatting.Indented));
+                Response.Write(JsonConvert.SerializeObject(iss, Newtonsoft.Json.Formatting.Indented));
             }
             catch (Exception ex)
             {
@@ -232,10 +232,10 @@ namespace IXVERIO.Servis
                 var siparisDetayID = int.Parse(Request.Form.Get("detay_id"));
                 var detay = new BLL_SIPARIS_DETAY().GetAll(a => a.ID==siparisDetayID).FirstOrDefault();
                 detay.YAZDIRMA_BILGISI = (byte)EnumTrueFalse.False;
-                new BLL_SIPARIS_DETAY().Update(detay);
+                changes = new BLL_SIPARIS_DETAY().Update(detay);
 
                 iss.Sonuc = changes ? 1 : 0;
-                Response.Write(JsonConvert.SerializeObject(changes, Newtonsoft.Json.Formatting.Indented));
+                Response.Write(JsonConvert.SerializeObject(iss, Newtonsoft.Json.Formatting.Indented));
             }
             catch (Exception ex)
             {

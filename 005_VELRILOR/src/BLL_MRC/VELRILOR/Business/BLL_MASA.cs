@@ -40,6 +40,7 @@ namespace VELRILOR.Business
                 durum = new BLL_MASA().Add(masa);
 
                 masa.NFC_ID = masa.ID.ToString();
+                new BLL_MASA().Update(masa);
             }
 
             return durum;

@@ -49,7 +49,7 @@ namespace VELRILOR.Business
             {
                 itemLine.VAT = item.KDV;
                 itemLine.AMOUNT = item.MIKTAR;
-                itemLine.PRICE = double.Parse(item.BIRIM_FIYAT.Value.ToString());
+                itemLine.PRICE = double.Parse((item.BIRIM_FIYAT ?? 0).ToString());
                 itemLine.TOTAL = itemLine.AMOUNT.Value * itemLine.PRICE;
                 itemLine.DISTCOST = double.Parse("0");
                 itemLine.DISTDISC = double.Parse("0");

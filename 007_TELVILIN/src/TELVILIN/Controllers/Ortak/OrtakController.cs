@@ -140,7 +140,7 @@ namespace TELVILIN.Controllers.Ortak
                 TBL_SIPARIS_DETAY siparisDetay = (new BLL_SIPARIS_DETAY()).GetAll(a => a.ID == siparisDetayID).FirstOrDefault();
                 siparisDetay.YAZDIRMA_BILGISI = 0;
 
-                (new BLL_SIPARIS_DETAY()).Update(siparisDetay);
+                sonuc = (new BLL_SIPARIS_DETAY()).Update(siparisDetay);
                 islemSonucu.Sonuc = sonuc ? 1 : 0;
                 return Ok(islemSonucu);
             }

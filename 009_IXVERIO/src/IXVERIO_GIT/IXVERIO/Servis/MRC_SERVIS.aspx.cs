@@ -229,7 +229,7 @@ namespace IXVERIO.Servis
                     foreach (TBL_URUN item in lstTBL_URUN)
                     {
                         item.URUN_TIP = null;
-                        new BLL_URUN().Update(item);
+                        IslemDurumu = new BLL_URUN().Update(item);
                     }
                 }
                 else
@@ -239,7 +239,7 @@ namespace IXVERIO.Servis
                         if (item.URUN_TIP == null)
                         {
                             item.URUN_TIP = tipID;
-                            new BLL_URUN().Update(item);
+                            IslemDurumu = new BLL_URUN().Update(item);
                         }
                     }
                 }

@@ -89,15 +89,14 @@ namespace IXVERIO.Servis
             try
             {
                 var urun_id = int.Parse(Request.Form.Get("urun_id"));
-                bool sonuc = false;
 
-                TBL_INDIRIM indirim = new TBL_INDIRIM();
-
-                indirim.ID = urun_id;
-                sonuc = new BLL_INDIRIM().Delete(indirim);
+                // The options of the product's units, as OzellikGetirByUrunBirimID lists those of one unit.
+                List<int> urunBirimIDleri = new BLL_URUN_BIRIM().GetAll(a => a.URUN_ID == urun_id).Select(a => a.ID).ToList();
+                List<TBL_URUN_BIRIM_OZELLIK> ozellikler = new BLL_URUN_BIRIM_OZELLIK().GetAll(a => urunBirimIDleri.Contains(a.URUN_BIRIM_ID.Value)).ToList();
 
                 var dd = new IslemSonucu();
-                dd.Sonuc = sonuc == true ? (int)IslemSonucu.IslemDurumu.BASARILI : (int)IslemSonucu.IslemDurumu.BASARISIZ;
+                dd.Sonuc = (int)IslemSonucu.IslemDurumu.BASARILI;
+                dd.SonucObject = ozellikler;
                 Response.Write(JsonConvert.SerializeObject(dd, Newtonsoft.Json.Formatting.Indented));
 
             }
@@ -499,14 +498,14 @@ namespace IXVERIO.Servis
                 if (ozellikVarmi != null)
                 {
                     ozellikVarmi.OZELLIK_ID = secilenOzellikID;
-                    new BLL_URUN_BIRIM_OZELLIK().Update(ozellikVarmi);
+                    sonuc = new BLL_URUN_BIRIM_OZELLIK().Update(ozellikVarmi);
                 }
                 else
                 {
                     ozellikVarmi = new TBL_URUN_BIRIM_OZELLIK();
                     ozellikVarmi.URUN_BIRIM_ID = urunBirimID;
                     ozellikVarmi.OZELLIK_ID = secilenOzellikID;
-                    new BLL_URUN_BIRIM_OZELLIK().Add(ozellikVarmi);
+                    sonuc = new BLL_URUN_BIRIM_OZELLIK().Add(ozellikVarmi);
                 }
 
                 var dd = new IslemSonucu();

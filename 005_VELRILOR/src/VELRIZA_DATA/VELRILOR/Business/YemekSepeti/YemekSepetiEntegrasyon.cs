@@ -331,7 +331,7 @@ namespace VELRILOR.Business.YemekSepeti
 
             try
             {
-                SetRestaurantForOrderResponse setRestaurantForOrderResponse = new SetRestaurantForOrderResponse();
+                SetRestaurantForOrderResponse setRestaurantForOrderResponse = new SetRestaurantForOrderResponse(intSoapClient.SetRestaurantForOrder(setHeader(), orderID));
 
                 if (setRestaurantForOrderResponse.SetRestaurantForOrderResult)
                 {
@@ -341,8 +341,8 @@ namespace VELRILOR.Business.YemekSepeti
                     request.orderId = orderID;
                 }
 
-                Sonuc.Sonuc = GeneralResult.Success;
-                Sonuc.SonucMesaji = "İşlem Başarılı !";
+                Sonuc.Sonuc = setRestaurantForOrderResponse.SetRestaurantForOrderResult ? GeneralResult.Success : GeneralResult.Failed;
+                Sonuc.SonucMesaji = setRestaurantForOrderResponse.SetRestaurantForOrderResult ? "İşlem Başarılı !" : "Sipariş restorana atanamadı !";
             }
             catch (Exception ex)
             {

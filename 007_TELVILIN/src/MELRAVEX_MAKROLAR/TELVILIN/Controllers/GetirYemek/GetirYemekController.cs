@@ -26,7 +26,7 @@ namespace TELVILIN.Controllers.GetirYemek
             }
             catch (Exception e)
             {
-                islemSonucu.Sonuc = 1;
+                islemSonucu.Sonuc = 99;
                 islemSonucu.SonucObject = e;
                 return Ok(islemSonucu);
             }
@@ -46,7 +46,7 @@ namespace TELVILIN.Controllers.GetirYemek
             }
             catch (Exception e)
             {
-                islemSonucu.Sonuc = 1;
+                islemSonucu.Sonuc = 99;
                 islemSonucu.SonucObject = e;
                 return Ok(islemSonucu);
             }
@@ -69,7 +69,7 @@ namespace TELVILIN.Controllers.GetirYemek
             }
             catch (Exception e)
             {
-                islemSonucu.Sonuc = 1;
+                islemSonucu.Sonuc = 99;
                 islemSonucu.SonucObject = e;
                 return Ok(islemSonucu);
             }
@@ -94,7 +94,7 @@ namespace TELVILIN.Controllers.GetirYemek
             }
             catch (Exception e)
             {
-                islemSonucu.Sonuc = 1;
+                islemSonucu.Sonuc = 99;
                 islemSonucu.SonucObject = e;
                 return Ok(islemSonucu);
             }
@@ -118,7 +118,7 @@ namespace TELVILIN.Controllers.GetirYemek
             }
             catch (Exception e)
             {
-                islemSonucu.Sonuc = 1;
+                islemSonucu.Sonuc = 99;
                 islemSonucu.SonucObject = e;
                 return Ok(islemSonucu);
             }
@@ -139,7 +139,7 @@ namespace TELVILIN.Controllers.GetirYemek
             }
             catch (Exception e)
             {
-                islemSonucu.Sonuc = 1;
+                islemSonucu.Sonuc = 99;
                 islemSonucu.SonucObject = e;
                 return Ok(islemSonucu);
             }
@@ -160,7 +160,7 @@ namespace TELVILIN.Controllers.GetirYemek
             }
             catch (Exception e)
             {
-                islemSonucu.Sonuc = 1;
+                islemSonucu.Sonuc = 99;
                 islemSonucu.SonucObject = e;
                 return Ok(islemSonucu);
             }

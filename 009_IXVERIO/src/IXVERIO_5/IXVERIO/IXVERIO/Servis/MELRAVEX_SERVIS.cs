@@ -185,9 +185,9 @@ namespace IXVERIO.Servis
                             List<VW_URUN_BIRIM_SURELI> surefiyatlari = new List<VW_URUN_BIRIM_SURELI>();
 
                             if (kullanilanSure == 0)
-                                surefiyatlari = new BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ILK_DEGER <= kullanilanSure && a.SON_DEGER > kullanilanSure).ToList();
+                                surefiyatlari = new BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ILK_DEGER <= kullanilanSure && a.SON_DEGER > kullanilanSure && a.ID == _detay.URUN_BIRIM_ID).ToList();
                             else
-                                surefiyatlari = new BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ILK_DEGER < kullanilanSure && a.SON_DEGER >= kullanilanSure).ToList();
+                                surefiyatlari = new BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ILK_DEGER < kullanilanSure && a.SON_DEGER >= kullanilanSure && a.ID == _detay.URUN_BIRIM_ID).ToList();
 
                             if (surefiyatlari.Count > 0)
                             {

@@ -62,6 +62,7 @@ namespace VELRILOR.Business.Getir
                         if (accessToken == null)
                         {
                             GetGetirTokenAsync();
+                            if (accessToken == null) return default(T);
                             return HttpGet<T>(url);
                         }
                         request.Headers.Add("token", accessToken);
@@ -99,6 +100,7 @@ namespace VELRILOR.Business.Getir
                         if (accessToken == null)
                         {
                             GetGetirTokenAsync();
+                            if (accessToken == null) return default(T);
                             return HttpPut<T>(url);
                         }
                         request.Headers.Add("token", accessToken);
@@ -137,6 +139,7 @@ namespace VELRILOR.Business.Getir
                         if (accessToken == null)
                         {
                             GetGetirTokenAsync();
+                            if (accessToken == null) return default(T);
                             return HttpPost<T>(url, obje);
                         }
                         request.Headers.Add("token", accessToken);
@@ -194,7 +197,7 @@ namespace VELRILOR.Business.Getir
             }
             catch (Exception)
             {
-
+                accessToken = null;
             }
         }
         #endregion
