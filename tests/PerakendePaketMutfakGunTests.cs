@@ -530,7 +530,7 @@ namespace BackEnd.Tests
         // tickets it has written so far.
         static string[] Fisler()
         {
-            string betik = System.IO.Path.Combine(PdfKlasoru(), "..", "..", "..", "scripts", "start-printer.sh");
+            string betik = System.IO.Path.GetFullPath(System.IO.Path.Combine(PdfKlasoru(), "..", "..", "..", "scripts", "start-printer.sh"));
             Calistir("bash", "\"" + betik + "\" --printers");
             Environment.SetEnvironmentVariable("DISPLAY", Environment.GetEnvironmentVariable("PRINTER_DISPLAY") ?? ":99");
             return System.IO.Directory.GetFiles(PdfKlasoru());
