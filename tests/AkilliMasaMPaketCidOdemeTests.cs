@@ -115,13 +115,6 @@ namespace BackEnd.Tests
             return kilit;
         }
 
-        static string Kok()
-        {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "BackEnd.sln"))) dir = dir.Parent;
-            return dir.FullName;
-        }
-
         // The Web API started as the README says (with its WebSocket server on 9000), for the requests of
         // the given action, under /tmp/webapi.lock.
         static void WebApiIle(Action<HttpClient, string> istekler)
@@ -139,7 +132,7 @@ namespace BackEnd.Tests
             {
                 try { if (client.GetAsync("http://127.0.0.1:3010/_stub/calls").Result.IsSuccessStatusCode) return; }
                 catch (AggregateException) { }
-                var psi = new System.Diagnostics.ProcessStartInfo("bash", Path.Combine(Kok(), "scripts", "start-stubs.sh"))
+                var psi = new System.Diagnostics.ProcessStartInfo("bash", Path.Combine(TestOrtami.Kok(), "scripts", "start-stubs.sh"))
                 { UseShellExecute = false, RedirectStandardOutput = true };
                 using (var p = System.Diagnostics.Process.Start(psi))
                 {

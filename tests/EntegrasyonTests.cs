@@ -32,8 +32,7 @@ namespace BackEnd.Tests
         public EntegrasyonTests()
         {
             // The stand-ins, started when they do not answer (other tests may be using them).
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "BackEnd.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            string root = TestOrtami.Kok();
             // Under the lock, which the started program does not keep (9>&-).
             var psi = new ProcessStartInfo("bash", "-c 'exec 9>/tmp/stubs.lock; flock 9; for p in 8085 8087 8088; do curl -s -o /dev/null -m 5 " +
                 "http://127.0.0.1:$p/_stub/ || { bash scripts/start-stubs.sh 9>&-; exit; }; done'") { WorkingDirectory = root, UseShellExecute = false };

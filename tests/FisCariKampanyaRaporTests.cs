@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -95,31 +94,12 @@ namespace BackEnd.Tests
 
         // ---- printers (CUPS-PDF queues of scripts/start-printer.sh) ----
 
-        static string RepoRoot()
-        {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "BackEnd.sln"))) dir = dir.Parent;
-            return dir.FullName;
-        }
-
-        static string PdfKlasoru => Path.Combine(RepoRoot(), ".run", "printer", "pdf");
-
-        static string Calistir(string dosya, string argumanlar)
-        {
-            var psi = new ProcessStartInfo(dosya, argumanlar) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var p = Process.Start(psi))
-            {
-                string cikti = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                Assert.Equal(0, p.ExitCode);
-                return cikti;
-            }
-        }
+        static string PdfKlasoru => Path.Combine(TestOrtami.Kok(), ".run", "printer", "pdf");
 
         // A CUPS-PDF queue for every printer of TBL_YAZICI, and the X display the printing code's dialogs need.
         static string[] YazicilariKur()
         {
-            Calistir("bash", "\"" + Path.Combine(RepoRoot(), "scripts", "start-printer.sh") + "\" --printers");
+            TestOrtami.Calistir("bash", "\"" + Path.Combine(TestOrtami.Kok(), "scripts", "start-printer.sh") + "\" --printers");
             Environment.SetEnvironmentVariable("DISPLAY", Environment.GetEnvironmentVariable("PRINTER_DISPLAY") ?? ":99");
             return Directory.GetFiles(PdfKlasoru);
         }
@@ -128,10 +108,10 @@ namespace BackEnd.Tests
         // line breaks made one space.
         static string[] Fisler(string[] onceki, string kuyruk, string aranan)
         {
-            for (int i = 0; i < 120 && Calistir("lpstat", "-o " + kuyruk).Trim() != ""; i++)
+            for (int i = 0; i < 120 && TestOrtami.Calistir("lpstat", "-o " + kuyruk).Trim() != ""; i++)
                 Thread.Sleep(500);
             return Directory.GetFiles(PdfKlasoru).Except(onceki)
-                .Select(f => Regex.Replace(Calistir("pdftotext", "\"" + f + "\" -").Normalize(NormalizationForm.FormKC), @"\s+", " "))
+                .Select(f => Regex.Replace(TestOrtami.Calistir("pdftotext", "\"" + f + "\" -").Normalize(NormalizationForm.FormKC), @"\s+", " "))
                 .Where(metin => metin.Contains(aranan)).ToArray();
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -15,33 +14,14 @@ namespace BackEnd.Tests
     // and marks the line printed.
     public class KitchenPrinterTests
     {
-        static string RepoRoot()
-        {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "BackEnd.sln"))) dir = dir.Parent;
-            return dir.FullName;
-        }
-
-        static string Calistir(string dosya, string argumanlar)
-        {
-            var psi = new ProcessStartInfo(dosya, argumanlar) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var p = Process.Start(psi))
-            {
-                string cikti = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                Assert.Equal(0, p.ExitCode);
-                return cikti;
-            }
-        }
-
         // Waits until CUPS has handed every job of the queue to CUPS-PDF, then gives the text of the
         // tickets written since 'onceki' that name the table.
         static string[] YeniFisler(string klasor, string[] onceki, string kuyruk, string masaAdi)
         {
-            for (int i = 0; i < 120 && Calistir("lpstat", "-o " + kuyruk).Trim() != ""; i++)
+            for (int i = 0; i < 120 && TestOrtami.Calistir("lpstat", "-o " + kuyruk).Trim() != ""; i++)
                 Thread.Sleep(500);
             return Directory.GetFiles(klasor).Except(onceki)
-                .Select(f => Calistir("pdftotext", "\"" + f + "\" -").Normalize(System.Text.NormalizationForm.FormKC)) // "ﬀ" → "ff"
+                .Select(f => TestOrtami.Calistir("pdftotext", "\"" + f + "\" -").Normalize(System.Text.NormalizationForm.FormKC)) // "ﬀ" → "ff"
                 .Where(metin => metin.Contains(masaAdi)).ToArray();
         }
 
@@ -83,8 +63,8 @@ namespace BackEnd.Tests
             }
 
             // CUPS with a CUPS-PDF queue for every printer of TBL_YAZICI, and the X display WinForms needs.
-            string root = RepoRoot();
-            Calistir("bash", "\"" + Path.Combine(root, "scripts", "start-printer.sh") + "\" --printers");
+            string root = TestOrtami.Kok();
+            TestOrtami.Calistir("bash", "\"" + Path.Combine(root, "scripts", "start-printer.sh") + "\" --printers");
             Environment.SetEnvironmentVariable("DISPLAY", Environment.GetEnvironmentVariable("PRINTER_DISPLAY") ?? ":99");
             string klasor = Path.Combine(root, ".run", "printer", "pdf");
 

@@ -224,9 +224,7 @@ namespace BackEnd.Tests
 
         static string StartLicenceSite()
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "BackEnd.sln"))) dir = dir.Parent;
-            var psi = new ProcessStartInfo("bash", Path.Combine(dir.FullName, "scripts", "start-licence-site.sh"))
+            var psi = new ProcessStartInfo("bash", Path.Combine(TestOrtami.Kok(), "scripts", "start-licence-site.sh"))
             { UseShellExecute = false, RedirectStandardOutput = true };
             using (var p = Process.Start(psi))
             {

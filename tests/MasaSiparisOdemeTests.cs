@@ -210,25 +210,6 @@ namespace BackEnd.Tests
             Assert.Equal(2, SatirlarDB(siparisID).Count);
         }
 
-        static string RepoRoot()
-        {
-            var dir = new System.IO.DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!System.IO.File.Exists(System.IO.Path.Combine(dir.FullName, "BackEnd.sln"))) dir = dir.Parent;
-            return dir.FullName;
-        }
-
-        static string Calistir(string dosya, string argumanlar)
-        {
-            var psi = new System.Diagnostics.ProcessStartInfo(dosya, argumanlar) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var p = System.Diagnostics.Process.Start(psi))
-            {
-                string cikti = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                Assert.Equal(0, p.ExitCode);
-                return cikti;
-            }
-        }
-
         // The whole path of a table order to the kitchen: lines added through the Web API are printed by the
         // kitchen printer program (YaziciMutfak.print, as its timer calls it) on the printer of their section,
         // a CUPS-PDF queue (scripts/start-printer.sh), once.
@@ -253,18 +234,18 @@ namespace BackEnd.Tests
             using (var db = Shop())
                 Assert.Equal(d.YaziciAdi, db.VW_SIPARIS_DETAY_BOLUM_YAZICI.Single(a => a.SIPARIS_ID == siparisID).YAZICI_ADI);
 
-            string root = RepoRoot();
-            Calistir("bash", "\"" + System.IO.Path.Combine(root, "scripts", "start-printer.sh") + "\" --printers");
+            string root = TestOrtami.Kok();
+            TestOrtami.Calistir("bash", "\"" + System.IO.Path.Combine(root, "scripts", "start-printer.sh") + "\" --printers");
             Environment.SetEnvironmentVariable("DISPLAY", Environment.GetEnvironmentVariable("PRINTER_DISPLAY") ?? ":99");
             string klasor = System.IO.Path.Combine(root, ".run", "printer", "pdf");
             Func<string[]> yeniFisler = () =>
             {
                 string[] onceki = System.IO.Directory.GetFiles(klasor);
                 new MRC_SERVER_WINFORMS.YaziciMutfak().print(null);
-                for (int i = 0; i < 120 && Calistir("lpstat", "-o " + d.YaziciAdi).Trim() != ""; i++)
+                for (int i = 0; i < 120 && TestOrtami.Calistir("lpstat", "-o " + d.YaziciAdi).Trim() != ""; i++)
                     System.Threading.Thread.Sleep(500);
                 return System.IO.Directory.GetFiles(klasor).Except(onceki)
-                    .Select(f => Calistir("pdftotext", "\"" + f + "\" -").Normalize(System.Text.NormalizationForm.FormKC))
+                    .Select(f => TestOrtami.Calistir("pdftotext", "\"" + f + "\" -").Normalize(System.Text.NormalizationForm.FormKC))
                     .Where(metin => metin.Contains(d.MasaAdi)).ToArray();
             };
 

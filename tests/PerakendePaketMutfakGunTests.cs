@@ -507,31 +507,17 @@ namespace BackEnd.Tests
 
         // ---- J11 kitchen display, ready/served, re-print requests ------------------------------------------
 
-        static string Calistir(string dosya, string argumanlar)
-        {
-            var psi = new System.Diagnostics.ProcessStartInfo(dosya, argumanlar) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var islem = System.Diagnostics.Process.Start(psi))
-            {
-                string cikti = islem.StandardOutput.ReadToEnd();
-                islem.WaitForExit();
-                Assert.Equal(0, islem.ExitCode);
-                return cikti;
-            }
-        }
-
         static string PdfKlasoru()
         {
-            var dir = new System.IO.DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!System.IO.File.Exists(System.IO.Path.Combine(dir.FullName, "BackEnd.sln"))) dir = dir.Parent;
-            return System.IO.Path.Combine(dir.FullName, ".run", "printer", "pdf");
+            return System.IO.Path.Combine(TestOrtami.Kok(), ".run", "printer", "pdf");
         }
 
         // The printers' stand-in (a CUPS-PDF queue for every TBL_YAZICI, scripts/start-printer.sh) and the
         // tickets it has written so far.
         static string[] Fisler()
         {
-            string betik = System.IO.Path.GetFullPath(System.IO.Path.Combine(PdfKlasoru(), "..", "..", "..", "scripts", "start-printer.sh"));
-            Calistir("bash", "\"" + betik + "\" --printers");
+            string betik = System.IO.Path.Combine(TestOrtami.Kok(), "scripts", "start-printer.sh");
+            TestOrtami.Calistir("bash", "\"" + betik + "\" --printers");
             Environment.SetEnvironmentVariable("DISPLAY", Environment.GetEnvironmentVariable("PRINTER_DISPLAY") ?? ":99");
             return System.IO.Directory.GetFiles(PdfKlasoru());
         }
@@ -541,10 +527,10 @@ namespace BackEnd.Tests
         static string[] MutfakYazdirir(string[] onceki, string yaziciAdi, string masaAdi)
         {
             new MRC_SERVER_WINFORMS.YaziciMutfak().print(null);
-            for (int i = 0; i < 120 && Calistir("lpstat", "-o " + yaziciAdi).Trim() != ""; i++)
+            for (int i = 0; i < 120 && TestOrtami.Calistir("lpstat", "-o " + yaziciAdi).Trim() != ""; i++)
                 Thread.Sleep(500);
             return System.IO.Directory.GetFiles(PdfKlasoru()).Except(onceki)
-                .Select(f => Calistir("pdftotext", "\"" + f + "\" -").Normalize(System.Text.NormalizationForm.FormKC))
+                .Select(f => TestOrtami.Calistir("pdftotext", "\"" + f + "\" -").Normalize(System.Text.NormalizationForm.FormKC))
                 .Where(metin => metin.Contains(masaAdi)).ToArray();
         }
 

@@ -16,9 +16,7 @@ namespace BackEnd.Tests
         // Starts the service pages and the Test page as the README says; returns the URLs the script prints.
         static string[] StartPages()
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "BackEnd.sln"))) dir = dir.Parent;
-            var psi = new ProcessStartInfo("bash", Path.Combine(dir.FullName, "scripts", "start-pages.sh"))
+            var psi = new ProcessStartInfo("bash", Path.Combine(TestOrtami.Kok(), "scripts", "start-pages.sh"))
             { UseShellExecute = false, RedirectStandardOutput = true };
             using (var p = Process.Start(psi))
             {

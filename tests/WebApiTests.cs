@@ -12,17 +12,10 @@ namespace BackEnd.Tests
 {
     public class WebApiTests
     {
-        static string RepoRoot()
-        {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "BackEnd.sln"))) dir = dir.Parent;
-            return dir.FullName;
-        }
-
         // Starts the Web API as the README says and returns the base URL it prints.
         public static string StartWebApi()
         {
-            var psi = new ProcessStartInfo("bash", Path.Combine(RepoRoot(), "scripts", "start-webapi.sh"))
+            var psi = new ProcessStartInfo("bash", Path.Combine(TestOrtami.Kok(), "scripts", "start-webapi.sh"))
             { UseShellExecute = false, RedirectStandardOutput = true };
             using (var p = Process.Start(psi))
             {
