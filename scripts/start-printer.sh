@@ -16,9 +16,10 @@ EKRAN="${PRINTER_DISPLAY:-:99}"
 mkdir -p "$RUN" "$PDF"
 
 yazicilar() {
-  if ! lpstat -r >/dev/null 2>&1; then
+  # lpstat -r answers 0 either way; its text says whether the scheduler runs.
+  if [ "$(lpstat -r 2>/dev/null)" != "scheduler is running" ]; then
     /usr/sbin/cupsd
-    for _ in $(seq 1 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
+    for _ in $(seq 1 50); do [ "$(lpstat -r 2>/dev/null)" = "scheduler is running" ] && break; sleep 0.2; done
   fi
   printf 'Out %s\nLabel 1\nUserUMask 0022\n' "$PDF" >/etc/cups/cups-pdf-mrc.conf
 
