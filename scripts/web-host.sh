@@ -5,10 +5,13 @@
 serve() {
   local run="$1" port="$2" fcgi="$3" apps="$4" locations="" app
   mkdir -p "$run"
-  # Stop what an earlier start left running.
-  [ -f "$run/nginx.pid" ] && kill "$(cat "$run/nginx.pid")" 2>/dev/null || true
-  [ -f "$run/fcgi.pid" ] && kill "$(cat "$run/fcgi.pid")" 2>/dev/null || true
-  sleep 1
+  # Stop what an earlier start left running, and wait until it is gone (its ports are free again).
+  local old pid
+  for old in "$run/nginx.pid" "$run/fcgi.pid"; do
+    pid="$(cat "$old" 2>/dev/null)" || continue
+    kill "$pid" 2>/dev/null || continue
+    for _ in $(seq 1 100); do kill -0 "$pid" 2>/dev/null || break; sleep 0.1; done
+  done
   IFS=',' read -ra app <<<"$apps"
   for a in "${app[@]}"; do
     local at="${a%%:*}"; [ "$at" = / ] || at="$at/"

@@ -307,7 +307,9 @@ namespace BackEnd.Tests
                 using (var terminal = new WebSocketSharp.WebSocket("ws://127.0.0.1:9000/giris?kb=" + kb))
                 {
                     terminal.Connect();
-                    JObject dolu = Cevap(GirisYap(sifre));
+                    // The server counts the terminal's session just after the handshake.
+                    JObject dolu = null;
+                    for (int i = 0; i < 50 && Sonuc(dolu = Cevap(GirisYap(sifre))) != 98; i++) Thread.Sleep(100);
                     Assert.Equal((98, "Kullanıcı sınırı aşılmıştır."), (Sonuc(dolu), (string)dolu["SonucMesaji"]));
                 }
                 // Once the terminal is gone its seat is free again.

@@ -99,9 +99,7 @@ namespace BackEnd.Tests
         // A CUPS-PDF queue for every printer of TBL_YAZICI, and the X display the printing code's dialogs need.
         static string[] YazicilariKur()
         {
-            TestOrtami.Calistir("bash", "\"" + Path.Combine(TestOrtami.Kok(), "scripts", "start-printer.sh") + "\" --printers");
-            Environment.SetEnvironmentVariable("DISPLAY", Environment.GetEnvironmentVariable("PRINTER_DISPLAY") ?? ":99");
-            return Directory.GetFiles(PdfKlasoru);
+            return Directory.GetFiles(TestOrtami.Yazicilar());
         }
 
         // The text of the slips the queue wrote since 'onceki' that contain 'aranan', each run of spaces and

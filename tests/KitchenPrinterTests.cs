@@ -63,10 +63,7 @@ namespace BackEnd.Tests
             }
 
             // CUPS with a CUPS-PDF queue for every printer of TBL_YAZICI, and the X display WinForms needs.
-            string root = TestOrtami.Kok();
-            TestOrtami.Calistir("bash", "\"" + Path.Combine(root, "scripts", "start-printer.sh") + "\" --printers");
-            Environment.SetEnvironmentVariable("DISPLAY", Environment.GetEnvironmentVariable("PRINTER_DISPLAY") ?? ":99");
-            string klasor = Path.Combine(root, ".run", "printer", "pdf");
+            string klasor = TestOrtami.Yazicilar();
 
             string[] onceki = Directory.GetFiles(klasor);
             new YaziciMutfak().print(null);

@@ -234,10 +234,7 @@ namespace BackEnd.Tests
             using (var db = Shop())
                 Assert.Equal(d.YaziciAdi, db.VW_SIPARIS_DETAY_BOLUM_YAZICI.Single(a => a.SIPARIS_ID == siparisID).YAZICI_ADI);
 
-            string root = TestOrtami.Kok();
-            TestOrtami.Calistir("bash", "\"" + System.IO.Path.Combine(root, "scripts", "start-printer.sh") + "\" --printers");
-            Environment.SetEnvironmentVariable("DISPLAY", Environment.GetEnvironmentVariable("PRINTER_DISPLAY") ?? ":99");
-            string klasor = System.IO.Path.Combine(root, ".run", "printer", "pdf");
+            string klasor = TestOrtami.Yazicilar();
             Func<string[]> yeniFisler = () =>
             {
                 string[] onceki = System.IO.Directory.GetFiles(klasor);

@@ -516,10 +516,7 @@ namespace BackEnd.Tests
         // tickets it has written so far.
         static string[] Fisler()
         {
-            string betik = System.IO.Path.Combine(TestOrtami.Kok(), "scripts", "start-printer.sh");
-            TestOrtami.Calistir("bash", "\"" + betik + "\" --printers");
-            Environment.SetEnvironmentVariable("DISPLAY", Environment.GetEnvironmentVariable("PRINTER_DISPLAY") ?? ":99");
-            return System.IO.Directory.GetFiles(PdfKlasoru());
+            return System.IO.Directory.GetFiles(TestOrtami.Yazicilar());
         }
 
         // The kitchen printer program prints what is waiting (as its timer does); returns the text of the

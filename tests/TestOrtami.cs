@@ -27,5 +27,16 @@ namespace BackEnd.Tests
                 return cikti;
             }
         }
+
+        // The printers' stand-in (scripts/start-printer.sh --printers: a CUPS-PDF queue for every printer of
+        // TBL_YAZICI, and the X display WinForms needs); gives the folder the queues write their tickets to.
+        // Mono reads the CUPS queues once a process; asking for them again makes it see the new ones.
+        public static string Yazicilar()
+        {
+            Calistir("bash", "\"" + Path.Combine(Kok(), "scripts", "start-printer.sh") + "\" --printers");
+            Environment.SetEnvironmentVariable("DISPLAY", Environment.GetEnvironmentVariable("PRINTER_DISPLAY") ?? ":99");
+            _ = System.Drawing.Printing.PrinterSettings.InstalledPrinters;
+            return Path.Combine(Kok(), ".run", "printer", "pdf");
+        }
     }
 }
