@@ -6,6 +6,11 @@ using System.Web;
 using System.Web.Http;
 using System.Web.Http.Results;
 using System.Web.UI;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+// The tests' configuration is in place before the first test, whichever class runs first (TestIstegi.Cerceve).
+[assembly: Xunit.TestFramework("BackEnd.Tests.TestIstegi+Cerceve", "BackEnd.Tests")]
 
 namespace BackEnd.Tests
 {
@@ -28,6 +33,14 @@ namespace BackEnd.Tests
         {
             _ = new HttpContext(new FormIstegi("/", "", "")).Application;
             ayarSistemi.SetValue(null, testAyarlari);
+        }
+
+        // xunit's own framework, which first puts the tests' configuration in place (the static constructor above):
+        // EF6 starts ASP.NET when it first loads a model, and a test that reads ConfigurationManager after that
+        // and before any request would read ASP.NET's configuration, which holds no connection string.
+        sealed class Cerceve : XunitTestFramework
+        {
+            public Cerceve(IMessageSink sink) : base(sink) => _ = testAyarlari;
         }
 
         // alanlar: name, value, name, value...
