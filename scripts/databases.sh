@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts MariaDB (SQL Server's place) on 127.0.0.1 and creates the shop database (MELRAVEX) and the
 # licence database (JalmevexLisans) from the SQL files in the data-layer folders, where missing.
+# Both in the Turkish collation (I/ı, İ/i), as a Turkish shop's SQL Server lowers and compares text.
 # With --fresh, both are dropped and created anew (the test command does this).
 set -euo pipefail
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
@@ -20,7 +21,7 @@ create() { # database, SQL files
   local db="$1"; shift
   [ "${FRESH:-}" = 1 ] && mysql -uroot -e "DROP DATABASE IF EXISTS \`$db\`"
   if ! mysql -uroot -e "USE \`$db\`" 2>/dev/null; then
-    mysql -uroot -e "CREATE DATABASE \`$db\` CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci"
+    mysql -uroot -e "CREATE DATABASE \`$db\` CHARACTER SET utf8mb4 COLLATE utf8mb4_turkish_ci"
     for f in "$@"; do mysql -uroot "$db" <"$f"; done
     echo "Database $db created"
   fi

@@ -419,7 +419,7 @@ namespace BackEnd.Tests
             Assert.Contains(kategori.ID, Api<YonetimController>("KategorilerYonetim")["SonucObject"].Select(k => (int)k["PARENT_KATEGORI"]["ID"]));
 
             // A new product gets its first unit with a zero purchase (1) and sale (2) price.
-            JObject kayit = Api<YonetimController>("UrunEkleGuncelle", "urun_json", Json(new TBL_URUN { ID = -1, ADI = "Ayran " + ad, KATEGORI_ID = kategori.ID, URUN_TIP = 1 }),
+            JObject kayit = Api<YonetimController>("UrunEkleGuncelle", "urun_json", Json(new TBL_URUN { ID = -1, ADI = "Işıklı Ayran " + ad, KATEGORI_ID = kategori.ID, URUN_TIP = 1 }),
                 "yeni_urun_urun_birimi_ekle", "1");
             Assert.Equal(1, Sonuc(kayit));
             TBL_URUN urun = kayit["SonucObject"].ToObject<TBL_URUN>();
@@ -434,15 +434,16 @@ namespace BackEnd.Tests
             Assert.Equal(2, Api<YonetimController>("urunFiyatGetirByUrunBirim", "urun_birim_id", ilk)["SonucObject"].Count());
             Assert.Equal(2, Api<YonetimController>("UrunBirimHizliFiyatListesi", "arama_id", urunID, "kayit_tipi", "1")["SonucObject"].Single()["URUN_BIRIM"].Count());
             Assert.Equal(ilkBirim.ID, (int)Api<YonetimController>("UrunBirimListesi", "parenturunID", urunID)["SonucObject"].Single()["ID"]);
-            Assert.Equal(urun.ID, (int)Api<OrtakController>("UrunYonetimListesi", "kategori_id", kategori.ID.ToString(), "aranan", ad)["SonucObject"].Single()["URUN_ID"]);
-            Assert.Equal("Ayran " + ad, (string)Api<YonetimController>("UrunGetirByUrunID", "urun_id", urunID)["SonucObject"]["ADI"]);
+            // Searched in Turkish case: "IŞIKLI" finds "Işıklı" (I/ı), as the shop's SQL Server collation does.
+            Assert.Equal(urun.ID, (int)Api<OrtakController>("UrunYonetimListesi", "kategori_id", kategori.ID.ToString(), "aranan", "IŞIKLI AYRAN " + ad.ToUpperInvariant())["SonucObject"].Single()["URUN_ID"]);
+            Assert.Equal("Işıklı Ayran " + ad, (string)Api<YonetimController>("UrunGetirByUrunID", "urun_id", urunID)["SonucObject"]["ADI"]);
 
             // A second unit that is the main one now; a price of one day lasts to the end of that day.
             JObject ikinciKayit = Api<YonetimController>("UrunBirimEkleGuncelle", "urunbirim_json", Json(new TBL_URUN_BIRIM
             { ID = -1, URUN_ID = urun.ID, BIRIM_ID = birim, ANA_BIRIM = true, BIRIM_DEGER = 6, ANA_BIRIM_DEGER = 1 }));
             int ikinci = (int)ikinciKayit["SonucObject"]["ID"];
             Assert.False(new BLL_URUN_BIRIM().GetAll(a => a.ID == ilkBirim.ID).Single().ANA_BIRIM);
-            Assert.Equal("Ayran " + ad, (string)Api<YonetimController>("UrunBirimAdiGetir", "urun_birim_id", ilk)["SonucObject"]["URUN_ADI"]);
+            Assert.Equal("Işıklı Ayran " + ad, (string)Api<YonetimController>("UrunBirimAdiGetir", "urun_birim_id", ilk)["SonucObject"]["URUN_ADI"]);
             Assert.Equal(birim, (int)Api<YonetimController>("UrunBirimGetirByIUrunBirimID", "urun_birim_id", ikinci.ToString())["SonucObject"]["BIRIM_ID"]);
             var gun = new DateTime(2026, 3, 1);
             JObject fiyat = Api<YonetimController>("UrunFiyatEkleGuncelle", "fiyat_json", Json(new TBL_URUN_FIYAT

@@ -39,10 +39,7 @@ namespace SqlServerStandIn
             if (Transaction.Current != null)
                 ambient = Ambient.For(Transaction.Current, connectionString);
             else
-            {
-                own = new MySqlConnection(Ambient.Physical(connectionString));
-                own.Open();
-            }
+                own = Ambient.Opened(connectionString);
             OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
         }
 
@@ -87,14 +84,23 @@ namespace SqlServerStandIn
             public static string Physical(string connectionString) =>
                 new MySqlConnectionStringBuilder(connectionString) { AutoEnlist = false, AllowUserVariables = true }.ConnectionString;
 
+            // An open MariaDB connection whose text (the parameters too) is lowered and compared in Turkish, as in the
+            // shop's SQL Server collation: I/ı and İ/i (the databases are utf8mb4_turkish_ci, scripts/databases.sh).
+            public static MySqlConnection Opened(string connectionString)
+            {
+                var connection = new MySqlConnection(Physical(connectionString));
+                connection.Open();
+                using (var command = new MySqlCommand("SET NAMES utf8mb4 COLLATE utf8mb4_turkish_ci", connection)) command.ExecuteNonQuery();
+                return connection;
+            }
+
             public static Ambient For(System.Transactions.Transaction transaction, string connectionString)
             {
                 string key = transaction.TransactionInformation.LocalIdentifier + "|" + connectionString;
                 lock (open)
                 {
                     if (open.TryGetValue(key, out Ambient found)) return found;
-                    var ambient = new Ambient { key = key, Connection = new MySqlConnection(Physical(connectionString)) };
-                    ambient.Connection.Open();
+                    var ambient = new Ambient { key = key, Connection = Opened(connectionString) };
                     ambient.Transaction = ambient.Connection.BeginTransaction(IsolationLevel.ReadCommitted);
                     transaction.EnlistVolatile(ambient, EnlistmentOptions.None);
                     open[key] = ambient;
