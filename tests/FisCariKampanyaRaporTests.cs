@@ -190,8 +190,9 @@ namespace BackEnd.Tests
         }
 
         // A closed order of its own business day (far from the days of other tests): lines sold (0 and 6,
-        // a return awaiting approval), comp (1), void (4) and returned (2); the sold köfte paid with a payment
-        // type of its own (the slip prints the type's name; SBT_ODEME_TIP ships empty).
+        // a return awaiting approval), comp (1), void (4) and returned (2); the sold köfte paid to a cash desk of
+        // its own, made as the management screen makes it (a payment holds the desk's ID; the slip prints its
+        // name), the other sold line transferred to the customer's account (-99).
         sealed class KapaliGun
         {
             public DateTime Gun;
@@ -202,14 +203,14 @@ namespace BackEnd.Tests
         static KapaliGun KapaliGunOlustur(string run)
         {
             var k = new KapaliGun { Gun = new DateTime(1900, 1, 1).AddDays(rastgele.Next(36500)), Kategori = "Izgara " + run, OdemeTipi = "Nakit " + run };
+            k.OdemeTipID = ((TBL_KASA)Api(() => new YonetimController().KasaEkleGuncelle(), "/api/Yonetim/KasaEkleGuncelle",
+                "kasa_json", Json(new TBL_KASA { ID = -1, ADI = k.OdemeTipi })).SonucObject).ID;
             using (var db = new MELRAVEXEntities(BaseRepository.conStr))
             {
                 var kategori = new TBL_URUN_KATEGORI { ADI = k.Kategori, AKTIF = true };
-                var odemeTipi = new SBT_ODEME_TIP { ADI = k.OdemeTipi, AKTIF = true };
                 var garson = new TBL_KULLANICI { ADI_SOYADI = "Garson " + run, AKTIF = true };
                 var masa = new TBL_MASA { ADI = "Masa " + run, AKTIF = true };
                 db.TBL_URUN_KATEGORI.Add(kategori);
-                db.SBT_ODEME_TIP.Add(odemeTipi);
                 db.TBL_KULLANICI.Add(garson);
                 db.TBL_MASA.Add(masa);
                 db.SaveChanges();
@@ -230,10 +231,10 @@ namespace BackEnd.Tests
                     db.TBL_SIPARIS_DETAY.Add(s);
                 }
                 db.SaveChanges();
-                db.TBL_ODEME_DETAY.Add(new TBL_ODEME_DETAY { SIPARISDETAY_ID = satirlar[0].ID, ODENEN_MIKTAR = 2, ODEME_TIP_ID = odemeTipi.ID, BIRIM_FIYAT = 90m, TUTAR = 180m, NET_TUTAR = 180m, INDIRIM_TUTARI = 0, AKTIF = true });
+                db.TBL_ODEME_DETAY.Add(new TBL_ODEME_DETAY { SIPARISDETAY_ID = satirlar[0].ID, ODENEN_MIKTAR = 2, ODEME_TIP_ID = k.OdemeTipID, BIRIM_FIYAT = 90m, TUTAR = 180m, NET_TUTAR = 180m, INDIRIM_TUTARI = 0, AKTIF = true });
+                db.TBL_ODEME_DETAY.Add(new TBL_ODEME_DETAY { SIPARISDETAY_ID = satirlar[1].ID, ODENEN_MIKTAR = 1, ODEME_TIP_ID = -99, BIRIM_FIYAT = 90m, TUTAR = 90m, NET_TUTAR = 90m, INDIRIM_TUTARI = 0, AKTIF = true });
                 db.SaveChanges();
                 k.UrunID = db.TBL_URUN_BIRIM.Single(a => a.ID == ub).URUN_ID.Value;
-                k.OdemeTipID = odemeTipi.ID;
             }
             return k;
         }
@@ -261,6 +262,7 @@ namespace BackEnd.Tests
             string fis = Assert.Single(Fisler(onceki, yaziciAdi, k.Kategori));
             Assert.Contains("GÜN SONU RAPORU", fis);
             Assert.Contains(k.OdemeTipi + " 180,00", fis);
+            Assert.Contains("Açık Hesap 90,00", fis); // the transfer to the customer's account (-99)
             Assert.Contains("Silinen Sipariş 90,00 İkram Edilen Sipariş 90,00 İade Edilen Sipariş 90,00", fis);
             Assert.Contains(k.Kategori + " 270,00", fis); // sold: 2 + 1 (state 6) köfte
         }
