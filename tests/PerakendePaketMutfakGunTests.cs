@@ -328,6 +328,9 @@ namespace BackEnd.Tests
                 var monitor = Monitorde();
                 Assert.Equal("Ayşe " + run, monitor.SIPARIS_BASLIK_SIPARIS_SAHIBI);
                 Assert.False(monitor.TUMU_HAZIR);
+                // The monitor page of the Web API (MVC /Monitor) shows it too.
+                using (var web = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+                    Assert.Contains("Ayşe " + run, System.Net.WebUtility.HtmlDecode(web.DownloadString(WebApiTests.StartWebApi() + "Monitor")));
                 long detayID = Assert.Single(monitor.Detaylar).ID;
 
                 Basarili(Api("/api/Siparisler/SiparisHazirServis", () => new SiparislerController().SiparisHazirServis(),
