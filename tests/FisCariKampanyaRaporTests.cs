@@ -109,7 +109,7 @@ namespace BackEnd.Tests
             for (int i = 0; i < 120 && TestOrtami.Calistir("lpstat", "-o " + kuyruk).Trim() != ""; i++)
                 Thread.Sleep(500);
             return Directory.GetFiles(PdfKlasoru).Except(onceki)
-                .Select(f => Regex.Replace(TestOrtami.Calistir("pdftotext", "\"" + f + "\" -").Normalize(NormalizationForm.FormKC), @"\s+", " "))
+                .Select(f => Regex.Replace(TestOrtami.PdfMetni(f), @"\s+", " "))
                 .Where(metin => metin.Contains(aranan)).ToArray();
         }
 

@@ -21,7 +21,7 @@ namespace BackEnd.Tests
             for (int i = 0; i < 120 && TestOrtami.Calistir("lpstat", "-o " + kuyruk).Trim() != ""; i++)
                 Thread.Sleep(500);
             return Directory.GetFiles(klasor).Except(onceki)
-                .Select(f => TestOrtami.Calistir("pdftotext", "\"" + f + "\" -").Normalize(System.Text.NormalizationForm.FormKC)) // "ﬀ" → "ff"
+                .Select(f => TestOrtami.PdfMetni(f))
                 .Where(metin => metin.Contains(masaAdi)).ToArray();
         }
 

@@ -242,7 +242,7 @@ namespace BackEnd.Tests
                 for (int i = 0; i < 120 && TestOrtami.Calistir("lpstat", "-o " + d.YaziciAdi).Trim() != ""; i++)
                     System.Threading.Thread.Sleep(500);
                 return System.IO.Directory.GetFiles(klasor).Except(onceki)
-                    .Select(f => TestOrtami.Calistir("pdftotext", "\"" + f + "\" -").Normalize(System.Text.NormalizationForm.FormKC))
+                    .Select(f => TestOrtami.PdfMetni(f))
                     .Where(metin => metin.Contains(d.MasaAdi)).ToArray();
             };
 

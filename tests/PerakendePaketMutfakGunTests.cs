@@ -530,7 +530,7 @@ namespace BackEnd.Tests
             for (int i = 0; i < 120 && TestOrtami.Calistir("lpstat", "-o " + yaziciAdi).Trim() != ""; i++)
                 Thread.Sleep(500);
             return System.IO.Directory.GetFiles(PdfKlasoru()).Except(onceki)
-                .Select(f => TestOrtami.Calistir("pdftotext", "\"" + f + "\" -").Normalize(System.Text.NormalizationForm.FormKC))
+                .Select(f => TestOrtami.PdfMetni(f))
                 .Where(metin => metin.Contains(masaAdi)).ToArray();
         }
 

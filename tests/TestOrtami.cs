@@ -28,6 +28,11 @@ namespace BackEnd.Tests
             }
         }
 
+        // The text of a ticket (a PDF of the printers' stand-in). The font sets "ff", "fi" and "fl" as one
+        // ligature character, which Mono's Normalize(FormKC) leaves as it is: spelled out here.
+        public static string PdfMetni(string dosya) => Calistir("pdftotext", "\"" + dosya + "\" -")
+            .Replace("\uFB00", "ff").Replace("\uFB01", "fi").Replace("\uFB02", "fl").Replace("\uFB03", "ffi").Replace("\uFB04", "ffl");
+
         // The printers' stand-in (scripts/start-printer.sh --printers: a CUPS-PDF queue for every printer of
         // TBL_YAZICI, and the X display WinForms needs); gives the folder the queues write their tickets to.
         // Mono reads the CUPS queues once a process; asking for them again makes it see the new ones.
