@@ -207,8 +207,10 @@ namespace BackEnd.Tests
         [Fact]
         public void RolesAndPageRightsAreKeptThroughTheApiAndThePages()
         {
-            var grup = new SBT_YETKI_GRUP { ADI = "Grup " + Yeni() };
-            new BLL_YETKI_GRUP().Add(grup);
+            // A new shop holds the role groups the code names (MELRAVEX.veri.sql).
+            Assert.Equal(new[] { (1, "Sistem Yöneticisi"), (8, "Kafe Müşterisi") }, Api<YonetimController>("YetkiGrupListesi")["SonucObject"]
+                .Select(g => ((int)g["ID"], (string)g["ADI"])).Where(g => g.Item1 == 1 || g.Item1 == 8));
+            SBT_YETKI_GRUP grup = new BLL_YETKI_GRUP().GetAll(a => a.ID == 8).Single();
             var tip = new SBT_YETKI_TIP { YETKI_ADI = "Tip " + Yeni(), SIRA = 1 };
             new BLL_SBT_YETKI_TIP().Add(tip);
             string grupID = grup.ID.ToString();
@@ -216,8 +218,8 @@ namespace BackEnd.Tests
             // Every group gets a right of every type, off but for the system manager (group 1).
             Assert.Equal(1, Sonuc(Api<YonetimController>("YetkiKayitListesiDoldur")));
             TBL_YETKI yetki = new BLL_YETKI().GetAll(a => a.YETKI_GRUP_ID == grup.ID && a.YETKI_TIP_ID == tip.ID).Single();
-            Assert.Equal((short)(grup.ID == 1 ? 1 : 0), yetki.YETKI_DURUM);
-            Assert.Contains(grup.ID, Idler(Api<YonetimController>("YetkiGrupListesi")["SonucObject"]));
+            Assert.Equal((short)0, yetki.YETKI_DURUM);
+            Assert.Equal((short)1, new BLL_YETKI().GetAll(a => a.YETKI_GRUP_ID == 1 && a.YETKI_TIP_ID == tip.ID).Single().YETKI_DURUM);
             Assert.Contains(grup.ID, Idler(Api<YonetimController>("YetkiListesi")["SonucObject"]));
             Assert.Equal(1, Sonuc(Api<YonetimController>("YetkiDegistir", "yetki_id", yetki.ID.ToString(), "yetki_durumu", "1")));
             JToken durum = Api<OrtakController>("YetkiDurumuGetir", "yetki_grup_id", grupID)["SonucObject"].Single(d => (int)d["YETKI_TIP_ID"] == tip.ID);
@@ -852,8 +854,10 @@ namespace BackEnd.Tests
         public void CashDesksAndFiscalRegistersAreKeptThroughTheApiAndThePages()
         {
             string ad = Yeni();
-            var tip = new SBT_KASA_TIP { ADI = "Nakit " + ad };
-            new BLL_SBT_KASA_TIP().Add(tip);
+            // A new shop holds the cash-desk types the code names (MELRAVEX.veri.sql).
+            Assert.Equal(new[] { (1, "Cepten Ödeme"), (2, "Nakit"), (3, "Veresiye"), (4, "Kredi Kartı") },
+                Api<YonetimController>("KasaTuruListele")["SonucObject"].Select(t => ((int)t["ID"], (string)t["ADI"])));
+            SBT_KASA_TIP tip = new BLL_SBT_KASA_TIP().GetAll(a => a.ID == 2).Single();
 
             JObject eklenen = Api<YonetimController>("KasaEkleGuncelle", "kasa_json", Json(new TBL_KASA { ID = -1, ADI = "Kasa " + ad, TUR_ID = (short)tip.ID }));
             Assert.Equal((1, "Yeni Kasa Eklendi."), (Sonuc(eklenen), (string)eklenen["SonucMesaji"]));
@@ -861,8 +865,7 @@ namespace BackEnd.Tests
             Assert.True(kasa.AKTIF);
             Assert.Equal("Kasa " + ad, (string)Api<YonetimController>("KasaGetirByID", "kasa_id", kasa.ID.ToString())["SonucObject"]["ADI"]);
             JToken gorunum = Api<OrtakController>("KasaListesi")["SonucObject"].Single(k => (int)k["ID"] == kasa.ID);
-            Assert.Equal(("Nakit " + ad, 0m), ((string)gorunum["TUR_ADI"], (decimal)gorunum["BAKIYE"]));
-            Assert.Contains(tip.ID, Idler(Api<YonetimController>("KasaTuruListele")["SonucObject"]));
+            Assert.Equal(("Nakit", 0m), ((string)gorunum["TUR_ADI"], (decimal)gorunum["BAKIYE"]));
             kasa.ADI = "Ana Kasa " + ad;
             Assert.Equal("Kasa bilgileri güncellendi.", (string)Api<YonetimController>("KasaEkleGuncelle", "kasa_json", Json(kasa))["SonucMesaji"]);
             Assert.Equal(1, Sonuc(Api<YonetimController>("KasaSil", "kasa_id", kasa.ID.ToString())));

@@ -411,7 +411,7 @@ namespace BackEnd.Tests
             Assert.Equal("Müşteri " + run, aktif.CARI_UNVAN);
             Assert.Equal("Çiçek Sok. " + run, aktif.ADRES);
             Assert.Equal(41.0082, aktif.ADRES_LAT);
-            Assert.Equal("Zil çalışmıyor", aktif.SIPARIS_ACIKLAMASI);
+            Assert.Equal(("Zil çalışmıyor", "Cepten Ödeme"), (aktif.SIPARIS_ACIKLAMASI, aktif.ODEME_TIPI_ADI));
             Assert.Equal(90m, aktif.TOPLAM_TUTAR);
             JToken sayfaAktif = Sayfa<MRC_SERVIS>("AktifSiparislerPaketServisView")["SonucObject"].Single(a => (int)a["ID"] == siparisID);
             Assert.Equal(90m, (decimal)sayfaAktif["TOPLAM_TUTAR"]);
