@@ -111,7 +111,14 @@ namespace ZEN_DAL
         public IList<T> GetAllPaged<T>(Expression<Func<T, object>> sortExpression, int maximumRows, int startRowIndex) where T : class
         {
             totalRowCount = context.Set<T>().Count();
-            return context.Set<T>().OrderBy(sortExpression).Skip(startRowIndex).Take(maximumRows).ToList();
+            IQueryable<T> query = context.Set<T>();
+            Expression body = sortExpression.Body;
+            if (body.NodeType == ExpressionType.Convert || body.NodeType == ExpressionType.ConvertChecked)
+                body = ((UnaryExpression)body).Operand;
+            LambdaExpression keySelector = Expression.Lambda(body, sortExpression.Parameters);
+            query = query.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderBy", new[] { typeof(T), body.Type },
+                                                                  query.Expression, Expression.Quote(keySelector)));
+            return query.Skip(startRowIndex).Take(maximumRows).ToList();
         }
 
         public IList<T> GetAllPaged<T, TKeyType>(Expression<Func<T, bool>> expression, Expression<Func<T, TKeyType>> sortExpression,
