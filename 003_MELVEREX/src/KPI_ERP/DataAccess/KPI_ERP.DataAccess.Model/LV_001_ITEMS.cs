@@ -52,6 +52,8 @@ namespace MELVEREX.Model
 			[StringLength(49)]
 			public string ITEMS_CARDTYPE_TIPI {get; set;}
 			
+			[Key]
+			[Column(Order=5)]
 			[StringLength(25)]
 			public string ITEMS_CODE {get; set;}
 			
