@@ -165,6 +165,9 @@ namespace MELVEREX.Model
 			
 			public Nullable<double> ITMUNITA_CONVFACT2 {get; set;}
 			
+			[Key]
+			[Column(Order=13)]
+			[DatabaseGenerated(DatabaseGeneratedOption.None)]
 			public Nullable<int> ORFLINE_LOGICALREF {get; set;}
 			
 			public Nullable<short> ORFLINE_LINETYPE {get; set;}
