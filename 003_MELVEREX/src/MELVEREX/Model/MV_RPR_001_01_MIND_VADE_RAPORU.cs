@@ -12,6 +12,8 @@ public class MV_RPR_001_01_MIND_VADE_RAPORU
 {
 	public int? CARDREF { get; set; } // CARDREF 
 
+	[Key]
+	[Column(Order=6)]
 	[StringLength(17)]
 	public string CODE { get; set; } // CODE (length: 17)
 
