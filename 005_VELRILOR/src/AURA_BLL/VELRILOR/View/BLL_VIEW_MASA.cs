@@ -30,7 +30,7 @@ namespace VELRILOR.View
                     {
                         foreach (var ky in kullaniciYetki)
                         {
-                            secim = new BLL_VIEW_MASA().GetAll(a => a.ID == ky.REFERANS_ID && a.ID > 0).FirstOrDefault();
+                            secim = new BLL_VIEW_MASA().GetAll(a => a.ID == ky.REFERANS_ID && a.ID > 0 && (masaAdi == "" ? true : a.MASA_ADI.ToLower().Contains(masaAdi.ToLower()))).FirstOrDefault();
                             if (secim != null)
                                 listem.Add(secim);
                         }
@@ -60,7 +60,7 @@ namespace VELRILOR.View
                             }
                         }
                     }
-                    else
+                    else if (kullaniciYetki.Any(k => k.REFERANS_ID == bolgeID))
                     {
                         var liste = new BLL_VIEW_MASA().GetAll(a => a.BOLGE_ID == bolgeID && a.ID > 0 && (masaAdi == "" ? true : a.MASA_ADI.ToLower().Contains(masaAdi.ToLower()))).ToList();
                         foreach (var l in liste)
@@ -71,6 +71,7 @@ namespace VELRILOR.View
                 }
             }
 
+            listem = listem.Where(a => a.DURUM_ID.HasValue && durumlar.Contains(a.DURUM_ID.Value)).ToList();
             return listem;
         }
 
