@@ -12,11 +12,11 @@ namespace VELRILOR
             {
                 if (HttpContext.Current.Cache[HttpContext.Current.Session.SessionID + "~" + key] != null)
                     return HttpContext.Current.Cache[HttpContext.Current.Session.SessionID + "~" + key];
-                else if (HttpContext.Current.Application[key] != null)
+                else if (HttpContext.Current.Application[HttpContext.Current.Session.SessionID + "~" + key] != null)
                 {
-                    HttpContext.Current.Cache[HttpContext.Current.Session.SessionID + "~" + key] = HttpContext.Current.Application[key];
+                    HttpContext.Current.Cache[HttpContext.Current.Session.SessionID + "~" + key] = HttpContext.Current.Application[HttpContext.Current.Session.SessionID + "~" + key];
                     Add(HttpContext.Current.Session.SessionID + "~" + key, HttpContext.Current.Cache[HttpContext.Current.Session.SessionID + "~" + key]);
-                    return HttpContext.Current.Application[key];
+                    return HttpContext.Current.Application[HttpContext.Current.Session.SessionID + "~" + key];
                 }
                 else
                     return null;
@@ -24,7 +24,7 @@ namespace VELRILOR
             set
             {
                 HttpContext.Current.Cache[HttpContext.Current.Session.SessionID + "~" + key] = value;
-                HttpContext.Current.Application[key] = value;
+                HttpContext.Current.Application[HttpContext.Current.Session.SessionID + "~" + key] = value;
                 Add(HttpContext.Current.Session.SessionID + "~" + key, value);
             }
         }
@@ -35,7 +35,11 @@ namespace VELRILOR
             for (int i = 0; i < t.Count; i++)
             {
                 if (t[i].ToString().IndexOf(sbSessionID + "~") == 0)
+                {
                     HttpContext.Current.Cache.Remove(t[i].ToString());
+                    HttpContext.Current.Application.Remove(t[i].ToString());
+                    Dictionary.Remove(t[i]);
+                }
             }
         }
 
