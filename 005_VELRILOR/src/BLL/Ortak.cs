@@ -76,7 +76,7 @@ namespace VELRILOR
         }
         public static DateTime TarihGetir(DateTime tarih)
         {
-            return DateTime.Parse(tarih.ToString(), ProjeKulturu);
+            return DateTime.Parse(tarih.ToString(ProjeKulturu), ProjeKulturu);
         }
         public static string TarihYilGetir()
         {
@@ -265,7 +265,7 @@ namespace VELRILOR
                 private static string kultur = "";
                 public static string KulturID
                 {
-                    get { if (kultur == string.Empty) return CultureInfo.CurrentCulture.Name; else return kultur; }
+                    get { object oturumKultur = Sessions.Getir("ProjeKulturu"); if (oturumKultur == null || oturumKultur.ToString() == string.Empty) return CultureInfo.CurrentCulture.Name; else return oturumKultur.ToString(); }
                     set { kultur = value; Sessions.ProjeKulturu = value; }
                 }
             }
@@ -314,7 +314,7 @@ namespace VELRILOR
             /// <returns></returns>
             public static object Getir(string SessionName)
             {
-                return HttpContext.Current.Application[SessionName];
+                return HttpContext.Current.Session[SessionName];
             }
 
             /// <summary>
@@ -324,7 +324,7 @@ namespace VELRILOR
             /// <param name="value"></param>
             public static void Ekle(string SessionName, object value)
             {
-                HttpContext.Current.Application[SessionName] = value;
+                HttpContext.Current.Session[SessionName] = value;
             }
             #endregion
             #region Özel Metodlar
