@@ -551,7 +551,7 @@ namespace VELRILOR.Business
 
                         foreach (TBL_ODEME_DETAY oDetay in odemeDetayListTemp )
                         {
-                            miktar -= float.Parse(oDetay.ODENEN_MIKTAR.Value.ToString()); 
+                            miktar = (double)((decimal)miktar - decimal.Parse(oDetay.ODENEN_MIKTAR.Value.ToString())); 
                         }
                     }
                 }
