@@ -213,6 +213,13 @@ namespace VELRILOR.Business
 
                     foreach (var item in detaylar)
                     {
+                        double kalanMiktar = Convert.ToDouble(item.MIKTAR) - aktarilacakSiparisMiktari;
+                        if (kalanMiktar > 0)
+                        {
+                            TBL_SIPARIS_DETAY kalanDetay = DetayKopyala(item);
+                            kalanDetay.MIKTAR = kalanMiktar;
+                            new BLL_SIPARIS_DETAY().Add(kalanDetay);
+                        }
                         item.SIPARIS_ID = siparisID;
                         item.MIKTAR = aktarilacakSiparisMiktari;
                         new BLL_SIPARIS_DETAY().Update(item);
@@ -231,6 +238,17 @@ namespace VELRILOR.Business
                     
                 }
             }
+        }
+
+        private static TBL_SIPARIS_DETAY DetayKopyala(TBL_SIPARIS_DETAY kaynak)
+        {
+            TBL_SIPARIS_DETAY kopya = new TBL_SIPARIS_DETAY();
+            foreach (var p in typeof(TBL_SIPARIS_DETAY).GetProperties())
+            {
+                if (p.CanRead && p.CanWrite && p.Name != "ID" && (p.PropertyType.IsValueType || p.PropertyType == typeof(string)))
+                    p.SetValue(kopya, p.GetValue(kaynak, null), null);
+            }
+            return kopya;
         }
 
         public List<SiparisVeDetaylariEnt> OpMasaDetay(byte siparisTip, int kaynakRef, byte kisiSayisi, int olusturanPersonel, byte rezerveDurum, string rezerveEden, byte siparisBaslikDurumID)
