@@ -221,7 +221,7 @@ namespace VELRILOR.Business
 
                     EFBatchOperation.For(entity, entity.TBL_ODEME_DETAY).InsertAll(list);
 
-                    toplamAra = toplamTutar - toplamIskonto;
+                    toplamAra = toplamTutar - toplamIskontoOrani;
                     toplamGenel = toplamAra + toplamKdv;
                     var siparisBaslik = new BLL_SIPARIS_BASLIK_TEMP().GetAll(a => a.ID == aktifSiparisView.ID).FirstOrDefault();
                     siparisBaslik.KAPANIS_SAATI = DateTime.Now;
@@ -231,7 +231,7 @@ namespace VELRILOR.Business
                     siparisBaslik.TOPLAM_ARA = toplamAra;
                     siparisBaslik.TOPLAM_IKRAM = 0M;
                     siparisBaslik.TOPLAM_KDV = toplamKdv;
-                    siparisBaslik.TOPLAM_ISKONTO = toplamIskonto;
+                    siparisBaslik.TOPLAM_ISKONTO = toplamIskontoOrani;
                     siparisBaslik.TOPLAM_GENEL = toplamGenel;
                     siparisBaslik.CARI_ID = cariID;
 
@@ -239,7 +239,7 @@ namespace VELRILOR.Business
                     new BLL_SIPARIS_BASLIK_TEMP().Update(siparisBaslik);
                     if (debtOdenenTutar > 0)
                     {
-                        new BLL_CARIHAREKET().CariHareketEkle(cariID, (short)3, debtOdenenTutar, siparisBaslik.ID.ToString() + " numaralı sipariş sonucu oluşan hareket", 0, islemiYapanKullaniciID, -99, siparisBaslik.ID, cariID);
+                        new BLL_CARIHAREKET().CariHareketEkle(cariID, (short)3, debtOdenenTutar, siparisBaslik.ID.ToString() + " numaralı sipariş sonucu oluşan hareket", 0, islemiYapanKullaniciID, -99, siparisBaslik.ID, Kaynak_Cari);
                     }
                 }
                 if (siparisBaslikDurumID == 2)
