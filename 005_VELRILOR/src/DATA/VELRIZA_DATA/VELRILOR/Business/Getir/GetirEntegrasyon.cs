@@ -50,7 +50,7 @@ namespace VELRILOR.Business.Getir
         #endregion
 
         #region http methodlar
-        public T HttpGet<T>(string url)
+        public T HttpGet<T>(string url, bool yenidenDene = true)
         {
             string responseBody = null;
             try
@@ -72,10 +72,10 @@ namespace VELRILOR.Business.Getir
                             responseBody = result.Content.ReadAsStringAsync().Result;
                             return JsonConvert.DeserializeObject<T>(responseBody);
                         }
-                        else if (result.StatusCode == HttpStatusCode.Unauthorized)
+                        else if (result.StatusCode == HttpStatusCode.Unauthorized && yenidenDene)
                         {
                             GetGetirTokenAsync();
-                            return HttpGet<T>(url);
+                            return HttpGet<T>(url, false);
                         }
                         return default(T);
 
@@ -88,7 +88,7 @@ namespace VELRILOR.Business.Getir
             }
         }
 
-        public T HttpPut<T>(string url)
+        public T HttpPut<T>(string url, bool yenidenDene = true)
         {
             string responseBody = null;
             try
@@ -110,10 +110,10 @@ namespace VELRILOR.Business.Getir
                             responseBody = result.Content.ReadAsStringAsync().Result;
                             return responseBody != null ? JsonConvert.DeserializeObject<T>(responseBody) : default(T);
                         }
-                        else if (result.StatusCode == HttpStatusCode.Unauthorized)
+                        else if (result.StatusCode == HttpStatusCode.Unauthorized && yenidenDene)
                         {
                             GetGetirTokenAsync();
-                            return HttpPut<T>(url);
+                            return HttpPut<T>(url, false);
                         }
                         return default(T);
                     }
@@ -125,7 +125,7 @@ namespace VELRILOR.Business.Getir
             }
         }
 
-        public T HttpPost<T>(string url, object obje)
+        public T HttpPost<T>(string url, object obje, bool yenidenDene = true)
         {
             string responseBody = null;
 
@@ -151,10 +151,10 @@ namespace VELRILOR.Business.Getir
                             responseBody = gelen.Content.ReadAsStringAsync().Result;
                             return responseBody != null ? JsonConvert.DeserializeObject<T>(responseBody) : default(T);
                         }
-                        else if (gelen.StatusCode == HttpStatusCode.Unauthorized)
+                        else if (gelen.StatusCode == HttpStatusCode.Unauthorized && yenidenDene)
                         {
                             GetGetirTokenAsync();
-                            return HttpPost<T>(url, obje);
+                            return HttpPost<T>(url, obje, false);
                         }
                         else
                             return default(T);
