@@ -27,6 +27,10 @@ namespace VELRILOR.View
             {
                 kosul = "(" + kosul + ") OR (CONDITEMUNITIDARR='[]')";
             }
+            else
+            {
+                kosul = "(CONDITEMUNITIDARR='[]')";
+            }
 
             var filtre = @"(BEGDATE <= CONVERT(dateTime, '" + DateTime.Now.ToString("yyyy-MM-dd") + @"', 101))
                                 AND(ENDDATE >= CONVERT(dateTime, '" + DateTime.Now.ToString("yyyy-MM-dd") + @"', 101))
