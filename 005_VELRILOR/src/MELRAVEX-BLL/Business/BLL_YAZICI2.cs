@@ -566,7 +566,7 @@ namespace VELRILOR.Business
                             var sipod = sipodemeler.Where(a => a.SIPARISDETAY_ID == siparisDetayID);
                             foreach (var so in sipod)
                             {
-                                miktar = miktar - float.Parse(so.ODENEN_MIKTAR.Value.ToString());
+                                miktar = miktar - double.Parse(so.ODENEN_MIKTAR.Value.ToString());
                             }
                         }
                     }
@@ -580,7 +580,7 @@ namespace VELRILOR.Business
                 {
                     miktar = float.Parse(urun.MIKTAR.ToString());
                 }
-                var urunMiktar = decimal.Parse(miktar.ToString());
+                var urunMiktar = (decimal)miktar;
                 decimal urunTutar = urunMiktar * urun.BIRIM_FIYAT.Value;
 
                 if (urun.UYGULANACAK_INDIRIM_TUTARI.HasValue && urun.UYGULANACAK_INDIRIM_TUTARI.Value < 0)
@@ -591,10 +591,10 @@ namespace VELRILOR.Business
                 hesap = urun.DURUM_ID == (int)TBLSIPARISDURUM.ACIK ? hesap + urunTutar : hesap;
                 toplamIskonto = urun.DURUM_ID == (int)TBLSIPARISDURUM.ACIK && urun.UYGULANACAK_INDIRIM_TUTARI > 0 ? toplamIskonto + urun.UYGULANACAK_INDIRIM_TUTARI.Value : toplamIskonto;
 
-                toplamNakit = urun.DURUM_ID == (int)TBLSIPARISDURUM.ACIK ? toplamNakit + decimal.Parse(urun.ODENEN_NAKIT.ToString()) : decimal.Zero;
-                toplamKredi = urun.DURUM_ID == (int)TBLSIPARISDURUM.ACIK ? toplamKredi + decimal.Parse(urun.ODENEN_KREDI.ToString()) : decimal.Zero;
-                toplamTicket = urun.DURUM_ID == (int)TBLSIPARISDURUM.ACIK ? toplamTicket + decimal.Parse(urun.ODENEN_TICKET.ToString()) : decimal.Zero;
-                toplamCariAktarma = urun.DURUM_ID == (int)TBLSIPARISDURUM.ACIK ? toplamCariAktarma + decimal.Parse(urun.ODENEN_CARI_AKTARMA.ToString()) : decimal.Zero;
+                toplamNakit = urun.DURUM_ID == (int)TBLSIPARISDURUM.ACIK ? toplamNakit + decimal.Parse(urun.ODENEN_NAKIT.ToString()) : toplamNakit;
+                toplamKredi = urun.DURUM_ID == (int)TBLSIPARISDURUM.ACIK ? toplamKredi + decimal.Parse(urun.ODENEN_KREDI.ToString()) : toplamKredi;
+                toplamTicket = urun.DURUM_ID == (int)TBLSIPARISDURUM.ACIK ? toplamTicket + decimal.Parse(urun.ODENEN_TICKET.ToString()) : toplamTicket;
+                toplamCariAktarma = urun.DURUM_ID == (int)TBLSIPARISDURUM.ACIK ? toplamCariAktarma + decimal.Parse(urun.ODENEN_CARI_AKTARMA.ToString()) : toplamCariAktarma;
                 miktar = Math.Round(miktar, 2);
 
                 if (siparisDetaylari[0].KAYNAK_REF != -120 && siparisDetaylari[0].KAYNAK_REF != -100)
