@@ -148,7 +148,7 @@ namespace VELRILOR.Business
                     {
                         VW_SIPARIS_DETAY detayView = indirimSiparisDetayViews.Where(a => a.ID == sd.ID).FirstOrDefault();
 
-                        sd.UYGULANACAK_INDIRIM_TUTARI = sd.BIRIM_FIYAT * (decimal.Parse(sd.MIKTAR.ToString()) - decimal.Parse(detayView.ODENEN_MIKTAR.ToString())) * indirimTutari / toplamTutar;                        
+                        sd.UYGULANACAK_INDIRIM_TUTARI = toplamTutar != 0 ? sd.BIRIM_FIYAT * (decimal.Parse(sd.MIKTAR.ToString()) - decimal.Parse(detayView.ODENEN_MIKTAR.ToString())) * indirimTutari / toplamTutar : 0m;                        
 
                     }
 
