@@ -35,7 +35,7 @@ namespace VELRILOR.View
 			var siparisIDList = p.Select(a => a.GUN_TARIHI.Value).OrderBy(a => a).Distinct().ToList();
 			var detayliRaporSonucListe = e.VW_RPR_SIPARIS_DETAY_GUN_SONU.Where(b => siparisIDList.Contains(b.GUN_TARIHI.Value)).ToList();
 			var OdemeTipToplamSonucGunSonu1 = OdemeTipToplamSonucGunSonu(p);
-			var islemSonucListe = kasaHareketleri(tarih1, tarih2, gercekZamanKontrolu);
+			var islemSonucListe = kasaHareketleri(tarih1, gercekZamanKontrolu == "1" ? tarih2.AddDays(-1) : tarih2, gercekZamanKontrolu);
 			var RPR_GUNSONU_KATEGORI_RAPORLARI1 = (from a in detayliRaporSonucListe
 												   group a by new
 												   {
@@ -218,7 +218,7 @@ namespace VELRILOR.View
 									   select new RPR_KISI_SAYISI()
 									   {
 										   SIPARIS_ID = gcs.Key.SIPARIS_ID.Value,
-										   KISI_SAYISI = gcs.FirstOrDefault() == null ? 0 : gcs.FirstOrDefault().KISI_SAYISI.Value,
+										   KISI_SAYISI = gcs.FirstOrDefault() == null ? 0 : gcs.FirstOrDefault().KISI_SAYISI.GetValueOrDefault(),
 									   }).ToList();
 				avw.ToplamKisiSayisi = kisiSayisiSonuc.Sum(b => b.KISI_SAYISI);
 			}
