@@ -151,6 +151,16 @@ namespace VELRILOR.Business
                         cikacakListesi.Add(stline);
                     }
                     ERPID = urun.ERP_ID;
+                    if (cikacakListesi.Count > 0)
+                    {
+                        new BLL_LG_001_01_STFICHE().SarfFisiEkle(cikacakListesi, 0, ERPID);
+                        cikacakListesi = new List<LG_001_01_STLINE>();
+                    }
+                    if (eklenecektListesi.Count > 0)
+                    {
+                        new BLL_LG_001_01_STFICHE().UretimdenGirisFisiEkle(eklenecektListesi, 0, ERPID);
+                        eklenecektListesi = new List<LG_001_01_STLINE>();
+                    }
                 }
             }
             if (cikacakListesi.Count > 0)
