@@ -16,6 +16,7 @@ namespace VELRILOR.Business
 
             foreach (var item in urunYorumList)
             {
+                if (!item.BEGENI_ORANI.HasValue) continue;
                 byte ort = item.BEGENI_ORANI.Value;
                 begeniOrani += ort;
                 urunYorumSayisi++;
