@@ -51,7 +51,7 @@ namespace VELRILOR.Business
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -109,7 +109,10 @@ namespace VELRILOR.Business
                                                                                   c=>c.CARI_TIP,
                                                                                   c=>c.ERP_BORC,
                                                                                   c=>c.ERP_ALACAK,
-                                                                                  c=>c.YETKILI_KISI),null);
+                                                                                  c=>c.YETKILI_KISI,
+                                                                                  c=>c.AKTIF,
+                                                                                  c=>c.CINSIYET,
+                                                                                  c=>c.INDIRIM_GRUP_ID),null);
             
         }
     }
