@@ -398,10 +398,10 @@ namespace VELRILOR.Business
                 float miktar = float.Parse(item.MIKTAR.ToString());
                 decimal tutar = decimal.Parse(kalan.ToString()) * item.BIRIM_FIYAT.Value;
                 if (item.UYGULANACAK_INDIRIM_TUTARI != null && item.UYGULANACAK_INDIRIM_TUTARI < 0)
-                    tutar = !item.UYGULANACAK_INDIRIM_TUTARI.HasValue ? tutar : tutar - (item.UYGULANACAK_INDIRIM_TUTARI.Value / decimal.Parse(miktar.ToString()));
+                    tutar = !item.UYGULANACAK_INDIRIM_TUTARI.HasValue ? tutar : tutar - (item.UYGULANACAK_INDIRIM_TUTARI.Value / decimal.Parse(miktar.ToString()) * decimal.Parse(kalan.ToString()));
 
                 odenecekTutar += tutar;
-                toplamIskonto = item.UYGULANACAK_INDIRIM_TUTARI > 0 ? toplamIskonto + (item.UYGULANACAK_INDIRIM_TUTARI.Value / decimal.Parse(miktar.ToString())) : toplamIskonto;
+                toplamIskonto = item.UYGULANACAK_INDIRIM_TUTARI > 0 ? toplamIskonto + (item.UYGULANACAK_INDIRIM_TUTARI.Value / decimal.Parse(miktar.ToString()) * decimal.Parse(kalan.ToString())) : toplamIskonto;
                 if ((siparisDetaylari[0].KAYNAK_REF != -120) && (siparisDetaylari[0].KAYNAK_REF != -100))
                 {
                     if (tutar > 0 || kalan > 0)
