@@ -69,7 +69,7 @@ namespace VELRILOR.View
                     }
                     else
                     {
-                      List<VW_TBL_MASA> masalar = new BLL_VIEW_MASA().GetAll(a => a.BOLGE_ID == bolgeID && a.ID > 0  && (masaAdi == "" ? true : a.MASA_ADI.ToLower().Contains(masaAdi.ToLower()))).ToList();
+                      List<VW_TBL_MASA> masalar = kullaniciYetkileri.Any(y => y.REFERANS_ID == bolgeID) ? new BLL_VIEW_MASA().GetAll(a => a.BOLGE_ID == bolgeID && a.ID > 0  && (masaAdi == "" ? true : a.MASA_ADI.ToLower().Contains(masaAdi.ToLower()))).ToList() : new List<VW_TBL_MASA>();
                             foreach (VW_TBL_MASA vm in masalar)
                             {
                                 yetkiliMasalar.Add(vm);
