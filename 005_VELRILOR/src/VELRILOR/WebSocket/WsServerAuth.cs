@@ -16,6 +16,8 @@ namespace VELRILOR.WebSocket
 {
     public class WsServerAuth : WebSocketBehavior
     {
+        internal static readonly object oturumKilidi = new object();
+
         protected override void OnOpen()
         {
                 if ((Context.WebSocket.Url).AbsolutePath == "/gsp")
@@ -27,6 +29,9 @@ namespace VELRILOR.WebSocket
                     string webSocketKey = Context.SecWebSocketKey;
                     WSKullanici wsKullaniciBilgisi = JsonConvert.DeserializeObject<WSKullanici>(StringOps.Base64Decode(Context.QueryString.Get("kb")));
                     wsKullaniciBilgisi.WEB_SOCKET_KEY = webSocketKey;
+                    int oturumOnayBilgisi = 0;
+                    lock (oturumKilidi)
+                    {
                     List<WSKullanici> akilliMasaOturumSayisi = StaticSinif.akilliMasaOnayliOturumListesi.Where(a => a.MASA == wsKullaniciBilgisi.MASA && a.AKILLI_MASA_ONAY_DURUMU == 1).ToList();
                     if (akilliMasaOturumSayisi.Count < obj.AKILLI_MASA_OTURUM_SINIR)
                     {
@@ -36,7 +41,7 @@ namespace VELRILOR.WebSocket
                             if (obj.AKILLI_MASA_OTOMATIK_ONAY)
                             {
                                 wsKullaniciBilgisi.AKILLI_MASA_ONAY_DURUMU = 1;
-                                new Yardimci().SmartOturumGuncelle(wsKullaniciBilgisi, 1, "", 1);
+                                oturumOnayBilgisi = 1;
                             }
                             else
                             {
@@ -47,8 +52,11 @@ namespace VELRILOR.WebSocket
                     }
                     else
                     {
-                        new Yardimci().SmartOturumGuncelle(wsKullaniciBilgisi, 3, "", 1);
+                        oturumOnayBilgisi = 3;
                     }
+                    }
+                    if (oturumOnayBilgisi != 0)
+                        new Yardimci().SmartOturumGuncelle(wsKullaniciBilgisi, oturumOnayBilgisi, "", 1);
                 }
         }
         protected override void OnMessage(MessageEventArgs e)
@@ -62,12 +70,15 @@ namespace VELRILOR.WebSocket
                 #region Garson Çağırma Opsiyonu
                 var webSocketKey = Context.SecWebSocketKey;
 
+                lock (oturumKilidi)
+                {
                 var garsonCagirmaListesi = StaticSinif.akilliMasaGarsonCagirmaListesi.Where(p => p.MASA == wsKullaniciBilgisi.MASA).FirstOrDefault();
                 if (garsonCagirmaListesi == null)
                 {
                     wsKullaniciBilgisi.WEB_SOCKET_KEY = webSocketKey;
                     wsKullaniciBilgisi.GARSON_CAGIRMA_ONAY_DURUMU = 0;
                     StaticSinif.akilliMasaGarsonCagirmaListesi.Add(wsKullaniciBilgisi);
+                }
                 }
                 #endregion
             }
@@ -76,12 +87,15 @@ namespace VELRILOR.WebSocket
                 #region Hesap İsteme Opsiyonu
                 var webSocketKey = Context.SecWebSocketKey;
 
+                lock (oturumKilidi)
+                {
                 var garsonCagirmaListesi = StaticSinif.akilliMasaHesapIstemeListesi.Where(p => p.MASA == wsKullaniciBilgisi.MASA).FirstOrDefault();
                 if (garsonCagirmaListesi == null)
                 {
                     wsKullaniciBilgisi.WEB_SOCKET_KEY = webSocketKey;
                     wsKullaniciBilgisi.HESAP_ISTEME_ONAY_DURUMU = 0;
                     StaticSinif.akilliMasaHesapIstemeListesi.Add(wsKullaniciBilgisi);
+                }
                 }
                 #endregion
             }
@@ -91,17 +105,23 @@ namespace VELRILOR.WebSocket
 
         protected override void OnClose(CloseEventArgs e)
         {
+            lock (oturumKilidi)
+            {
             StaticSinif.akilliMasaOnayliOturumListesi = StaticSinif.akilliMasaOnayliOturumListesi.Where(a => a.WEB_SOCKET_KEY != Context.SecWebSocketKey).ToList();
             StaticSinif.akilliMasaGarsonCagirmaListesi = StaticSinif.akilliMasaGarsonCagirmaListesi.Where(a => a.WEB_SOCKET_KEY != Context.SecWebSocketKey).ToList();
             StaticSinif.akilliMasaHesapIstemeListesi = StaticSinif.akilliMasaHesapIstemeListesi.Where(a => a.WEB_SOCKET_KEY != Context.SecWebSocketKey).ToList();
+            }
 
         }
 
         protected override void OnError(WebSocketSharp.ErrorEventArgs e)
         {
+            lock (oturumKilidi)
+            {
             StaticSinif.akilliMasaOnayliOturumListesi = StaticSinif.akilliMasaOnayliOturumListesi.Where(a => a.WEB_SOCKET_KEY != Context.SecWebSocketKey).ToList();
             StaticSinif.akilliMasaGarsonCagirmaListesi = StaticSinif.akilliMasaGarsonCagirmaListesi.Where(a => a.WEB_SOCKET_KEY != Context.SecWebSocketKey).ToList();
             StaticSinif.akilliMasaHesapIstemeListesi = StaticSinif.akilliMasaHesapIstemeListesi.Where(a => a.WEB_SOCKET_KEY != Context.SecWebSocketKey).ToList();
+            }
 
         }
    }
