@@ -276,10 +276,11 @@ namespace VELRILOR.Business.YemekSepeti
                 RestaurantList restaurantList = new RestaurantList();
                 restaurantList = getRestaurantList();
 
-                _UpdateRestaurantState(restaurantList.Restaurants[0].CatalogName, restaurantList.Restaurants[0].CategoryName, restaurantState);
-
-                Sonuc.Sonuc = GeneralResult.Success;
-                Sonuc.SonucMesaji = "Açma talebi iletildi !";
+                if (_UpdateRestaurantState(restaurantList.Restaurants[0].CatalogName, restaurantList.Restaurants[0].CategoryName, restaurantState).Sonuc == GeneralResult.Success)
+                {
+                    Sonuc.Sonuc = GeneralResult.Success;
+                    Sonuc.SonucMesaji = "Açma talebi iletildi !";
+                }
 
             }
             catch (Exception ex)
