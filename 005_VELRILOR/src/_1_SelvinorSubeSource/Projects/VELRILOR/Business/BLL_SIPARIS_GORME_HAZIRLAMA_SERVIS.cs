@@ -76,6 +76,7 @@ namespace VELRILOR.Business
                 MASA_ACIKLAMA = gcs.Key.MASA_ACIKLAMA,
                 MASA_ADI = gcs.Key.MASA_ADI,
                 CARI_UNVANI = gcs.Key.CARI_UNVANI,
+                GUNLUK_SIPARIS_NO = gcs.Key.GUNLUK_SIPARIS_NO,
                 SIPARIS_ID = gcs.FirstOrDefault().SIPARIS_ID,
                 TUMU_HAZIR = (gcs.ToList().Count > gcs.Where(a => a.HAZIR_SERVIS_DURUM == 1).ToList().Count ? false : true),
                 YENI_URUN_SAYISI = gcs.Where(a => a.YENI_URUN == 1).Count(),
