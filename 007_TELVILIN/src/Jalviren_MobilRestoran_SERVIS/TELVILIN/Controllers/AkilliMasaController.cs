@@ -647,7 +647,7 @@ namespace TELVILIN.Controllers
 
                     islemSonucu.SonucObject = siparisDetaylar;
                     islemSonucu.Sonuc = 1;
-                    islemSonucu.SonucMesaji = BaseRepository.conStr;
+                    islemSonucu.SonucMesaji = string.Empty;
                 }
                 #endregion
 
@@ -776,7 +776,7 @@ namespace TELVILIN.Controllers
                 {
                     cariKart.AKTIF = true;
                     sonuc = new BLL_CARI_KART().Add(cariKart);
-                    List<DRANOREL.TBL_CAGRI_GECMISI> cagrilar = new BLL_CAGRI_GECMISI().GetAll(a => a.ARAYAN_NO == cariKart.TELEFON || a.ARAYAN_NO == cariKart.TELEFON2).ToList();
+                    List<DRANOREL.TBL_CAGRI_GECMISI> cagrilar = new BLL_CAGRI_GECMISI().GetAll(a => a.ARAYAN_NO != null && a.ARAYAN_NO != "" && (a.ARAYAN_NO == cariKart.TELEFON || a.ARAYAN_NO == cariKart.TELEFON2)).ToList();
                     if (cagrilar.Count > 0)
                     {
                         foreach (DRANOREL.TBL_CAGRI_GECMISI item in cagrilar)
@@ -789,7 +789,7 @@ namespace TELVILIN.Controllers
                 else
                 {
                     sonuc = new BLL_CARI_KART().Update(cariKart);
-                    List<DRANOREL.TBL_CAGRI_GECMISI> cagrilar = new BLL_CAGRI_GECMISI().GetAll(a => a.ARAYAN_NO == cariKart.TELEFON || a.ARAYAN_NO == cariKart.TELEFON2).ToList();
+                    List<DRANOREL.TBL_CAGRI_GECMISI> cagrilar = new BLL_CAGRI_GECMISI().GetAll(a => a.ARAYAN_NO != null && a.ARAYAN_NO != "" && (a.ARAYAN_NO == cariKart.TELEFON || a.ARAYAN_NO == cariKart.TELEFON2)).ToList();
                     if (cagrilar.Count > 0)
                     {
                         foreach (DRANOREL.TBL_CAGRI_GECMISI item in cagrilar)
@@ -931,13 +931,14 @@ namespace TELVILIN.Controllers
 
                 List<TBL_URUN_YORUM> yorumlar = new BLL_URUN_YORUM().GetAll(a => a.URUN_BIRIM_ID == urun_birim_id && a.ONAYLANDI == true).ToList();
 
-                if (yorumlar.Count > 0)
+                int puanSayisi = yorumlar.Count(a => a.BEGENI_ORANI.HasValue);
+                if (puanSayisi > 0)
                 {
-                    foreach (TBL_URUN_YORUM item in yorumlar)
+                    foreach (TBL_URUN_YORUM item in yorumlar.Where(a => a.BEGENI_ORANI.HasValue))
                     {
                         skorlar += (double)item.BEGENI_ORANI;
                     }
-                sonucOran = Math.Round(skorlar / yorumlar.Count, 1);
+                sonucOran = Math.Round(skorlar / puanSayisi, 1);
                 }
                 var obj = new { Oran = sonucOran, YorumSayisi = yorumlar.Count };
 
@@ -964,10 +965,13 @@ namespace TELVILIN.Controllers
                
                 TBL_URUN_YORUM form = Newtonsoft.Json.JsonConvert.DeserializeObject<DRANOREL.TBL_URUN_YORUM>(form_json_unsafe);
                 form.ISLEM_TARIHI = DateTime.Now;
+                form.ONAYLANDI = false;
 
                 IslemSonucu sonuc = new IslemSonucu();
 
-                List<TBL_URUN_YORUM> cariUrunYorumu = new BLL_URUN_YORUM().GetAll(a => a.URUN_BIRIM_ID == form.URUN_BIRIM_ID).ToList();
+                ZEN_DAL.Model.TBL_KULLANICI yorumYapan = (ZEN_DAL.Model.TBL_KULLANICI)new YardimciMetodlar().KullaniciGetirCookie("kbl").SonucObject_2;
+                string yorumSahibi = yorumYapan != null ? yorumYapan.UNVAN : null;
+                List<TBL_URUN_YORUM> cariUrunYorumu = new BLL_URUN_YORUM().GetAll(a => a.URUN_BIRIM_ID == form.URUN_BIRIM_ID && a.YORUM_SAHIBI == yorumSahibi).ToList();
 
                 if (cariUrunYorumu.Count == 0)
                 {
@@ -1895,7 +1899,7 @@ namespace TELVILIN.Controllers
                 }
                 islemSonucu.SonucObject = siparisDetaylar;                
                 islemSonucu.Sonuc = 1;
-                islemSonucu.SonucMesaji = BaseRepository.conStr;
+                islemSonucu.SonucMesaji = string.Empty;
                 return Ok(islemSonucu);
 
             }
@@ -1976,7 +1980,7 @@ namespace TELVILIN.Controllers
                 }
                 islemSonucu.SonucObject = siparisDetaylar;
                 islemSonucu.Sonuc = 1;
-                islemSonucu.SonucMesaji = BaseRepository.conStr;
+                islemSonucu.SonucMesaji = string.Empty;
                 return Ok(islemSonucu);
 
             }
@@ -2290,10 +2294,10 @@ namespace TELVILIN.Controllers
                 }
                 else
                 {
+                    bool detayVar = false;
                     foreach (VW_SIPARIS_BASLIK_AKTIF item in aktifSiparisler)
                     {
                         List<VW_SIPARIS_DETAY> siparisDetaylari = new BLL_VIEW_SIPARIS_DETAY().GetAll(a => a.SIPARIS_ID == item.ID).ToList();
-                        bool detayVar = false;
                         if (siparisDetaylari.Count == 0)
                         {
                             TBL_SIPARIS_BASLIK siparisBaslik = new BLL_SIPARIS_BASLIK().GetAll(a => a.ID == item.ID).FirstOrDefault();
@@ -2303,16 +2307,16 @@ namespace TELVILIN.Controllers
                         {
                             detayVar = true;
                         }
-                        if (!detayVar)
+                    }
+                    if (!detayVar)
+                    {
+                        TBL_MASA masa = new BLL_MASA().GetAll(a => a.ID == masaID).FirstOrDefault();
+                        if (masa.DURUM_ID != 1)
                         {
-                            TBL_MASA masa = new BLL_MASA().GetAll(a => a.ID == masaID).FirstOrDefault();
-                            if (masa.DURUM_ID != 1)
-                            {
-                                masa.DURUM_ID = 1;
-                                masa.DETAY_MEVCUT = 0;
-                                new BLL_MASA().Update(masa);
-                                islemSonucu.Sonuc = 1;
-                            }
+                            masa.DURUM_ID = 1;
+                            masa.DETAY_MEVCUT = 0;
+                            new BLL_MASA().Update(masa);
+                            islemSonucu.Sonuc = 1;
                         }
                     }
                 }
