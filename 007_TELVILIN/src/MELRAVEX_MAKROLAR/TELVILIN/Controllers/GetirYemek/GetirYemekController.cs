@@ -61,6 +61,11 @@ namespace TELVILIN.Controllers.GetirYemek
             IslemSonucu islemSonucu = new IslemSonucu();
             try
             {
+                if (url == null || !url.StartsWith("/food-orders/") || url.Contains("..") || !Uri.IsWellFormedUriString(url, UriKind.Relative))
+                {
+                    islemSonucu.Sonuc = 99;
+                    return Ok(islemSonucu);
+                }
 
                 object siparisSonuc = new GetirEntegrasyon().HttpPost<object>(url, null);
                 islemSonucu.Sonuc = 1;
@@ -86,7 +91,7 @@ namespace TELVILIN.Controllers.GetirYemek
                 string opsiyonMesaj = HttpContext.Current.Request.Form.Get("opsiyonMesaj");
 
                 object data2 = new { message = opsiyonMesaj, reasonId = opsiyonId };
-                string urlIslem = "/food-orders/" + siparisID + "/cancel";
+                string urlIslem = "/food-orders/" + Uri.EscapeDataString(siparisID ?? "") + "/cancel";
                 object siparisSonuc = new GetirEntegrasyon().HttpPost<object>(urlIslem, data2);
                 islemSonucu.Sonuc = 1;
                 islemSonucu.SonucObject = siparisSonuc;
@@ -110,7 +115,7 @@ namespace TELVILIN.Controllers.GetirYemek
 
                 string siparisID = HttpContext.Current.Request.Form.Get("siparisID");
 
-                string urlIslem = "/food-orders/" + siparisID + "/cancel-options";
+                string urlIslem = "/food-orders/" + Uri.EscapeDataString(siparisID ?? "") + "/cancel-options";
                 object siparisSonuc = new GetirEntegrasyon().HttpGet<object>(urlIslem);
                 islemSonucu.Sonuc = 1;
                 islemSonucu.SonucObject = siparisSonuc;
