@@ -287,9 +287,9 @@ namespace TELVILIN.Controllers.Ortak
                 string aranan = HttpContext.Current.Request.Form.Get("aranan");
                 int skip = int.Parse(HttpContext.Current.Request.Form.Get("skip"));
                 int take = int.Parse(HttpContext.Current.Request.Form.Get("take"));
-                var result = (from a in (new BLL_VIEW_KULLANICI().GetAll(a => ((aranan == string.Empty) ? true : (a.KULLANICI_ADI.ToLower().Contains(aranan.ToLower()) || a.ADI_SOYADI.ToLower().Contains(aranan.ToLower()))) && a.AKTIFLIK == true)).Skip(skip).Take(take)
+                var result = (from a in (new BLL_VIEW_KULLANICI().GetAll(a => ((aranan == string.Empty) ? true : (a.KULLANICI_ADI.ToLower().Contains(aranan.ToLower()) || a.ADI_SOYADI.ToLower().Contains(aranan.ToLower()))) && a.AKTIFLIK == true))
                               orderby a.YETKI_GRUP
-                              select a).ToList();
+                              select a).Skip(skip).Take(take).ToList();
                 islemSonucu.Sonuc = 1;
                 islemSonucu.SonucObject = result;
             }
