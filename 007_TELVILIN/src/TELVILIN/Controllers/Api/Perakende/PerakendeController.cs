@@ -348,7 +348,7 @@ namespace TELVILIN.Controllers.Perakende
 
                 islemSonucu.SonucObject = siparisDetailleri;
                 islemSonucu.Sonuc = 1;
-                islemSonucu.SonucMesaji = BaseRepository.conStr;
+                islemSonucu.SonucMesaji = string.Empty;
                 return Ok(islemSonucu);
             }
             catch (Exception ex)
