@@ -9,6 +9,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Web;
 using System.Web.Http;
+using System.Text.RegularExpressions;
 
 
 namespace TELVILIN.Controllers.DinamikSayfa
@@ -125,6 +126,10 @@ namespace TELVILIN.Controllers.DinamikSayfa
                     {
                         sql = sql + " having ";
                     }
+                    else
+                    {
+                        sql = sql + " AND ";
+                    }
                 }
                 else if (query_type == "GLW")
                 {
@@ -135,14 +140,16 @@ namespace TELVILIN.Controllers.DinamikSayfa
                         {
                             temp += item + " and ";
                         }
-                        sql = sql.Replace("where", temp);
+                        sql = new Regex(@"\bwhere\b", RegexOptions.IgnoreCase).Replace(sql, m => temp, 1);
                     }
                 }
                 else if (query_type == "INSERT")
                 {
                     foreach (var item in lstParametre)
                     {
-                        sql = sql.Replace(item.PARAMETRE_ADI, item.Value);
+                        string parametreAdi = "@dynPrm" + sqlDegerleri.Count;
+                        sqlDegerleri.Add(new System.Data.SqlClient.SqlParameter(parametreAdi, (object)item.Value ?? DBNull.Value));
+                        sql = sql.Replace("'" + item.PARAMETRE_ADI + "'", parametreAdi).Replace(item.PARAMETRE_ADI, parametreAdi);
                     }
                 }
             }
