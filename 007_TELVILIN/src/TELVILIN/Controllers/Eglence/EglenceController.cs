@@ -507,11 +507,11 @@ namespace TELVILIN.Controllers.Eglence
                             List<VW_URUN_BIRIM_SURELI> gecenSureSureliListe = new List<VW_URUN_BIRIM_SURELI>();
                             if (kullanilanSure == 0)
                             {
-                                gecenSureSureliListe = new VELRILOR.View.BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ILK_DEGER <= kullanilanSure && a.SON_DEGER > kullanilanSure).ToList();
+                                gecenSureSureliListe = new VELRILOR.View.BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ILK_DEGER <= kullanilanSure && a.SON_DEGER > kullanilanSure && a.ID == _detay.URUN_BIRIM_ID).ToList();
                             }
                             else
                             {
-                                gecenSureSureliListe = new VELRILOR.View.BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ILK_DEGER < kullanilanSure && a.SON_DEGER >= kullanilanSure).ToList();
+                                gecenSureSureliListe = new VELRILOR.View.BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ILK_DEGER < kullanilanSure && a.SON_DEGER >= kullanilanSure && a.ID == _detay.URUN_BIRIM_ID).ToList();
                             }
 
                             if (gecenSureSureliListe.Count > 0)
