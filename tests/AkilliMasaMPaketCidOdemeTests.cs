@@ -409,6 +409,12 @@ namespace BackEnd.Tests
                 JObject belge = Post(client, url + "api/Belge/mpOpMasaDetay", "cari_id", cari.ID.ToString());
                 Assert.Equal(siparis.ID, (int)belge["SonucObject_1"].Single()["SIPARIS_BASLIK"]["ID"]);
 
+                // The customer withdraws a waiting order of its own.
+                Assert.Equal(1, (int)Post(client, url + "api/AkilliMasa/OpPaketSiparisiOnayla_TEMP", PaketSiparisi(cari, adres, pide, 1))["Sonuc"]);
+                int bekleyen = new BLL_SIPARIS_BASLIK_TEMP().GetAll(a => a.CARI_ID == cari.ID).Single().ID;
+                Assert.Equal(1, (int)PostBaslikli(client, url + "api/Kullanici/OlusturulanSiparisSil", kb, "siparisID", bekleyen.ToString())["Sonuc"]);
+                Assert.Empty(new BLL_SIPARIS_BASLIK_TEMP().GetAll(a => a.ID == bekleyen));
+
                 // Favourites, then logout (the cookie is expired).
                 Assert.Equal(1, (int)PostBaslikli(client, url + "api/Kullanici/FavoriEkleCikar", kb, "urunID", pide.URUN_ID.ToString())["Sonuc"]);
                 Assert.Equal(pide.URUN_ID, (int)PostBaslikli(client, url + "api/Kullanici/FavorileriGetir", kb)["SonucObject"].Single()["URUN_ID"]);
@@ -446,8 +452,11 @@ namespace BackEnd.Tests
             int tempID = new BLL_SIPARIS_BASLIK_TEMP().GetAll(a => a.CARI_ID == cari.ID).Single().ID;
             TestIstegi.Form("/api/Kullanici/KullaniciSiparisKontrol", "", "siparisID", tempID.ToString());
             Assert.Equal(true, Basarili(new KullaniciController().KullaniciSiparisKontrol()).SonucObject);
+            // Without the login cookie the order is not withdrawn (2); J20 withdraws one through the app's call.
             TestIstegi.Form("/api/Kullanici/OlusturulanSiparisSil", "", "siparisID", tempID.ToString());
-            Basarili(new KullaniciController().OlusturulanSiparisSil());
+            Assert.Equal(2, Cevap(new KullaniciController().OlusturulanSiparisSil()).Sonuc);
+            Assert.Single(new BLL_SIPARIS_BASLIK_TEMP().GetAll(a => a.ID == tempID));
+            new BLL_SIPARIS_BASLIK_TEMP().OlusturulanSiparisiSil(tempID);
             Assert.Empty(new BLL_SIPARIS_BASLIK_TEMP().GetAll(a => a.ID == tempID));
             Assert.Empty(new BLL_SIPARIS_DETAY_TEMP().GetAll(a => a.SIPARIS_ID == tempID));
             // The restaurant cannot approve what is gone.

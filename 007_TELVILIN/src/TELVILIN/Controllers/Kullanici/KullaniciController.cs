@@ -27,6 +27,19 @@ namespace TELVILIN.Controllers.Kullanici
             try
             {
                 Int32 siparisID = Int32.Parse(HttpContext.Current.Request.Form.Get("siparisID"));
+                IslemSonucu CariKodlariKontrol = new YardimciMetodlar().KullaniciGetirCookie("kbl");
+                if (CariKodlariKontrol.Sonuc != 1)
+                {
+                    islemSonucu.Sonuc = 2;
+                    return Ok(islemSonucu);
+                }
+                ZEN_DAL.Model.TBL_KULLANICI zenLisansKullanici = (ZEN_DAL.Model.TBL_KULLANICI)CariKodlariKontrol.SonucObject_2;
+                TBL_CARI_KART FirmaBazliCari = new BLL_CARI_KART().GetAll(p => p.MPAKET_KULLANICI_ID == zenLisansKullanici.ID).FirstOrDefault();
+                if (FirmaBazliCari == null || !new BLL_SIPARIS_BASLIK_TEMP().GetAll(p => p.ID == siparisID && p.CARI_ID == FirmaBazliCari.ID).Any())
+                {
+                    islemSonucu.Sonuc = 5;
+                    return Ok(islemSonucu);
+                }
                 islemSonucu.Sonuc = 1;
                 islemSonucu.SonucObject = new BLL_SIPARIS_BASLIK_TEMP().OlusturulanSiparisiSil(siparisID);
                 return Ok(islemSonucu);
