@@ -36,7 +36,8 @@ namespace TELVILIN.Controllers.Muhasebe
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -163,7 +164,7 @@ namespace TELVILIN.Controllers.Muhasebe
                 {
                     var miktar1 = siparisDetay.MIKTAR - silinecekMiktar;
 
-                    if (silinecekMiktar < siparisDetay.MIKTAR && miktar1 > 0)
+                    if (silinecekMiktar > 0 && silinecekMiktar < siparisDetay.MIKTAR && miktar1 > 0)
                     {
                         TBL_SIPARIS_DETAY yeniSiparisDetay = new TBL_SIPARIS_DETAY();
                         yeniSiparisDetay.ACIKLAMA = aciklama;
