@@ -80,6 +80,11 @@ namespace TELVILIN.Controllers.Ortak
 
 
                         }
+                        else
+                        {
+                            islemSonucu.Sonuc = 0;
+                            return Ok(islemSonucu);
+                        }
 
                  }
 
