@@ -31,7 +31,7 @@ namespace TELVILIN.Controllers.Ortak
                 }
 
                 List<TBL_MASA> masaListesi = new BLL_MASA().GetAll(a => (aranan == string.Empty ? true : a.ADI.ToLower().Contains(aranan.ToLower()) || a.KODU.ToLower().Contains(aranan.ToLower()))
-                && (hepsi == 1 ? true : a.ID > 0)).Skip(skipTake).Take(take).ToList();
+                && (hepsi == 1 ? true : a.ID > 0)).OrderBy(a => a.BOLGE_ID).ThenBy(a => a.ID).Skip(skipTake).Take(take).ToList();
 
                 islemSonucu.Sonuc = 1;
                 islemSonucu.SonucObject = masaListesi.OrderBy(a => a.BOLGE_ID);
