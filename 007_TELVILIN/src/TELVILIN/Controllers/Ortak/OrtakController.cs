@@ -380,9 +380,9 @@ namespace TELVILIN.Controllers.Ortak
 
                     new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(siparisDetaylari, false, siparisID);
                 }
-                catch
+                catch (Exception fisEx)
                 {
-
+                    islemss.Exception = fisEx;
                 }
 
                 return Ok(islemss);
@@ -435,9 +435,9 @@ namespace TELVILIN.Controllers.Ortak
 
                     new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(siparisDetaylari, false, siparisID);
                 }
-                catch
+                catch (Exception fisEx)
                 {
-
+                    islemss.Exception = fisEx;
                 }
 
 
