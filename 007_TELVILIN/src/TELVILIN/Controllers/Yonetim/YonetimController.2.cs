@@ -42,17 +42,16 @@ namespace TELVILIN.Controllers.Yonetim
             try
             {
                 MRCEntities db = new MRCEntities(BaseRepository.conStr);
-                db.Database.ExecuteSqlCommand("TRUNCATE TABLE TBL_BIRIM");
                 var items = HttpContext.Current.Request.Form.Get("birimler_json");
                 List<TBL_BIRIM> birimler = JsonConvert.DeserializeObject<List<TBL_BIRIM>>(items);
 
-                String sql = "SET IDENTITY_INSERT TBL_BIRIM ON ";
+                String sql = "TRUNCATE TABLE TBL_BIRIM SET IDENTITY_INSERT TBL_BIRIM ON ";
                 foreach (TBL_BIRIM t in birimler)
                 {
                     sql += "INSERT INTO TBL_BIRIM (ID,ADI,KOD,BIRIM_SET_ID) VALUES (" + t.ID + ",'" + (t.ADI ?? "").Replace("'", "''") + "','" + (t.KOD ?? "").Replace("'", "''") + "'," + t.BIRIM_SET_ID + ") ";
                 }
                 sql += "SET IDENTITY_INSERT TBL_BIRIM OFF ";
-                db.Database.ExecuteSqlCommand(sql);
+                db.Database.ExecuteSqlCommand(TransactionalBehavior.EnsureTransaction, sql);
 
                 this.islemSonucu.Sonuc = 1;
                 this.islemSonucu.SonucObject = "";
