@@ -441,7 +441,7 @@ namespace TELVILIN.Controllers.Yonetim
                         result = new BLL_CARI_KART().Add(cariKart);
 
                         //eğer cari telefon bilgisi ilgili cari kaydedildiğinde bu cariye ait daha önceden cevaplanmamış çağrı varsa bunun güncellenmesi lazım
-                        List<TBL_CAGRI_GECMISI> cgList = new BLL_CAGRI_GECMISI().GetAll(a => a.ARAYAN_NO == cariKart.TELEFON || a.ARAYAN_NO == cariKart.TELEFON2).ToList();
+                        List<TBL_CAGRI_GECMISI> cgList = new BLL_CAGRI_GECMISI().GetAll(a => a.ARAYAN_NO != null && a.ARAYAN_NO != "" && (a.ARAYAN_NO == cariKart.TELEFON || a.ARAYAN_NO == cariKart.TELEFON2)).ToList();
 
                         if(cgList.Count >0)
                         {
@@ -459,7 +459,7 @@ namespace TELVILIN.Controllers.Yonetim
                         result = new BLL_CARI_KART().Update(cariKart);
 
                         //eğer cari telefon bilgisi ilgili cari kaydedildiğinde bu cariye ait daha önceden cevaplanmamış çağrı varsa bunun güncellenmesi lazım
-                        List<TBL_CAGRI_GECMISI> cgList = new BLL_CAGRI_GECMISI().GetAll(a => a.ARAYAN_NO == cariKart.TELEFON || a.ARAYAN_NO == cariKart.TELEFON2).ToList();
+                        List<TBL_CAGRI_GECMISI> cgList = new BLL_CAGRI_GECMISI().GetAll(a => a.ARAYAN_NO != null && a.ARAYAN_NO != "" && (a.ARAYAN_NO == cariKart.TELEFON || a.ARAYAN_NO == cariKart.TELEFON2)).ToList();
 
                         if (cgList.Count > 0)
                         {
