@@ -117,7 +117,6 @@ namespace TELVILIN.Controllers.Yonetim
                             }
                             else
                             {
-                                addResult = false;
                                 islemSonucu.SonucMesaji = "Kategoriye ait rota uygulanacak ürün bulunamadı veya ürün deaktif !";
                             }
                         }
@@ -216,7 +215,6 @@ namespace TELVILIN.Controllers.Yonetim
                             }
                             else
                             {
-                                addResult = false;
                                 islemSonucu.SonucMesaji = "Kategoriye ait rota uygulanacak ürün bulunamadı veya ürün deaktif !";
                             }
                         }
