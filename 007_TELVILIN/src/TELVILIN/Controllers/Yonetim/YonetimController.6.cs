@@ -39,7 +39,7 @@ namespace TELVILIN.Controllers.Yonetim
                             {
                                 foreach (TBL_URUN_BOLGE_BOLUM item1 in ubb)
                                 {
-                                    new BLL_URUN_BOLGE_BOLUM().Delete(item1);
+                                    Sonuc |= new BLL_URUN_BOLGE_BOLUM().Delete(item1);
                                 }
                             }
                         }
@@ -60,7 +60,7 @@ namespace TELVILIN.Controllers.Yonetim
                                     {
                                         foreach (TBL_URUN_BOLGE_BOLUM item1 in ubb)
                                         {
-                                            new BLL_URUN_BOLGE_BOLUM().Delete(item1);
+                                            Sonuc |= new BLL_URUN_BOLGE_BOLUM().Delete(item1);
                                         }
                                     }
                                 }
@@ -87,7 +87,7 @@ namespace TELVILIN.Controllers.Yonetim
                                     {
                                         foreach (TBL_URUN_BOLGE_BOLUM item1 in ubb)
                                         {
-                                            new BLL_URUN_BOLGE_BOLUM().Delete(item1);
+                                            Sonuc |= new BLL_URUN_BOLGE_BOLUM().Delete(item1);
                                         }
                                     }
                                 }
@@ -103,7 +103,7 @@ namespace TELVILIN.Controllers.Yonetim
                         TBL_URUN_BOLGE_BOLUM ubb = new BLL_URUN_BOLGE_BOLUM().GetAll(a => a.URUN_ID == kayitID && a.BOLGE_ID == bolgeID && a.BOLUM_ID == bolumID).FirstOrDefault();
                         if (ubb != null)
                         {
-                            new BLL_URUN_BOLGE_BOLUM().Delete(ubb);
+                            Sonuc |= new BLL_URUN_BOLGE_BOLUM().Delete(ubb);
                         }
                     }
 
@@ -118,7 +118,7 @@ namespace TELVILIN.Controllers.Yonetim
                                 TBL_URUN_BOLGE_BOLUM ubb = new BLL_URUN_BOLGE_BOLUM().GetAll(a => a.URUN_ID == item.ID && a.BOLGE_ID == bolgeID && a.BOLUM_ID == bolumID).FirstOrDefault();
                                 if (ubb != null)
                                 {
-                                    new BLL_URUN_BOLGE_BOLUM().Delete(ubb);
+                                    Sonuc |= new BLL_URUN_BOLGE_BOLUM().Delete(ubb);
                                 }
                             }
                         }
@@ -138,7 +138,7 @@ namespace TELVILIN.Controllers.Yonetim
                                 TBL_URUN_BOLGE_BOLUM ubb = new BLL_URUN_BOLGE_BOLUM().GetAll(a => a.URUN_ID == urun.ID && a.BOLGE_ID == bolgeID && a.BOLUM_ID == bolumID).FirstOrDefault();
                                 if (ubb != null)
                                 {
-                                    new BLL_URUN_BOLGE_BOLUM().Delete(ubb);
+                                    Sonuc |= new BLL_URUN_BOLGE_BOLUM().Delete(ubb);
                                 }
                             }
                         }
