@@ -136,8 +136,8 @@ namespace TELVILIN.Controllers.Yonetim
             try
             {
                 int urunBirimID = int.Parse(HttpContext.Current.Request.Form.Get("urunBirimID"));
-                double ilkDeger = double.Parse(HttpContext.Current.Request.Form.Get("ilkDeger"));
-                double sonDeger = double.Parse(HttpContext.Current.Request.Form.Get("sonDeger"));
+                double ilkDeger = double.Parse(HttpContext.Current.Request.Form.Get("ilkDeger"), CultureInfo.InvariantCulture);
+                double sonDeger = double.Parse(HttpContext.Current.Request.Form.Get("sonDeger"), CultureInfo.InvariantCulture);
                 decimal fiyat = decimal.Parse(HttpContext.Current.Request.Form.Get("fiyat"), CultureInfo.InvariantCulture);
 
                 TBL_SURELI_URUN_FIYAT sureliurunFiyat = new TBL_SURELI_URUN_FIYAT();
@@ -407,7 +407,7 @@ namespace TELVILIN.Controllers.Yonetim
                             clcard.EMAILADDR = cari.E_POSTA;
                             clcard.DEFINITION2 = cari.UNVAN;
                             string json = JsonConvert.SerializeObject(clcard);
-                            string parametreler = "code_prefix=GastroPOS" + "&cari_json=" + json;
+                            string parametreler = "code_prefix=GastroPOS" + "&cari_json=" + HttpUtility.UrlEncode(json);
                             string result = new M320HttpOps().HttpPostWebReq("/Musteri/CariEkleGuncelle", parametreler);
                             islemsonucu320 = JsonConvert.DeserializeObject<IslemSonucuM320>(result);
                             if (islemsonucu320.Sonuc == 1)
