@@ -28,7 +28,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -48,7 +48,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -82,7 +82,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -106,7 +106,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -130,7 +130,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -162,7 +162,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -186,7 +186,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -211,7 +211,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch(Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -259,7 +259,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch(Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -279,7 +279,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -304,7 +304,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -326,7 +326,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch(Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -370,7 +370,7 @@ namespace TELVILIN.Controllers.Yonetim
             catch(Exception ex)
             {
                 islemSonucu.Sonuc = (int)IslemSonucu.Genel.Hata;
-                islemSonucu.Exception = ex;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
