@@ -314,11 +314,11 @@ namespace TELVILIN.Controllers.Yonetim
                 if (_puan.AKTIF == true)
                 {
                     _puan.AKTIF = false;
-                    new BLL_PUAN().Update(_puan);
+                    islemSonucu.Sonuc = new BLL_PUAN().Update(_puan) ? 1 : 0;
                 }
                 else
                 {
-                    new BLL_PUAN().Delete(_puan);
+                    islemSonucu.Sonuc = new BLL_PUAN().Delete(_puan) ? 1 : 0;
                 }
                 return Ok(islemSonucu);
             }
@@ -541,7 +541,7 @@ namespace TELVILIN.Controllers.Yonetim
                 (a.KULLANICI_ADI.ToLower().Contains(_aranan.ToLower()) || //like sorgusu
                 a.ADI_SOYADI.ToLower().Contains(_aranan.ToLower()))) &&
                 a.AKTIFLIK == true)
-                  .Skip(_skip).Take(_take).OrderBy(a => a.YETKI_GRUP).ToList();
+                  .OrderBy(a => a.YETKI_GRUP).Skip(_skip).Take(_take).ToList();
                 islemSonucu.Sonuc = 1;
                 islemSonucu.SonucObject = _allKullanici;
                 return Ok(islemSonucu);
