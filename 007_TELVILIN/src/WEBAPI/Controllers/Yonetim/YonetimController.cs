@@ -128,9 +128,10 @@ namespace TELVILIN.Controllers.Yonetim
                          
                             or.DOCODE = gitmeyenCariSiparis.ID+"";
 
+                            var siparisMType = m_type;
                             if (gitmeyenCariSiparis.SIPARIS_TIP == 12)
                             {
-                                m_type = 1;
+                                siparisMType = 1;
                                 or.TRCODE = short.Parse("2");
                             }
                             else
@@ -207,7 +208,7 @@ namespace TELVILIN.Controllers.Yonetim
                             or.SOURCEINDEX = Int16.Parse(StaticSinif.m320Kullanici.WAREHOUSE_REF.ToString());
                             or.BRANCH = StaticSinif.m320Kullanici.BRANCH_ID;
                             or.STATUS = 1;
-                            or.M_TYPE = m_type;
+                            or.M_TYPE = siparisMType;
                           
                             or.PK_ID = gitmeyenCariSiparis.ID;
                             foreach (var siparisDetay in siparisDetayListBySiparisId)
