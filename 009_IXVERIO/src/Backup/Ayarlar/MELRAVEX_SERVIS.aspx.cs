@@ -97,7 +97,8 @@ namespace IXVERIO.Servis
                             {
                                 detay.INDIRIM_TUTARI = xBruttotal;
                             }
-                            decimal xDiscountPer = Math.Round(new decimal(100) * detay.INDIRIM_TUTARI.Value / xBruttotal, 2);
+                            if (detay.INDIRIM_TUTARI == null) detay.INDIRIM_TUTARI = 0;
+                            decimal xDiscountPer = xBruttotal == 0 ? 0 : Math.Round(new decimal(100) * detay.INDIRIM_TUTARI.Value / xBruttotal, 2);
 
                             LS_SiparisDetay order_line = new LS_SiparisDetay();
 
@@ -167,7 +168,7 @@ namespace IXVERIO.Servis
 
                 var _JSON_Clients = JsonConvert.SerializeObject(SiparislerForGonder);
                 string strPost = "";
-                strPost = "eklenecek_siparisler=" + _JSON_Clients;
+                strPost = "eklenecek_siparisler=" + HttpUtility.UrlEncode(_JSON_Clients);
                 string _Sonuc_JSON = new HttpOps().HttpPost(ERP_WEB_SERVIS_ADRESI + "/WebBinding/W_SERVIS.aspx?t=SiparisKaydet&key=YOUR_SERVICE_KEY", strPost);
 
                 IslemSonucuM320 Sonuc = JsonConvert.DeserializeObject<IslemSonucuM320>(_Sonuc_JSON);
