@@ -336,7 +336,7 @@ namespace IXVERIO.Servis
                 String aranan = Request.Form.Get("aranan");
                 DateTime tarih1 = DateTime.Parse(Request.Form.Get("tarih1"));
                 DateTime tarih2 = DateTime.Parse(Request.Form.Get("tarih2"));
-                if (Request.Form.Get("tarih1") == Request.Form.Get("tarih2"))
+                if (Request.Form.Get("tarih1") == Request.Form.Get("tarih2") || tarih2.TimeOfDay == TimeSpan.Zero)
                 {
                     tarih2 = tarih2.AddHours(23);
                     tarih2 = tarih2.AddMinutes(59);
