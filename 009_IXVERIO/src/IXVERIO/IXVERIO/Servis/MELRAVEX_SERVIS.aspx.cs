@@ -145,7 +145,7 @@ namespace IXVERIO.Servis
             {
                 long siparisDetayID = long.Parse(Request.Form.Get("siparis_detay_id"));
                 int siparisID = int.Parse(Request.Form.Get("siparis_id"));
-                double siparisDetayMiktar = double.Parse(Request.Form.Get("siparis_detay_yeni_miktar"));
+                double siparisDetayMiktar = double.Parse(Request.Form.Get("siparis_detay_yeni_miktar"), CultureInfo.InvariantCulture);
 
                 IslemSonucu islemSonucu = new IslemSonucu();
 
@@ -385,8 +385,9 @@ namespace IXVERIO.Servis
                     new BLL_URETIM().UretimFisiOlustur(siparisDetayList, siparisID);
                     new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(siparisDetayList, false, siparisID);
                 }
-                catch
+                catch (Exception fisEx)
                 {
+                    islemSonucu.Exception = fisEx;
                 }
 
                 Response.Write(JsonConvert.SerializeObject(islemSonucu, Formatting.Indented));
