@@ -334,7 +334,7 @@ namespace IXVERIO.Servis
 
                 islemSonucu.SonucObject = siparisDetaylari;
                 islemSonucu.Sonuc = 1;
-                islemSonucu.SonucMesaji = BaseRepository.conStr;
+                islemSonucu.SonucMesaji = siparisBaslikID.ToString();
                 Response.Write(JsonConvert.SerializeObject(islemSonucu, Newtonsoft.Json.Formatting.Indented));
             }
             catch (Exception exp)
