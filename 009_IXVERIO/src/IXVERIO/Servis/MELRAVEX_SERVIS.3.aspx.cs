@@ -173,9 +173,12 @@ namespace IXVERIO.Servis
 
 
                 var siparis = new BLL_SIPARIS_BASLIK().GetAll(a => a.KAYNAK_REF == masaID && a.SIPARIS_DURUM_ID ==1  ).FirstOrDefault();
+                if (siparis != null)
+                {
                     siparis.KISI_SAYISI = kisiSayisi;
                     siparis.REZERVE_EDEN = rezerveId;
                     new BLL_SIPARIS_BASLIK().Update(siparis);
+                }
 
 
 
