@@ -440,9 +440,10 @@ namespace IXVERIO.Servis
 
                 Response.Write(JsonConvert.SerializeObject(iss, Newtonsoft.Json.Formatting.Indented));
             }
-            catch
+            catch (Exception ex)
             {
-
+                IslemSonucu iss = new IslemSonucu { Sonuc = (int)EnumCozum.Hata, Exception = ex };
+                Response.Write(JsonConvert.SerializeObject(iss, Newtonsoft.Json.Formatting.Indented));
             }
         }
     }
