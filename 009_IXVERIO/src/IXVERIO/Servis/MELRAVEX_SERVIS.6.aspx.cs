@@ -37,7 +37,7 @@ namespace IXVERIO.Servis
             {
                 IslemSonucu sonuc = new IslemSonucu();
                 sonuc.Sonuc = 99;
-                sonuc.Exception = ex;
+                sonuc.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 Response.Write(JsonConvert.SerializeObject(sonuc, Formatting.Indented));
             }
         }
