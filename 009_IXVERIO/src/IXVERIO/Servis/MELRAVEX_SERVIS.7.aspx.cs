@@ -99,7 +99,6 @@ namespace IXVERIO.Servis
                             }
                             else
                             {
-                                islem = false;
                                 sonuc.SonucMesaji = "Kategoriye ait rota uygulanacak ürün bulunamadı veya ürün deaktif !";
                             }
                         }
@@ -182,7 +181,6 @@ namespace IXVERIO.Servis
                             }
                             else
                             {
-                                islem = false;
                                 sonuc.SonucMesaji = "Kategoriye ait rota uygulanacak ürün bulunamadı veya ürün deaktif !";
                             }
                         }
@@ -197,7 +195,7 @@ namespace IXVERIO.Servis
             {
                 IslemSonucu hataSonuc = new IslemSonucu();
                 hataSonuc.Sonuc = 99;
-                hataSonuc.Exception = ex;
+                hataSonuc.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 Response.Write(JsonConvert.SerializeObject(hataSonuc, Newtonsoft.Json.Formatting.Indented));
             }
         }
