@@ -84,11 +84,10 @@ namespace IXVERIO.Servis
             {
                 IslemSonucu islemSonucu = new IslemSonucu();
                 MELRAVEXEntities melravexContext = new DRANOREL.MELRAVEXEntities(DRANOREL.BaseRepository.conStr);
-                melravexContext.Database.ExecuteSqlCommand("TRUNCATE TABLE TBL_BIRIM");
 
                 List<TBL_BIRIM> TBL_BIRIM_LIST = JsonConvert.DeserializeObject<List<TBL_BIRIM>>(Request.Form.Get("birimler_json"));
                 List<object> parametreler = new List<object>();
-                string cmd = "SET IDENTITY_INSERT TBL_BIRIM ON ";
+                string cmd = "TRUNCATE TABLE TBL_BIRIM SET IDENTITY_INSERT TBL_BIRIM ON ";
                 foreach (TBL_BIRIM item in TBL_BIRIM_LIST)
                 {
                     int sira = parametreler.Count;
