@@ -46,12 +46,12 @@ namespace IXVERIO.Servis
                     urunfiyat.BIRIM_ID = urunbirim.BIRIM_ID;
                     urunfiyat.URUN_BIRIM_ID = urunbirim.ID;
                     urunfiyat.FIYAT_TIP = 1;
-                    urunfiyat.FIYAT = 0;
+                    urunfiyat.FIYAT = AlisFiyati;
                     urunfiyat2.AKTIF = true;
                     urunfiyat2.BIRIM_ID = urunbirim.BIRIM_ID;
                     urunfiyat2.URUN_BIRIM_ID = urunbirim.ID;
                     urunfiyat2.FIYAT_TIP = 2;
-                    urunfiyat2.FIYAT = 0;
+                    urunfiyat2.FIYAT = SatisFiyati;
                     sonuc = new BLL_URUN_FIYAT().Add(urunfiyat);
                     sonuc = new BLL_URUN_FIYAT().Add(urunfiyat2);
                 }
@@ -128,7 +128,7 @@ namespace IXVERIO.Servis
             {
                 IslemSonucu islemSonucu = new IslemSonucu();
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = exp;
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 Response.Write(JsonConvert.SerializeObject(islemSonucu, Formatting.Indented));
             }
         }
