@@ -61,7 +61,7 @@ namespace IXVERIO.Servis
                                                                                                      a.TELEFON.Contains(aranan.ToLower()) ||
                                                                                                      a.TELEFON2.Contains(aranan.ToLower()) ||
                                                                                                      a.ADRES.Contains(aranan.ToLower()) ||
-                                                                                                     a.E_POSTA.Contains(aranan.ToLower())) && a.CARI_TIP != 6 && a.AKTIF == true).Skip(skip).Take(take).ToList();
+                                                                                                     a.E_POSTA.Contains(aranan.ToLower())) && a.CARI_TIP != 6 && a.AKTIF == true).OrderByDescending(a => a.ID).Skip(skip).Take(take).ToList();
                 }
                 if (cariTip != -1)
                 {
@@ -70,7 +70,7 @@ namespace IXVERIO.Servis
                                                                                                      a.TELEFON.Contains(aranan.ToLower()) ||
                                                                                                      a.TELEFON2.Contains(aranan.ToLower()) ||
                                                                                                      a.ADRES.Contains(aranan.ToLower()) ||
-                                                                                                     a.E_POSTA.Contains(aranan.ToLower())) && a.CARI_TIP == cariTip && a.AKTIF == true).Skip(skip).Take(take).ToList();
+                                                                                                     a.E_POSTA.Contains(aranan.ToLower())) && a.CARI_TIP == cariTip && a.AKTIF == true).OrderByDescending(a => a.ID).Skip(skip).Take(take).ToList();
                 }
                 IslemSonucu sonuc = new IslemSonucu();
                 sonuc.Sonuc = 1;
@@ -143,7 +143,7 @@ namespace IXVERIO.Servis
                     cariKart.AKTIF = true;
                     islemSonucu = new BLL_CARI_KART().Add(cariKart);
                     //Cari Eklenirken Cagri Gecmisindeki eslesen numaralarda guncellnecek
-                    List<TBL_CAGRI_GECMISI> cagriGecList = new BLL_CAGRI_GECMISI().GetAll(a => a.ARAYAN_NO == cariKart.TELEFON || a.ARAYAN_NO == cariKart.TELEFON2).ToList();
+                    List<TBL_CAGRI_GECMISI> cagriGecList = new BLL_CAGRI_GECMISI().GetAll(a => a.ARAYAN_NO != null && a.ARAYAN_NO != "" && (a.ARAYAN_NO == cariKart.TELEFON || a.ARAYAN_NO == cariKart.TELEFON2)).ToList();
                     if (cagriGecList.Count > 0)
                     {
                         foreach (TBL_CAGRI_GECMISI cag in cagriGecList)
@@ -157,7 +157,7 @@ namespace IXVERIO.Servis
                 {
                     islemSonucu = new BLL_CARI_KART().Update(cariKart);
 
-                    List<TBL_CAGRI_GECMISI> cagriGecList = new BLL_CAGRI_GECMISI().GetAll(a => a.ARAYAN_NO == cariKart.TELEFON || a.ARAYAN_NO == cariKart.TELEFON2).ToList();
+                    List<TBL_CAGRI_GECMISI> cagriGecList = new BLL_CAGRI_GECMISI().GetAll(a => a.ARAYAN_NO != null && a.ARAYAN_NO != "" && (a.ARAYAN_NO == cariKart.TELEFON || a.ARAYAN_NO == cariKart.TELEFON2)).ToList();
                     if (cagriGecList.Count > 0)
                     {
                         foreach (TBL_CAGRI_GECMISI cag in cagriGecList)
