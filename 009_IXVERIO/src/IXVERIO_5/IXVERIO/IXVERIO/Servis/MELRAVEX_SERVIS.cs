@@ -230,9 +230,9 @@ namespace IXVERIO.Servis
                             List<VW_URUN_BIRIM_SURELI> surefiyatlari = new List<VW_URUN_BIRIM_SURELI>();
 
                             if (kullanilanSure == 0)
-                                surefiyatlari = new BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ILK_DEGER <= kullanilanSure && a.SON_DEGER > kullanilanSure).ToList();
+                                surefiyatlari = new BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ILK_DEGER <= kullanilanSure && a.SON_DEGER > kullanilanSure && a.ID == _detay.URUN_BIRIM_ID).ToList();
                             else
-                                surefiyatlari = new BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ILK_DEGER < kullanilanSure && a.SON_DEGER >= kullanilanSure).ToList();
+                                surefiyatlari = new BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ILK_DEGER < kullanilanSure && a.SON_DEGER >= kullanilanSure && a.ID == _detay.URUN_BIRIM_ID).ToList();
 
                             if (surefiyatlari.Count > 0)
                             {
@@ -299,8 +299,8 @@ namespace IXVERIO.Servis
             try
             {
                 int urunBirimID = int.Parse(Request.Form.Get("urunBirimID"));
-                double ilkDeger = double.Parse(Request.Form.Get("ilkDeger"));
-                double sonDeger = double.Parse(Request.Form.Get("sonDeger"));
+                double ilkDeger = double.Parse(Request.Form.Get("ilkDeger"), CultureInfo.InvariantCulture);
+                double sonDeger = double.Parse(Request.Form.Get("sonDeger"), CultureInfo.InvariantCulture);
                 decimal fiyat = decimal.Parse(Request.Form.Get("fiyat"), CultureInfo.InvariantCulture);
                 TBL_SURELI_URUN_FIYAT sur = new TBL_SURELI_URUN_FIYAT();
                 sur.URUN_BIRIM_ID = urunBirimID;
