@@ -141,7 +141,7 @@ namespace IXVERIO.Servis
 
                 IslemSonucu sonuc = new IslemSonucu();
                 List<VW_URUN_BIRIM_BAZLI> urunListesi = new BLL_VIEW_URUN_BIRIM_BAZLI().GetAll(a =>(kategoriID == -1 ? true : a.KATEGORI_ID == kategoriID) && a.FIYAT_TIP == fiyatTuru 
-                && (aranan == "" ? true :  a.URUN_ADI.ToLower().Contains(aranan.ToLower()) || a.URUN_KODU.ToLower().Contains(aranan.ToLower()) || a.BIRIM_BARKOD == aranan)).Take(50).ToList();
+                && (aranan == "" ? true :  a.URUN_ADI.ToLower().Contains(aranan.ToLower()) || a.URUN_KODU.ToLower().Contains(aranan.ToLower()) || a.BIRIM_BARKOD == aranan)).ToList();
 
                 var q = from c in urunListesi
                         group c by new { c.URUN_ID, c.URUN_ADI, c.URUN_KODU, c.KATEGORI_ID, c.URUN_SIRA, c.BOLUM_ID, c.SECENEKLI_URUN, c.URUN_RESIM, c.URUN_TIP, c.PLU, c.KATEGORI_ADI, c.KDV_IADE, c.KDV_PERAKENDE_IADE, c.KDV_PERAKENDE_SATIS, c.KDV_SATINALMA, c.KDV__SATIS } into gcs
@@ -158,11 +158,11 @@ namespace IXVERIO.Servis
                             urunTip = gcs.Key.URUN_TIP,
                             PLU = gcs.Key.PLU,
                             KategoriAdi = gcs.Key.KATEGORI_ADI,
-                            KDVIade = gcs.Key.KDV__SATIS,
-                            KDVPerakendeIade = gcs.Key.KDV_IADE,
-                            KDVPerakendeSatis = gcs.Key.KDV_PERAKENDE_IADE,
-                            KDVSatinalma = gcs.Key.KDV_PERAKENDE_SATIS,
-                            KDV__Satis = gcs.Key.KDV_SATINALMA,
+                            KDVIade = gcs.Key.KDV_IADE,
+                            KDVPerakendeIade = gcs.Key.KDV_PERAKENDE_IADE,
+                            KDVPerakendeSatis = gcs.Key.KDV_PERAKENDE_SATIS,
+                            KDVSatinalma = gcs.Key.KDV_SATINALMA,
+                            KDV__Satis = gcs.Key.KDV__SATIS,
 
                             ilkBirim = gcs.ToList().FirstOrDefault(),
                             tumBirimler = gcs.ToList()
@@ -170,7 +170,7 @@ namespace IXVERIO.Servis
 
 
                 sonuc.Sonuc = 1;
-                sonuc.SonucObject = q;
+                sonuc.SonucObject = q.Take(50);
 
                 Response.Write(JsonConvert.SerializeObject(sonuc, Formatting.Indented));
             }
