@@ -82,7 +82,7 @@ namespace IXVERIO.Servis
 
                 IslemSonucu sonucenOSON = new IslemSonucu();
                 sonucenOSON.Sonuc = 99;
-                sonucenOSON.Exception = ex;
+                sonucenOSON.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 Response.Write(JsonConvert.SerializeObject(sonucenOSON, Formatting.Indented));
             }
@@ -277,9 +277,9 @@ namespace IXVERIO.Servis
 
                         if (islemSonuc)
                         {
-                            TBL_URUN_FIYAT urunBirimFiyat = new BLL_URUN_FIYAT().GetAll(a => a.URUN_BIRIM_ID == SilinecekUrunBirimID).FirstOrDefault();
+                            List<TBL_URUN_FIYAT> urunBirimFiyatList = new BLL_URUN_FIYAT().GetAll(a => a.URUN_BIRIM_ID == SilinecekUrunBirimID).ToList();
 
-                            if (urunBirimFiyat != null)
+                            foreach (TBL_URUN_FIYAT urunBirimFiyat in urunBirimFiyatList)
                                 new BLL_URUN_FIYAT().Delete(urunBirimFiyat);
 
                         }
