@@ -29,11 +29,11 @@ namespace IXVERIO.Servis
                 obj.SonucObject = liste;
                 Response.Write(JsonConvert.SerializeObject(obj, Formatting.Indented));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 IslemSonucu obj = new IslemSonucu();
                 obj.Sonuc = 99;
-                obj.Exception = ex;
+                obj.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 Response.Write(JsonConvert.SerializeObject(obj, Formatting.Indented));
             }
         }
@@ -174,7 +174,7 @@ namespace IXVERIO.Servis
                 }
                
 
-                List<TBL_MASA> liste = new BLL_MASA().GetAll(a => (aranan == string.Empty ? true : a.ADI.ToLower().Contains(aranan.ToLower()) || a.KODU.ToLower().Contains(aranan.ToLower())) && (hepsi == 1 ? true : a.ID > 0)).Skip(skip).Take(take).ToList();
+                List<TBL_MASA> liste = new BLL_MASA().GetAll(a => (aranan == string.Empty ? true : a.ADI.ToLower().Contains(aranan.ToLower()) || a.KODU.ToLower().Contains(aranan.ToLower())) && (hepsi == 1 ? true : a.ID > 0)).OrderBy(a => a.BOLGE_ID).ThenBy(a => a.ID).Skip(skip).Take(take).ToList();
                 IslemSonucu obj = new IslemSonucu();
                 obj.Sonuc = 1;
                 obj.SonucObject = liste.OrderBy(a => a.BOLGE_ID);
