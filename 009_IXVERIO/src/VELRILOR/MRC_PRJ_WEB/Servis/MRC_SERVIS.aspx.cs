@@ -59,7 +59,8 @@ namespace IXVERIO.Servis
                 DRANOREL.Entity.IslemSonucu islemSonucu = new DRANOREL.Entity.IslemSonucu();
 
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = hata;
+                System.Diagnostics.Trace.TraceError(hata.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 System.Web.HttpContext.Current.Response.Write(JsonConvert.SerializeObject(islemSonucu, Newtonsoft.Json.Formatting.Indented));
             }
@@ -106,7 +107,8 @@ namespace IXVERIO.Servis
                 DRANOREL.Entity.IslemSonucu islemSonucu = new DRANOREL.Entity.IslemSonucu();
 
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = hata;
+                System.Diagnostics.Trace.TraceError(hata.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 System.Web.HttpContext.Current.Response.Write(JsonConvert.SerializeObject(islemSonucu, Newtonsoft.Json.Formatting.Indented));
             }
@@ -154,7 +156,8 @@ namespace IXVERIO.Servis
                 DRANOREL.Entity.IslemSonucu islemSonucu = new DRANOREL.Entity.IslemSonucu();
 
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = hata;
+                System.Diagnostics.Trace.TraceError(hata.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 Response.Write(JsonConvert.SerializeObject(islemSonucu, Newtonsoft.Json.Formatting.Indented));
             }
@@ -213,7 +216,8 @@ namespace IXVERIO.Servis
                 DRANOREL.Entity.IslemSonucu islemSonucu = new DRANOREL.Entity.IslemSonucu();
 
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = hata;
+                System.Diagnostics.Trace.TraceError(hata.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 Response.Write(JsonConvert.SerializeObject(islemSonucu, Newtonsoft.Json.Formatting.Indented));
             }
@@ -306,7 +310,8 @@ namespace IXVERIO.Servis
                 DRANOREL.Entity.IslemSonucu islemSonucu = new DRANOREL.Entity.IslemSonucu();
 
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = hata;
+                System.Diagnostics.Trace.TraceError(hata.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 System.Web.HttpContext.Current.Response.Write(JsonConvert.SerializeObject(islemSonucu, Newtonsoft.Json.Formatting.Indented));
             }
@@ -363,7 +368,8 @@ namespace IXVERIO.Servis
                 DRANOREL.Entity.IslemSonucu islemSonucu = new DRANOREL.Entity.IslemSonucu();
 
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = hata;
+                System.Diagnostics.Trace.TraceError(hata.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 System.Web.HttpContext.Current.Response.Write(JsonConvert.SerializeObject(islemSonucu, Newtonsoft.Json.Formatting.Indented));
             }
@@ -420,7 +426,8 @@ namespace IXVERIO.Servis
                 DRANOREL.Entity.IslemSonucu islemSonucu = new DRANOREL.Entity.IslemSonucu();
 
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = hata;
+                System.Diagnostics.Trace.TraceError(hata.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 System.Web.HttpContext.Current.Response.Write(JsonConvert.SerializeObject(islemSonucu, Newtonsoft.Json.Formatting.Indented));
             }
