@@ -27,6 +27,7 @@ namespace IXVERIO.Servis
                 TBL_KULLANICI kull = new BLL_KULLANICI().GetAll(a => a.ID == i.kullaniciID).FirstOrDefault();
                 if (kull != null)
                 {
+                    kullaniciYetkiID = Convert.ToInt32(kull.YETKI_GRUP);
                     if (kullaniciYetkiID == (int)Yetkiler.YONETICI || kullaniciYetkiID == (int)Yetkiler.VALI || kullaniciYetkiID == (int)Yetkiler.MÜDÜR || kullaniciYetkiID == (int)Yetkiler.ADMIN || kullaniciYetkiID == (int)Yetkiler.DIREKTOR)
                     {
                         liste = new BLL_BOLGE().GetAll(a => a.ID > 0).ToList();
@@ -150,7 +151,7 @@ namespace IXVERIO.Servis
                 int skip = int.Parse(Request.Form.Get("skip"));
                 int take = int.Parse(Request.Form.Get("take"));
 
-                List<VW_KULLANICI> kullanicilar = new BLL_VIEW_KULLANICI().GetAll(a => (aranan == String.Empty ? true : a.KULLANICI_ADI.ToLower().Contains(aranan.ToLower()) || a.ADI_SOYADI.ToLower().Contains(aranan.ToLower())) && a.AKTIFLIK == true).Skip(skip).Take(take).OrderBy(a => a.YETKI_GRUP).ToList();
+                List<VW_KULLANICI> kullanicilar = new BLL_VIEW_KULLANICI().GetAll(a => (aranan == String.Empty ? true : a.KULLANICI_ADI.ToLower().Contains(aranan.ToLower()) || a.ADI_SOYADI.ToLower().Contains(aranan.ToLower())) && a.AKTIFLIK == true).OrderBy(a => a.YETKI_GRUP).Skip(skip).Take(take).ToList();
 
                 IslemSonucu sonuc = new IslemSonucu();
                 sonuc.Sonuc = 1;
