@@ -264,7 +264,7 @@ namespace IXVERIO.Servis
                 int receteID = int.Parse(Request.Form.Get("recete_id").ToString());
                 string receteAdi = Request.Form.Get("recete_adi");
                 int receteDetayUrunID = int.Parse(Request.Form.Get("recete_detay_urun_id").ToString());
-                int receteDetayFireFaktoru = int.Parse(Request.Form.Get("recete_detay_fire_faktoru").ToString());
+                double receteDetayFireFaktoru = double.Parse(Request.Form.Get("recete_detay_fire_faktoru").ToString());
                 int receteDetayUInfo1 = int.Parse(Request.Form.Get("recete_detay_uinfo1").ToString());
                 int receteDetayUInfo2 = int.Parse(Request.Form.Get("recete_detay_uinfo2").ToString());
                 short receteDetayLineType = short.Parse(Request.Form.Get("recete_detay_line_type").ToString());
