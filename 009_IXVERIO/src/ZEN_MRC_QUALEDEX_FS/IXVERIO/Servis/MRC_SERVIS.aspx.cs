@@ -62,7 +62,7 @@ namespace IXVERIO.Servis
                         }
                         islemSonuc.Sonuc = 1;
                     }
-                    else if (girilenMiktar < (siparisDetay.MIKTAR) && yenisipMiktar>0)
+                    else if (girilenMiktar > 0 && girilenMiktar < (siparisDetay.MIKTAR) && yenisipMiktar>0)
                     {
                         var islemGorenSiparis = new TBL_SIPARIS_DETAY
                         {
