@@ -32,7 +32,7 @@ namespace ZEN_BLL
             StringBuilder sbParametre = new StringBuilder();
             foreach (var item in simdikiLinkParametre)
             {
-                sbParametre.Append(string.Format("{0}={1}&", item.Key, item.Value));
+                sbParametre.Append(string.Format("{0}={1}&", item.Key, HttpUtility.UrlEncode(item.Value)));
             }
             string parametreler2 = sbParametre.ToString().Substring(0, sbParametre.ToString().Length - 1);
             parametreler2 = sayfaUrl + "?" + parametreler2;
