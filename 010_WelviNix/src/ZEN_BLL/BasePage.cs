@@ -57,7 +57,7 @@ namespace ZEN_BLL
                 StringBuilder sbParametre = new StringBuilder();
                 foreach (var item in simdikiLinkParametre)
                 {
-                    sbParametre.Append(string.Format("{0}={1}&", item.Key, item.Value));
+                    sbParametre.Append(string.Format("{0}={1}&", HttpUtility.UrlEncode(item.Key), HttpUtility.UrlEncode(item.Value)));
                 }
                 string parametreler2 = sbParametre.ToString().Substring(0, sbParametre.ToString().Length - 1);
                 parametreler2 = sayfaUrl + "?" + parametreler2;
@@ -65,7 +65,15 @@ namespace ZEN_BLL
             }
             else
             {
-                ApplicationCultureDegistir(Request.QueryString["cType"]);
+                string oncekiKultur = Ortak.Proje.Dil.KulturID;
+                try
+                {
+                    ApplicationCultureDegistir(Request.QueryString["cType"]);
+                }
+                catch (ArgumentException)
+                {
+                    ApplicationCultureDegistir(oncekiKultur);
+                }
             }
         }
         protected override void InitializeCulture()
