@@ -279,10 +279,11 @@ namespace ZEN_BLL
                 {
                     get
                     {
-                        if (kultur == string.Empty)
+                        object oturumKultur = Ortak.Sessions.Getir("ProjeKulturu");
+                        if (oturumKultur == null || oturumKultur.ToString() == string.Empty)
                             return CultureInfo.CurrentCulture.Name;
 
-                        return kultur;
+                        return oturumKultur.ToString();
                     }
                     set
                     {
@@ -330,12 +331,12 @@ namespace ZEN_BLL
         {
             public static Object Getir(string SessionName)
             {
-                return HttpContext.Current.Application[SessionName];
+                return HttpContext.Current.Session[SessionName];
             }
 
             public static void Ekle(string SessionName, Object value)
             {
-                HttpContext.Current.Application[SessionName] = value;
+                HttpContext.Current.Session[SessionName] = value;
             }
 
             public static String KullaniciAdi
@@ -377,11 +378,11 @@ namespace ZEN_BLL
                 // retrieve from Cache
                 if (HttpContext.Current.Cache[HttpContext.Current.Session.SessionID + "~" + key] != null)
                     return HttpContext.Current.Cache[HttpContext.Current.Session.SessionID + "~" + key];
-                else if (HttpContext.Current.Application[key] != null)
+                else if (HttpContext.Current.Session[key] != null)
                 {
-                    HttpContext.Current.Cache[HttpContext.Current.Session.SessionID + "~" + key] = HttpContext.Current.Application[key];
+                    HttpContext.Current.Cache[HttpContext.Current.Session.SessionID + "~" + key] = HttpContext.Current.Session[key];
                     Add(HttpContext.Current.Session.SessionID + "~" + key, HttpContext.Current.Cache[HttpContext.Current.Session.SessionID + "~" + key]);
-                    return HttpContext.Current.Application[key];
+                    return HttpContext.Current.Session[key];
                 }
                 else
                     return null;
@@ -390,7 +391,7 @@ namespace ZEN_BLL
             {
                 // store in Cache
                 HttpContext.Current.Cache[HttpContext.Current.Session.SessionID + "~" + key] = value;
-                HttpContext.Current.Application[key] = value;
+                HttpContext.Current.Session[key] = value;
                 Add(HttpContext.Current.Session.SessionID + "~" + key, value);
             }
         }
@@ -402,7 +403,11 @@ namespace ZEN_BLL
             for (int i = 0; i < a.Count; i++)
             {
                 if (a[i].ToString().IndexOf(session + "~") == 0)
+                {
                     HttpContext.Current.Cache.Remove(a[i].ToString());
+                    HttpContext.Current.Session.Remove(a[i].ToString().Substring(session.Length + 1));
+                    Dictionary.Remove(a[i].ToString());
+                }
             }
         }
 
@@ -412,7 +417,7 @@ namespace ZEN_BLL
 
         protected void Add(string key, object oValue)
         {
-            Dictionary.Add(key, oValue);
+            Dictionary[key] = oValue;
         }
 
         protected bool Contains(string key)
