@@ -76,6 +76,8 @@ namespace VELRILOR.WebSocket
 
                     if (onayBilgisi == 2)
                     {
+                        lock (WsServerAuth.oturumKilidi)
+                        {
                         if (islem == 2)
                         {
                             VELRILOR.Base.StaticSinif.akilliMasaGarsonCagirmaListesi = VELRILOR.Base.StaticSinif.akilliMasaGarsonCagirmaListesi.Where(a => a.MASA != durumGuncellenecekKullanici.MASA).ToList();
@@ -83,6 +85,7 @@ namespace VELRILOR.WebSocket
                         else if (islem == 3)
                         {
                             VELRILOR.Base.StaticSinif.akilliMasaHesapIstemeListesi = VELRILOR.Base.StaticSinif.akilliMasaHesapIstemeListesi.Where(a => a.MASA != durumGuncellenecekKullanici.MASA).ToList();
+                        }
                         }
                     }
                 }
