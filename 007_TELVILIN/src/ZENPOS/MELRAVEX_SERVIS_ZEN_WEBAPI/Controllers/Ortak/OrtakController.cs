@@ -107,7 +107,7 @@ namespace TELVILIN.Controllers.Ortak
             {
                 long siparisDetayID = long.Parse(HttpContext.Current.Request.Form.Get("siparis_detay_id"));
                 int siparisListesiId = int.Parse(HttpContext.Current.Request.Form.Get("siparis_id"));
-                double miktar = double.Parse(HttpContext.Current.Request.Form.Get("siparis_detay_yeni_miktar"));
+                double miktar = double.Parse(HttpContext.Current.Request.Form.Get("siparis_detay_yeni_miktar"), System.Globalization.CultureInfo.InvariantCulture);
                 TBL_SIPARIS_DETAY siparisDetay = new BLL_SIPARIS_DETAY().GetAll(a => a.ID == siparisDetayID).FirstOrDefault();
                 if (siparisDetay != null)
                 {
@@ -235,7 +235,7 @@ namespace TELVILIN.Controllers.Ortak
                                 }
                             }
                         }
-                        else if (miktar < siparisDetay.MIKTAR)
+                        else if (miktar > 0 && miktar < siparisDetay.MIKTAR)
                         {
                             if (yeniMiktar > 0)
                             {
