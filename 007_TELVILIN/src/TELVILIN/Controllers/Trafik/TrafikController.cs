@@ -31,6 +31,7 @@ namespace TELVILIN.Controllers.Trafik
 
                 if (kul != null)
                 {
+                    kullaniciYetkiID = Convert.ToInt32(kul.YETKI_GRUP);
                     if (kullaniciYetkiID == 1 || kullaniciYetkiID == 2 || kullaniciYetkiID == 4 || kullaniciYetkiID == 9 || kullaniciYetkiID == 11)
                     {
                         liste = new BLL_BOLGE().GetAll(a => a.ID > 0).ToList();
