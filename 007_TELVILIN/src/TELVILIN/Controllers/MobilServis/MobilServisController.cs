@@ -63,6 +63,7 @@ namespace TELVILIN.Controllers.MobilServis
 
                 if (kullanici != null)
                 {
+                    kullaniciYetkiID = Convert.ToInt32(kullanici.YETKI_GRUP);
                     if (kullaniciYetkiID == (int)DRANOREL.Enum.Enums.eKullaniciYetki.Yönetici || kullaniciYetkiID == (int)DRANOREL.Enum.Enums.eKullaniciYetki.Şef || kullaniciYetkiID == (int)DRANOREL.Enum.Enums.eKullaniciYetki.İşletmeci || kullaniciYetkiID == (int)DRANOREL.Enum.Enums.eKullaniciYetki.GarsonÖzelPos || kullaniciYetkiID == (int)DRANOREL.Enum.Enums.eKullaniciYetki.GarsonPlus)
                     {
                         yetkiliBolgeListesi = new BLL_BOLGE().GetAll(a => a.ID > 0).ToList();
