@@ -296,7 +296,7 @@ namespace TELVILIN.Controllers.Yonetim
                 var receteID = int.Parse(System.Web.HttpContext.Current.Request.Form.Get("recete_id").ToString());
                 var receteAdi = System.Web.HttpContext.Current.Request.Form.Get("recete_adi");
                 int urunID = int.Parse(System.Web.HttpContext.Current.Request.Form.Get("recete_detay_urun_id").ToString());
-                int fireFaktoru = int.Parse(System.Web.HttpContext.Current.Request.Form.Get("recete_detay_fire_faktoru").ToString());
+                double fireFaktoru = double.Parse(System.Web.HttpContext.Current.Request.Form.Get("recete_detay_fire_faktoru").ToString());
                 int cid = int.Parse(System.Web.HttpContext.Current.Request.Form.Get("recete_detay_uinfo1").ToString());
                 int fiyat = int.Parse(System.Web.HttpContext.Current.Request.Form.Get("recete_detay_uinfo2").ToString());
                 short lineType = short.Parse(System.Web.HttpContext.Current.Request.Form.Get("recete_detay_line_type").ToString());
