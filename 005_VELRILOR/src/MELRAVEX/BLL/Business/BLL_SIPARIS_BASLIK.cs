@@ -293,7 +293,8 @@ namespace VELRILOR.Business
 
                 foreach (VW_SIPARIS_BASLIK_AKTIF sipBaslik in hesabiKapatilacakSiparisListesi)
                 {
-                    HesabiKapatSiparisBazli(islemiYapanKullaniciID, odemeTipi, sipBaslik.ID, toplamIskonto, cariID, Kaynak_Cari);
+                    decimal siparisTutari = aktifSiparisListesiDetay.Where(a => a.SIPARIS_ID == sipBaslik.ID).Sum(a => decimal.Parse((a.MIKTAR - a.ODENEN_MIKTAR).ToString()) * a.BIRIM_FIYAT.Value);
+                    HesabiKapatSiparisBazli(islemiYapanKullaniciID, odemeTipi, sipBaslik.ID, nedenBelliOlmayanIslemTutari > 0 ? toplamIskonto * siparisTutari / nedenBelliOlmayanIslemTutari : 0, cariID, Kaynak_Cari);
                 }
 
                 if(siparisBaslikDurumID == (byte) enmSiparisBaslikDurum.Beklemede)
