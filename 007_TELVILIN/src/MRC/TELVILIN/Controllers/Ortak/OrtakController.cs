@@ -351,7 +351,7 @@ namespace TELVILIN.Controllers.Ortak
                                                     a.ID != 1 &&
                                                     (erpListele == 0 ? (true) : (a.ERP_ID != null)) &&
                                                     (cariTip == -1 ? (a.CARI_TIP != (int)Tip.Insan) : (a.CARI_TIP == cariTip)) &&
-                                                    a.AKTIF == true).Skip(skip).Take(take).ToList();
+                                                    a.AKTIF == true).OrderByDescending(a => a.ID).Skip(skip).Take(take).ToList();
                 if (view.Count == 0)
                 {
                     List<TBL_ADRES> adres = new BLL_ADRES().GetAll(a => a.ADRES.ToLower().Contains(aranan.ToLower())).ToList();
