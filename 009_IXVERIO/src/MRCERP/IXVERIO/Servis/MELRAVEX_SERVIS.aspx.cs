@@ -355,7 +355,8 @@ namespace IXVERIO.Servis
             {
                 var basarisizIslem = new IslemSonucu();
                 basarisizIslem.Sonuc = (int)IslemSonucu.IslemDurumu.SISTEM_HATASI;
-                basarisizIslem.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                basarisizIslem.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 Response.Write(JsonConvert.SerializeObject(basarisizIslem, Newtonsoft.Json.Formatting.Indented));
             }
 
