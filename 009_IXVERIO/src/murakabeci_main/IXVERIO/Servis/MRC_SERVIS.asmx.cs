@@ -47,7 +47,7 @@ namespace IXVERIO.Servis
                                 // Bölge Bölüm Hedef Sil
                                 foreach (TBL_URUN_BOLGE_BOLUM urunBolgeBolum in urunBolgeBolumList)
                                 {
-                                    bool silmeDurum = new BLL_URUN_BOLGE_BOLUM().Delete(urunBolgeBolum);
+                                    sonuc |= new BLL_URUN_BOLGE_BOLUM().Delete(urunBolgeBolum);
                                 }
                             }
 
@@ -72,7 +72,7 @@ namespace IXVERIO.Servis
                                         // Bölge Bölüm Hedef Sil
                                         foreach (TBL_URUN_BOLGE_BOLUM urunBolgeBolum in urunBolgeBolumList)
                                         {
-                                            bool silmeDurum = new BLL_URUN_BOLGE_BOLUM().Delete(urunBolgeBolum);
+                                            sonuc |= new BLL_URUN_BOLGE_BOLUM().Delete(urunBolgeBolum);
                                         }
                                     }
 
@@ -101,7 +101,7 @@ namespace IXVERIO.Servis
                                     {
                                         foreach (TBL_URUN_BOLGE_BOLUM urunBolgeBolum in urunBolgeBolumList)
                                         {
-                                            bool silmeDurum = new BLL_URUN_BOLGE_BOLUM().Delete(urunBolgeBolum);
+                                            sonuc |= new BLL_URUN_BOLGE_BOLUM().Delete(urunBolgeBolum);
                                         }
                                     }
 
@@ -121,7 +121,7 @@ namespace IXVERIO.Servis
 
                         if(urunBolgeBolum != null)
                         {
-                            bool silmeDurum = new BLL_URUN_BOLGE_BOLUM().Delete(urunBolgeBolum);
+                            sonuc |= new BLL_URUN_BOLGE_BOLUM().Delete(urunBolgeBolum);
                         }
                     }
 
@@ -137,7 +137,7 @@ namespace IXVERIO.Servis
 
                                 if (urunBolgeBolum != null)
                                 {
-                                    bool silmeDurum = new BLL_URUN_BOLGE_BOLUM().Delete(urunBolgeBolum);
+                                    sonuc |= new BLL_URUN_BOLGE_BOLUM().Delete(urunBolgeBolum);
                                 }
 
                             }
@@ -160,7 +160,7 @@ namespace IXVERIO.Servis
 
                                 if (urunBolgeBolum != null)
                                 {
-                                   bool silmeDurum = new BLL_URUN_BOLGE_BOLUM().Delete(urunBolgeBolum);
+                                   sonuc |= new BLL_URUN_BOLGE_BOLUM().Delete(urunBolgeBolum);
                                 }
                                     
                                 }
