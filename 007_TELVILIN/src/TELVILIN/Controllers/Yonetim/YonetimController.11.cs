@@ -143,7 +143,7 @@ namespace TELVILIN.Controllers.Yonetim
 
                     string jsonData = JsonConvert.SerializeObject(stokFisDetayContainerList, Formatting.Indented);
                     string postData = "";
-                    postData = "eklenecek_stokfisleri=" + jsonData;
+                    postData = "eklenecek_stokfisleri=" + HttpUtility.UrlEncode(jsonData);
 
                     string respHtml = new M320HttpOps().HttpPostWebReq("/Belge/UretimFisiKaydet", postData);
 
