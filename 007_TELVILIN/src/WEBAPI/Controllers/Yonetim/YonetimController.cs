@@ -244,7 +244,7 @@ namespace TELVILIN.Controllers.Yonetim
                     var eklenecekSiparislerJSON = JsonConvert.SerializeObject(belgeSiparisList);
 
                     String post_data = "";
-                    post_data = "eklenecek_siparisler=" + eklenecekSiparislerJSON;
+                    post_data = "eklenecek_siparisler=" + HttpUtility.UrlEncode(eklenecekSiparislerJSON);
                     var result = new M320HttpOps().HttpPostWebReq("/Belge/SiparisKaydet", post_data);
                     var netsisIslemSonuc = JsonConvert.DeserializeObject<IslemSonucuM320>(result);
 
