@@ -74,7 +74,7 @@ namespace IXVERIO.Servis
 
                 string jsonsonuc = JsonConvert.SerializeObject(fisler, Formatting.Indented);
                 string data = "";
-                data = "eklenecek_stokfisleri=" + jsonsonuc;
+                data = "eklenecek_stokfisleri=" + System.Web.HttpUtility.UrlEncode(jsonsonuc);
                 string donenCevap = new HttpOps().HttpPost(servisAdresi + "/WebBinding/W_SERVIS.aspx?t=UretimFisiKaydet&key=YOUR_ERP_SERVICE_KEY", data);
                 IslemSonucuM320 gonderilenCevap = JsonConvert.DeserializeObject<IslemSonucuM320>(donenCevap);
                 if (gonderilenCevap.Sonuc == 1 || gonderilenCevap.Sonuc == 2)
