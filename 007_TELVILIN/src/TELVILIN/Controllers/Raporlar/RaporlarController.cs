@@ -111,7 +111,7 @@ namespace TELVILIN.Controllers.Raporlar
                 string aranan = HttpContext.Current.Request.Form.Get("aranan");
                 DateTime tarih1 = DateTime.Parse(HttpContext.Current.Request.Form.Get("tarih1"));
                 DateTime tarih2 = DateTime.Parse(HttpContext.Current.Request.Form.Get("tarih2"));
-                if (HttpContext.Current.Request.Form.Get("tarih1") == HttpContext.Current.Request.Form.Get("tarih2"))
+                if (HttpContext.Current.Request.Form.Get("tarih1") == HttpContext.Current.Request.Form.Get("tarih2") || tarih2.TimeOfDay == TimeSpan.Zero)
                 {
                     tarih2 = tarih2.AddHours(23);
                     tarih2 = tarih2.AddMinutes(59);
