@@ -35,7 +35,7 @@ namespace TELVILIN.Controllers.Ortak
                         (kategoriID == -1 ? true : u.KATEGORI_ID == kategoriID) &&
                         u.FIYAT_TIP == fiyatTuru &&
                         (aranan == "" ? true : (u.URUN_ADI.ToLower().Contains(aranan.ToLower()) || u.URUN_KODU.ToLower().Contains(aranan.ToLower()) || u.BIRIM_BARKOD == aranan))
-                        )).Take(50).ToList();
+                        )).ToList();
 
                 var liste = _viewURUNuruns.GroupBy(c => new
                 {
@@ -78,7 +78,7 @@ namespace TELVILIN.Controllers.Ortak
                 });
 
                 islemSonucu.Sonuc = 1;
-                islemSonucu.SonucObject = liste;
+                islemSonucu.SonucObject = liste.Take(50);
                 return Ok(islemSonucu);
             }
             catch (Exception ex)
@@ -106,7 +106,7 @@ namespace TELVILIN.Controllers.Ortak
                 List<VW_URUN_BIRIM_BAZLI_MUHASEBE> _viewURUNuruns = new BLL_VIEW_URUN_BIRIM_BAZLI_MUHASEBE().GetAll(u => (
                         (kategoriID == -1 ? true : u.KATEGORI_ID == kategoriID) &&
                         (aranan == "" ? true : (u.URUN_ADI.ToLower().Contains(aranan.ToLower()) || u.URUN_KODU.ToLower().Contains(aranan.ToLower()) || u.BIRIM_BARKOD == aranan))
-                        )).Take(50).ToList();
+                        )).ToList();
 
                 var liste = _viewURUNuruns.GroupBy(c => new
                 {
@@ -149,7 +149,7 @@ namespace TELVILIN.Controllers.Ortak
                 });
 
                 islemSonucu.Sonuc = 1;
-                islemSonucu.SonucObject = liste;
+                islemSonucu.SonucObject = liste.Take(50);
                 return Ok(islemSonucu);
             }
             catch (Exception ex)
