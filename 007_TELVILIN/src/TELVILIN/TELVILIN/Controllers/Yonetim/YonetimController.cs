@@ -186,8 +186,8 @@ namespace TELVILIN.Controllers.Yonetim
                         if (sonuc)
                         {
                             // Silinen Ürün Biriminin Fiyatlarını sil 
-                            TBL_URUN_FIYAT SilinecekUrunFiyati = new BLL_URUN_FIYAT().GetAll(a => a.URUN_BIRIM_ID == SilinecekUrunBirimID).FirstOrDefault();
-                            if (SilinecekUrunFiyati != null)
+                            List<TBL_URUN_FIYAT> SilinecekUrunFiyatlari = new BLL_URUN_FIYAT().GetAll(a => a.URUN_BIRIM_ID == SilinecekUrunBirimID).ToList();
+                            foreach (TBL_URUN_FIYAT SilinecekUrunFiyati in SilinecekUrunFiyatlari)
                             {
                                 new BLL_URUN_FIYAT().Delete(SilinecekUrunFiyati);
 
