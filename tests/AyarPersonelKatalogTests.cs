@@ -167,6 +167,8 @@ namespace BackEnd.Tests
             Assert.Equal(sifre, (string)Sayfa<MELRAVEX_SERVIS>("KullaniciGetirByID", "kullanici_id", id)["SonucObject"]["SIFRE"]);
             Assert.Equal(new[] { bolge.ID }, Sayfa<MELRAVEX_SERVIS>("KullaniciYetkiGetir", "kullanici_json", yetkiJson)["SonucObject"].Select(a => (int)a));
             Assert.Equal(new[] { bolge.ID }, Idler(Sayfa<MELRAVEX_SERVIS>("YetkiliBolgeListesi", "kullaniciID", id, "kullaniciYetkiID", "3")["SonucObject"]));
+            // The role is the stored user's, not the one the request names.
+            Assert.Equal(new[] { bolge.ID }, Idler(Sayfa<MELRAVEX_SERVIS>("YetkiliBolgeListesi", "kullaniciID", id, "kullaniciYetkiID", "1")["SonucObject"]));
 
             // The page saves the user again with the right to one table instead.
             kullanici.ADI_SOYADI = "Garson 2 " + ad;
@@ -497,7 +499,7 @@ namespace BackEnd.Tests
             Assert.Equal(new[] { alt }, Idler(Sayfa<MRC_SERVIS>("KategorilerYonetim")["SonucObject"].Single(k => (int)k["PARENT_KATEGORI"]["ID"] == ust.ID)["ALT_KATEGORILER"]));
             Assert.Equal(0, Sonuc(Sayfa<MELRAVEX_SERVIS>("KategoriSil", "kategori_id", ust.ID.ToString())));
 
-            // A unit of a product: the page adds it with zero prices, then writes the prices.
+            // A unit of a product: the page adds it with the prices posted (none: zero), then writes the prices.
             var urun = new TBL_URUN { ADI = "Kazandibi " + ad, AKTIF = true };
             new BLL_URUN().Add(urun);
             var yeniBirim = new TBL_URUN_BIRIM { ID = -1, URUN_ID = urun.ID, BIRIM_ID = birim, ANA_BIRIM = true, BIRIM_DEGER = 1, ANA_BIRIM_DEGER = 1 };
@@ -507,6 +509,11 @@ namespace BackEnd.Tests
             Assert.Equal((0m, 0m), (Fiyat(yeniBirim.ID, 1), Fiyat(yeniBirim.ID, 2)));
             Assert.Equal(1, Sonuc(Sayfa<MELRAVEX_SERVIS>("UrunBirimEkleGuncelle", "urunbirim_json", Json(yeniBirim), "alis_fiyati", "4.5", "satis_fiyati", "12.75")));
             Assert.Equal((4.5m, 12.75m), (Fiyat(yeniBirim.ID, 1), Fiyat(yeniBirim.ID, 2)));
+            var ikinciUrun = new TBL_URUN { ADI = "Keskul " + ad, AKTIF = true };
+            new BLL_URUN().Add(ikinciUrun);
+            int fiyatli = (int)Sayfa<MELRAVEX_SERVIS>("UrunBirimEkleGuncelle", "urunbirim_json", Json(new TBL_URUN_BIRIM { ID = -1, URUN_ID = ikinciUrun.ID, BIRIM_ID = birim,
+                ANA_BIRIM = true, BIRIM_DEGER = 1, ANA_BIRIM_DEGER = 1 }), "alis_fiyati", "4.5", "satis_fiyati", "12.75")["SonucObject"]["ID"];
+            Assert.Equal((4.5m, 12.75m), (Fiyat(fiyatli, 1), Fiyat(fiyatli, 2)));
             // An empty purchase price leaves it as it is.
             Assert.Equal(1, Sonuc(Sayfa<MELRAVEX_SERVIS>("HizliFiyatGuncelle", "urunbirim_id", ub, "alis_fiyati", "", "satis_fiyati", "13.5")));
             Assert.Equal((4.5m, 13.5m), (Fiyat(yeniBirim.ID, 1), Fiyat(yeniBirim.ID, 2)));

@@ -504,6 +504,9 @@ namespace BackEnd.Tests
             int koliID = birimler.Select(a => a.ID).DefaultIfEmpty(0).Max() + 1;
             var gonderilen = birimler.Select(a => new { a.ID, a.ADI, a.KOD, BIRIM_SET_ID = a.BIRIM_SET_ID ?? 0 })
                 .Concat(new[] { new { ID = koliID, ADI = "Koli " + run, KOD = "KL", BIRIM_SET_ID = 4 } }).ToList();
+            // Without the list nothing is replaced.
+            Assert.Equal(99, Cagir<YonetimController>("/api/Yonetim/BirimSenkronizasyon", c => c.BirimSenkronizasyon()).Sonuc);
+            using (var db = Shop()) Assert.Equal(birimler.Count, db.TBL_BIRIM.Count());
             try
             {
                 Assert.Equal(1, Cagir<YonetimController>("/api/Yonetim/BirimSenkronizasyon", c => c.BirimSenkronizasyon(), Form("birimler_json", gonderilen)).Sonuc);

@@ -534,6 +534,19 @@ namespace BackEnd.Tests
             int urunID;
             using (var db = new MELRAVEXEntities(BaseRepository.conStr)) urunID = db.TBL_URUN_BIRIM.Single(a => a.ID == oyun).URUN_ID.Value;
             Assert.Equal(3, ((List<VW_URUN_BIRIM_SURELI>)Api(() => new EglenceController().SureliOyunlariListele(), "/api/Eglence/SureliOyunlariListele", "urunID", urunID.ToString()).SonucObject).Count);
+            // A band's bounds are read with a dot, as its price is, also on the host's Turkish culture.
+            var kultur = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try
+            {
+                int yarim;
+                using (var db = new MELRAVEXEntities(BaseRepository.conStr)) yarim = UrunBirimi(db, "Yarim " + run, 10m);
+                Api(() => new YonetimController().sureTanimiEkleGuncelle(), "/api/Yonetim/sureTanimiEkleGuncelle",
+                    "urunBirimID", yarim.ToString(), "ilkDeger", "0.5", "sonDeger", "1.5", "fiyat", "10");
+                using (var db = new MELRAVEXEntities(BaseRepository.conStr))
+                    Assert.Equal((0.5, 1.5), db.TBL_SURELI_URUN_FIYAT.Where(a => a.URUN_BIRIM_ID == yarim).Select(a => new { a.ILK_DEGER, a.SON_DEGER }).AsEnumerable().Select(a => (a.ILK_DEGER.Value, a.SON_DEGER.Value)).Single());
+            }
+            finally { Thread.CurrentThread.CurrentCulture = kultur; }
 
             int veli = ((TBL_CARI_KART)Api(() => new YonetimController().CariEkleGuncelle(), "/api/Yonetim/CariEkleGuncelle", "cari_json", Json(new { ID = -1, UNVAN = "Veli " + run })).SonucObject).ID;
             int cocuk = ((TBL_CARI_KART)Api(() => new YonetimController().CariCocukEkleGuncelle(), "/api/Yonetim/CariCocukEkleGuncelle", "cari_json", Json(new { ID = -1, UNVAN = "Cocuk " + run, PARENT_CARI_ID = veli })).SonucObject).ID;

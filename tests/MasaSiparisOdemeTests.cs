@@ -208,6 +208,11 @@ namespace BackEnd.Tests
             Sayfa<MELRAVEX_SERVIS>("OpSiparisAktar", "aktarilacak_siparis_detaylari", tasinan + ",", "aktarilacak_siparis_miktari", "2", "aktarilan_masa", d.MasaID.ToString(), "kullanici_id", "1");
             Assert.Equal(tasinan, SatirlarDB(ikinciSiparis).Single().ID);
             Assert.Equal(2, SatirlarDB(siparisID).Count);
+
+            // Part of a line moved: the rest stays on the order it came from.
+            Sayfa<MELRAVEX_SERVIS>("OpSiparisAktar", "aktarilacak_siparis_detaylari", tasinan + ",", "aktarilacak_siparis_miktari", "1", "aktarilan_masa", d.Masa2ID.ToString(), "kullanici_id", "1");
+            Assert.Equal(1.0, SatirlarDB(ikinciSiparis).Single().MIKTAR.Value);
+            Assert.Equal(1.0, SatirlarDB(siparisID).Single(a => a.ID == tasinan).MIKTAR.Value);
         }
 
         // The whole path of a table order to the kitchen: lines added through the Web API are printed by the
@@ -385,6 +390,7 @@ namespace BackEnd.Tests
             // More than the line holds: nothing changes; the page answers 2.
             Assert.Equal(2, (int)Sayfa<MRC_SERVIS>("OpSiparisDetaySilmeOnayiIste", "siparis_detay_id", s[0].ID.ToString(), "kullanici_id", "1", "aciklama", "", "silinecek_miktar", "5", "yapilacak_islem_tipi", "4")["Sonuc"]);
             Assert.Equal(2, (int)Sayfa<MRC_SERVIS>("OpSiparisDetayDurumDegistir", "siparis_detay_id", s[1].ID.ToString(), "kullanici_id", "1", "aciklama", "", "girilen_miktar", "3", "yapilacak_islem_tipi", "1")["Sonuc"]);
+            Assert.Equal(2, (int)Sayfa<MRC_SERVIS>("OpSiparisDetayDurumDegistir", "siparis_detay_id", s[1].ID.ToString(), "kullanici_id", "1", "aciklama", "", "girilen_miktar", "-1", "yapilacak_islem_tipi", "1")["Sonuc"]);
             Assert.Equal(new byte?[] { 0, 0 }, SatirlarDB(siparisID).Select(a => a.DURUM_ID));
 
             // A return from the page puts the line back to stock on a slip line of its own; taking the return
@@ -588,6 +594,14 @@ namespace BackEnd.Tests
             Assert.Equal(60m, Odenen(siparisID));
             Assert.Equal(60.0, Gorunum(siparisID)[0].ODENEN_KREDI);
             Assert.Equal(1, (int)Masa(d.MasaID).DURUM_ID);
+
+            // A table's discount is shared by its open orders as each order's part of the bill.
+            int birinci = Siparis(d, d.MasaID, (2, 30m)).siparisID, ikinci = Siparis(d, d.Masa2ID, (1, 20m)).siparisID;
+            Sayfa<MELRAVEX_SERVIS>("OpMasaAktar", "aktarilacak_masa", d.Masa2ID.ToString(), "aktarilan_masa", d.MasaID.ToString(), "kullanici_id", "1");
+            Assert.Equal(1, Ortak("OpHesabiKapat", c => c.OpHesabiKapat(), "siparis_id", "-1", "masa_id", d.MasaID.ToString(), "kullanici_id", "1",
+                "odeme_tipi", "2", "toplam_iskonto", "8", "siparis_baslik_durum_id", "1").Sonuc);
+            Assert.Equal((6m, 54m), (Baslik(birinci).TOPLAM_ISKONTO.Value, Baslik(birinci).TOPLAM_ARA.Value));
+            Assert.Equal((2m, 18m), (Baslik(ikinci).TOPLAM_ISKONTO.Value, Baslik(ikinci).TOPLAM_ARA.Value));
         }
     }
 }

@@ -159,6 +159,7 @@ namespace BackEnd.Tests
             IslemSonucu ekle = Api("/api/Perakende/OpPerakendeAraSatis", () => new PerakendeController().OpPerakendeAraSatis(),
                 "siparis_detaylari_json", Satirlar(u, baslik.ID, 2, 35m));
             Assert.Equal(1, ekle.Sonuc);
+            Assert.NotEqual(BaseRepository.conStr, ekle.SonucMesaji); // the connection string is not sent
             using (var db = Dukkan())
                 Assert.Equal((byte)1, db.TBL_SIPARIS_DETAY.Single(a => a.SIPARIS_ID == baslik.ID).YAZDIRMA_BILGISI); // no kitchen ticket for a quick sale
 
