@@ -23,7 +23,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    // J20 smart table and its WebSocket server, J21 mPaket app, J22 caller ID, J25 card payment.
+    // The smart table and its WebSocket server, the mPaket app, caller ID, card payment.
     // Every test makes its own rows with unique values.
     public class AkilliMasaMPaketCidOdemeTests
     {
@@ -178,10 +178,10 @@ namespace BackEnd.Tests
             public void Dispose() => ((IDisposable)Soket).Dispose();
         }
 
-        // ---- J20 ----
+        // ---- smart table ----
 
         [Fact]
-        public void J20_SmartTableOrdersAreApprovedAndWaiterAndBillCallsGoOverTheWebSocket()
+        public void SmartTableOrdersAreApprovedAndWaiterAndBillCallsGoOverTheWebSocket()
         {
             string run = Yeni();
             GunAcik();
@@ -272,7 +272,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void J20_SessionsAreLimitedPerTableAndStaffScreensWorkBehindTheGate()
+        public void SessionsAreLimitedPerTableAndStaffScreensWorkBehindTheGate()
         {
             string run = Yeni();
             GunAcik();
@@ -333,7 +333,7 @@ namespace BackEnd.Tests
             Assert.Equal(4d, (double)oran["Oran"]);
         }
 
-        // ---- J21 ----
+        // ---- mPaket app ----
 
         // A user of the mPaket app in the licence database (application 3) and its customer card with an address.
         static (ZEN_DAL.Model.TBL_KULLANICI, TBL_CARI_KART, TBL_ADRES) MPaketMusterisi(string run)
@@ -365,7 +365,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void J21_MPaketCustomerLogsInOrdersAndTheRestaurantApproves()
+        public void MPaketCustomerLogsInOrdersAndTheRestaurantApproves()
         {
             string run = Yeni();
             GunAcik();
@@ -425,7 +425,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void J21_LoginNeedsAnActiveMPaketUserAndTheAppsCallsTheirCookie()
+        public void LoginNeedsAnActiveMPaketUserAndTheAppsCallsTheirCookie()
         {
             string run = Yeni();
             GunAcik();
@@ -452,7 +452,7 @@ namespace BackEnd.Tests
             int tempID = new BLL_SIPARIS_BASLIK_TEMP().GetAll(a => a.CARI_ID == cari.ID).Single().ID;
             TestIstegi.Form("/api/Kullanici/KullaniciSiparisKontrol", "", "siparisID", tempID.ToString());
             Assert.Equal(true, Basarili(new KullaniciController().KullaniciSiparisKontrol()).SonucObject);
-            // Without the login cookie the order is not withdrawn (2); J20 withdraws one through the app's call.
+            // Without the login cookie the order is not withdrawn (2); the app's own call withdraws one (above).
             TestIstegi.Form("/api/Kullanici/OlusturulanSiparisSil", "", "siparisID", tempID.ToString());
             Assert.Equal(2, Cevap(new KullaniciController().OlusturulanSiparisSil()).Sonuc);
             Assert.Single(new BLL_SIPARIS_BASLIK_TEMP().GetAll(a => a.ID == tempID));
@@ -474,10 +474,10 @@ namespace BackEnd.Tests
             Assert.Equal(99, Cevap(new TELVILIN.Controllers.AkilliMasa.IcerikController().BolgeBazliMedyaListesi()).Sonuc);
         }
 
-        // ---- J22 ----
+        // ---- caller ID ----
 
         [Fact]
-        public void J22_ACallReachesTheScreensThroughTheDeviceAndIsAnsweredOnce()
+        public void ACallReachesTheScreensThroughTheDeviceAndIsAnsweredOnce()
         {
             string run = Yeni();
             CallerIdCihazi();
@@ -535,7 +535,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void J22_AnUnknownCallAndTheDeviceSetUpPages()
+        public void AnUnknownCallAndTheDeviceSetUpPages()
         {
             string run = Yeni();
             TestIstegi.Form("/api/PaketServis/CagriCevapla", "", "kullanici_id", "1", "cagri_id", "-5");
@@ -554,10 +554,10 @@ namespace BackEnd.Tests
             Assert.Equal(99, Cevap(new YonetimController().CallerIDEkleGuncelle()).Sonuc);
         }
 
-        // ---- J25 ----
+        // ---- card payment ----
 
         [Fact]
-        public void J25_TheTableIsTotalledForTheVirtualPosAndTheGatewaysReturnIsApplied()
+        public void TheTableIsTotalledForTheVirtualPosAndTheGatewaysReturnIsApplied()
         {
             string run = Yeni();
             GunAcik();

@@ -25,8 +25,8 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    // Issue 12: settings (J01), staff and rights (J02), floor plan (J03), catalogue (J04), recipes (J05) and
-    // cash desks with exchange rates (J16), through the Web API actions and the service-page methods.
+    // Settings, staff and rights, floor plan, catalogue, recipes and
+    // cash desks with exchange rates, through the Web API actions and the service-page methods.
     public abstract class AyarPersonelKatalogTemeli : IDisposable
     {
         readonly CultureInfo oncekiKultur = Thread.CurrentThread.CurrentCulture;

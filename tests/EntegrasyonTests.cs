@@ -17,7 +17,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    // J23 Yemeksepeti, J24 Getir, J26 Logo/M320 ERP, J27 dynamic pages: through the Web API actions (and the
+    // Yemeksepeti, Getir, Logo/M320 ERP, dynamic pages: through the Web API actions (and the
     // service-page methods behind the gate), with the outside services played by their stand-ins (scripts/start-stubs.sh).
     public class EntegrasyonTests : IDisposable
     {

@@ -21,8 +21,8 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    // Issue 14: server-printed slips and printer set-up (J13), customer accounts (J14), campaigns and points
-    // (J15), reports (J18), timed play (J19), notifications (J28); each through the Web API action or the
+    // Server-printed slips and printer set-up, customer accounts, campaigns and points,
+    // reports, timed play, notifications; each through the Web API action or the
     // service page's method (called past its licence gate) as the host calls it, and the rules they rest on.
     public class FisCariKampanyaRaporTests
     {
@@ -113,7 +113,7 @@ namespace BackEnd.Tests
                 .Where(metin => metin.Contains(aranan)).ToArray();
         }
 
-        // J13: the printer is set up through the Web API, and the bill of a table, a split bill and the
+        // The printer is set up through the Web API, and the bill of a table, a split bill and the
         // reprint of the paid bill come out of it on the server.
         [Fact]
         public void HesapParcaliVeTekrarFisiSunucununYazicisindanCikar()
@@ -239,7 +239,7 @@ namespace BackEnd.Tests
             return k;
         }
 
-        // J13: the end-of-day slip of a day, printed on the server's day-end printer (service page).
+        // The end-of-day slip of a day, printed on the server's day-end printer (service page).
         [Fact]
         public void GunSonuFisiSunucununYazicisindanCikar()
         {
@@ -267,7 +267,7 @@ namespace BackEnd.Tests
             Assert.Contains(k.Kategori + " 270,00", fis); // sold: 2 + 1 (state 6) köfte
         }
 
-        // J18: the reports sum the sold lines (states 0, 3, 5, 6) apart from comp, void and return.
+        // The reports sum the sold lines (states 0, 3, 5, 6) apart from comp, void and return.
         [Fact]
         public void RaporlarSatilanSatirlariDurumlarindanAyriToplar()
         {
@@ -308,7 +308,7 @@ namespace BackEnd.Tests
             Assert.Equal(once.DoluMasaSayisi + 1, sonra.DoluMasaSayisi);
         }
 
-        // J18: the products' rating is the average of the approved comments' ratings.
+        // The products' rating is the average of the approved comments' ratings.
         [Fact]
         public void UrunPuaniOnaylananYorumlarinOrtalamasidir()
         {
@@ -323,7 +323,7 @@ namespace BackEnd.Tests
             }
         }
 
-        // J14: a customer's account: sales on account and collections make its balance and statement.
+        // A customer's account: sales on account and collections make its balance and statement.
         [Fact]
         public void CariHesabinHareketleriBakiyeVeEkstreyiVerir()
         {
@@ -374,7 +374,7 @@ namespace BackEnd.Tests
             Assert.Empty(liste);
         }
 
-        // J15: a campaign whose line names a product unit applies to an order of that unit; the line it
+        // A campaign whose line names a product unit applies to an order of that unit; the line it
         // added and its discount are cleared again.
         [Fact]
         public void KampanyaSatiriSipariseUygulanirVeTemizlenir()
@@ -433,7 +433,7 @@ namespace BackEnd.Tests
             Assert.Empty((List<LG_001_CMPGNLINE>)Kampanya(c => c.KampanyaDetaylari(), "/api/Kampanya/KampanyaDetaylari", "kampanya_id", kampanya.LOGICALREF.ToString()).SonucJSON);
         }
 
-        // J15: a discount on the whole order is shared over its unpaid lines by their amounts.
+        // A discount on the whole order is shared over its unpaid lines by their amounts.
         [Fact]
         public void GenelIndirimSatirlaraTutarlarinaGorePaylasilir()
         {
@@ -462,7 +462,7 @@ namespace BackEnd.Tests
             Assert.Equal(2m, indirim(kola));
         }
 
-        // J15: points are earned per customer and spent from the points that expire first.
+        // Points are earned per customer and spent from the points that expire first.
         [Fact]
         public void PuanKazanilirVeIlkBitenPuandanHarcanir()
         {
@@ -522,7 +522,7 @@ namespace BackEnd.Tests
             }
         }
 
-        // J19: a child's game of 30 prepaid minutes counts down; an open-ended game is priced by the band
+        // A child's game of 30 prepaid minutes counts down; an open-ended game is priced by the band
         // of the minutes played when it ends (Web API).
         [Fact]
         public void SureliOyunKalanDakikayiSayarVeBitinceDakikasinaGoreUcretlenir()
@@ -587,7 +587,7 @@ namespace BackEnd.Tests
             Assert.Equal(2, ((List<TBL_SURELI_URUN_FIYAT>)Api(() => new YonetimController().SureTanimiListesi(), "/api/Yonetim/SureTanimiListesi", "urunBirimID", oyun.ToString()).SonucObject).Count);
         }
 
-        // J19: the same through the service pages: an open-ended game ends at the price of its own product's band.
+        // The same through the service pages: an open-ended game ends at the price of its own product's band.
         [Fact]
         public void SureliOyunServisSayfasindaKendiUrunununBandiylaUcretlenir()
         {
@@ -623,7 +623,7 @@ namespace BackEnd.Tests
             Assert.Equal(3, (int)bitti["SonucObject_1"]["SIPARIS_DURUM_ID"]);
         }
 
-        // J28: a notification is defined for chosen users, listed with their names, changed and removed;
+        // A notification is defined for chosen users, listed with their names, changed and removed;
         // the receivers are picked by authority group.
         [Fact]
         public void BildirimSecilenKullanicilaraTanimlanirVeSilinir()

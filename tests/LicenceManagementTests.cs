@@ -14,7 +14,7 @@ using ZEN_DAL.Model;
 
 namespace BackEnd.Tests
 {
-    // The licence-management jobs (ZEN_BLL, J31-J36) on the licence database, through ZEN_BLL's public calls.
+    // The licence-management jobs (ZEN_BLL) on the licence database, through ZEN_BLL's public calls.
     // Every test makes its own rows with unique values, so rows left by earlier runs do not matter.
     public class LicenceManagementTests
     {
@@ -37,7 +37,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void J31_ANewCustomerGetsItsLoginAMainLicenceAndAStockLicence()
+        public void ANewCustomerGetsItsLoginAMainLicenceAndAStockLicence()
         {
             string run = Run();
             TBL_CARIKART cari = YeniCari(run);
@@ -71,7 +71,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void J32_LicenceTypesRecordsCountsAndTheLicenceList()
+        public void LicenceTypesRecordsCountsAndTheLicenceList()
         {
             string run = Run();
             var tur = new SBT_LISANS_TUR { ADI = "Yıllık " + run };
@@ -93,7 +93,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void J33_SupportRequestsAreFoundByCustomerNameStatusAndCustomer()
+        public void SupportRequestsAreFoundByCustomerNameStatusAndCustomer()
         {
             string run = Run();
             TBL_CARIKART cari = YeniCari(run);
@@ -129,7 +129,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void J34_RegionsWithTheirServicePointsAndMediaUpTheTree()
+        public void RegionsWithTheirServicePointsAndMediaUpTheTree()
         {
             string run = Run();
             TBL_BOLGE ulke = Bolge(null, "Ülke " + run), il = Bolge(ulke.ID, "İl " + run), ilce = Bolge(il.ID, "İlçe " + run);
@@ -156,7 +156,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void J35_ApplicationsPackagesPagesStaffUsersCodesDemosAndCardCollections()
+        public void ApplicationsPackagesPagesStaffUsersCodesDemosAndCardCollections()
         {
             string run = Run();
             var uygulama = new TBL_UYGULAMA { KOD = run, ADI = "Uygulama " + run };
@@ -198,9 +198,9 @@ namespace BackEnd.Tests
             Assert.NotNull(new BLL_KK_TAHSILAT().GetByKey(tahsilat.ID));
         }
 
-        // J36: the example site (README) on ZEN_BLL's base pages, as served by nginx + fastcgi-mono-server4.
+        // The example site (README) on ZEN_BLL's base pages, as served by nginx + fastcgi-mono-server4.
         [Fact]
-        public async Task J36_BasePageRedirectsToItsCultureAndTheMasterPageSwitchesTheLanguage()
+        public async Task BasePageRedirectsToItsCultureAndTheMasterPageSwitchesTheLanguage()
         {
             string url = StartLicenceSite();
             using (var client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }))

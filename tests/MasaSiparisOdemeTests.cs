@@ -12,7 +12,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    // J06 table orders, J07 voids, comps, returns and their approval, J08 closing the bill and payments:
+    // Table orders, voids, comps, returns and their approval, closing the bill and payments:
     // through the Web API actions and the service-page methods (called past their licence gate), as the
     // waiter tablets and the till call them.
     public class MasaSiparisOdemeTests

@@ -21,7 +21,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    // J09 retail and self-service, J10 delivery, J11 kitchen display and re-print, J17 business day:
+    // Retail and self-service, delivery, kitchen display and re-print, business day:
     // through the Web API actions and the service-page methods (called behind the licence gate), as
     // their users run them.
     public class PerakendePaketMutfakGunTests : IDisposable
@@ -128,7 +128,7 @@ namespace BackEnd.Tests
                 ISLEMI_YAPAN_KULLANICI_ID = u.KullaniciID, SIPARIS_DETAY_SECENEKLERI_JSON = "" }
         });
 
-        // ---- J09 retail quick sale -------------------------------------------------------------------
+        // ---- Retail quick sale -------------------------------------------------------------------
 
         [Fact]
         public void PerakendeSatisAcilirSatirlarEklenirVeHesapKapanir()
@@ -295,7 +295,7 @@ namespace BackEnd.Tests
             Basarili(Api("/api/Ayarlar/AyarlarJSONGuncelle", () => new TELVILIN.Controllers.AyarlarController().AyarlarJSONGuncelle(),
                 "ayar_json", ayarJson, "link_json", sistem.LINK_JSON ?? "{}", "sosyal_json", sistem.SOSYAL_JSON ?? "{}"));
 
-        // ---- J09 self-service kiosk and its pickup monitor ---------------------------------------------
+        // ---- Self-service kiosk and its pickup monitor ---------------------------------------------
 
         [Fact]
         public void SelfServisSiparisiMonitordeHazirOlanaKadarGorunur()
@@ -355,7 +355,7 @@ namespace BackEnd.Tests
             }
         }
 
-        // ---- J10 delivery, couriers, customer address and location --------------------------------------
+        // ---- Delivery, couriers, customer address and location --------------------------------------
 
         class Paket
         {
@@ -509,7 +509,7 @@ namespace BackEnd.Tests
                 "cari_id", p.MusteriID.ToString()).Sonuc);
         }
 
-        // ---- J11 kitchen display, ready/served, re-print requests ------------------------------------------
+        // ---- Kitchen display, ready/served, re-print requests ------------------------------------------
 
         static string PdfKlasoru()
         {
@@ -649,7 +649,7 @@ namespace BackEnd.Tests
                 Assert.Equal((byte)2, db.TBL_SIPARIS_DETAY.Single(a => a.ID == normal).HAZIR_SERVIS_DURUM);
         }
 
-        // ---- J17 business day ------------------------------------------------------------------------
+        // ---- Business day ------------------------------------------------------------------------
 
         [Fact]
         public void GunSonuAcikSiparisleriKapatirVeKapaliGundeSiparisAcilmaz()

@@ -1,4 +1,4 @@
-// Stand-in for the caller-ID device's WebSocket (J22): CidController.Caller connects to ws://<TBL_CALLERID.IP_ADDRESS>:3010
+// Stand-in for the caller-ID device's WebSocket: CidController.Caller connects to ws://<TBL_CALLERID.IP_ADDRESS>:3010
 // and sends each incoming call as a CidSonuc JSON {Numara, HatNo, KonusmaSuresi}. The stand-in keeps every call it is sent,
 // answers the sender with the call as recorded ({Sira, Zaman, Numara, HatNo, KonusmaSuresi}) and passes it on to the other
 // connected clients (the screens that show the caller). A message that is not such a call is answered {"Hata": ...}.

@@ -1,4 +1,4 @@
-// Stand-in for the TCMB exchange-rate feed (today.xml), read by MRC_SERVIS.DovizKuruGuncelle (J16) through
+// Stand-in for the TCMB exchange-rate feed (today.xml), read by MRC_SERVIS.DovizKuruGuncelle through
 // DataSet.ReadXml(url): table 1 (Currency) row by row, column 4 (ForexSelling). It serves the rates it is given, in the
 // order given, as the feed's XML: <Tarih_Date Tarih Date Bulten_No><Currency CrossOrder Kod CurrencyCode><Unit/><Isim/>
 // <CurrencyName/><ForexBuying/><ForexSelling/><BanknoteBuying/><BanknoteSelling/></Currency>...

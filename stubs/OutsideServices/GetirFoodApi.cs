@@ -1,5 +1,5 @@
 // Stand-in for the Getir food API (the development gateway GetirEntegrasyon names), called by GetirEntegrasyon and
-// GetirYemekController (J24) with GetirEntegrasyon.GetirServiceUrl pointed here. Only the paths the code calls:
+// GetirYemekController with GetirEntegrasyon.GetirServiceUrl pointed here. Only the paths the code calls:
 //   POST /auth/login {appSecretKey, restaurantSecretKey} -> {restaurantId, token}; the other paths need the "token" header
 //   (401 without a valid one, on which the client logs in again).
 //   GET  /restaurants                          -> the token's restaurant {id, name, status}

@@ -1,5 +1,5 @@
 // Stand-in for the M320 / Logo ERP middleware, called by M320HttpOps (TELVILIN's Yonetim/Ortak controllers) and by the
-// service pages' W_SERVIS calls (J26), at the address in SBT_SISTEM.AYAR_JSON's ERP_SERVIS_ADRESI. Only the paths the code
+// service pages' W_SERVIS calls, at the address in SBT_SISTEM.AYAR_JSON's ERP_SERVIS_ADRESI. Only the paths the code
 // calls:
 //   POST /token                 body grant_type=password&username=..&password=.. (sent as application/json, read as a form)
 //                               -> {access_token, token_type, expires_in}; the user is the ERP_PERSONEL user (SLSMAN_USERNAME /

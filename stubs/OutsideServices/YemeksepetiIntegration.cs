@@ -1,5 +1,5 @@
 // Stand-in for the Yemeksepeti "Integration" SOAP service (an ASMX service: SOAP 1.1, namespace http://tempuri.org/), called
-// by VELRILOR.YS_Entegrasyon.IntegrationSoapClient through YemekSepetiEntegrasyon (J23). Only the operations the code calls:
+// by VELRILOR.YS_Entegrasyon.IntegrationSoapClient through YemekSepetiEntegrasyon. Only the operations the code calls:
 // GetRestaurantList, GetAllMessages, GetMessage, MessageSuccessful, UpdateOrder, UpdateRestaurantState, GetRestaurantStatus,
 // GetMenu, GetRestaurantPromotions, GetRestaurantDeliveryAreas, UpdateRestaurantDeliveryAreaState, SetRestaurantServiceTime,
 // SetRestaurantForOrder (push mode: the restaurant takes the order; true when the account holds the order).
