@@ -70,7 +70,7 @@ SELECT U.ID, U.KOD, U.ADI,
 FROM TBL_UYGULAMA U;
 
 -- Licences with package, application, customer and the active user count the shop reports
--- (TBL_FIRMA_SUBE_KULLANICI_SAYISI, written by BLL_TERMINAL / YonetimController.4);
+-- (TBL_FIRMA_SUBE_KULLANICI_SAYISI, written by BLL_TERMINAL / YonetimController.KullaniciMasaCari);
 -- TOPLAM_KULLANICI_SAYISI = users per branch x branches.
 CREATE OR REPLACE VIEW VW_LISANS AS
 SELECT L.ID, L.CARIKART_ID, L.UYGULAMA_PAKET_ID, L.HDD_SERI, L.LISANS_TURU_ID,

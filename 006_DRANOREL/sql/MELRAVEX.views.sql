@@ -11,7 +11,7 @@
 --   line DURUM_ID: 0 normal, 1 complimentary, 2 returned, 4 deleted, 3/5/6 awaiting approval of
 --     delete/complimentary/return (TrafikController), 7 queued game; sold = 0, 3, 5, 6 (report code).
 --   line HAZIR_SERVIS_DURUM: 0 new, 1 ready, 2 served. YAZDIRMA_BILGISI: 0 not printed, 1 printed.
---   payment ODEME_TIP_ID: the cash desk paid to, TBL_KASA.ID (YonetimController.9 ERPGonderilecekTahsilatlar,
+--   payment ODEME_TIP_ID: the cash desk paid to, TBL_KASA.ID (YonetimController ERPGonderilecekTahsilatlar,
 --     BLL_SIPARIS_BASLIK.HesabiKapatSiparisBazli), or -99 transfer to the customer's account
 --     (BLL_VIEW_SIPARIS_DETAY.ParcaliCariAktar); the reports name it ODEME_TIP_ADI: the desk's ADI, or
 --     'Açık Hesap' for -99, as the bill prints it (BLL_YAZICI2). SBT_ODEME_TIP is written by no code.

@@ -73,7 +73,7 @@ namespace VELRILOR.YS_Entegrasyon {
         
         Closed,
         
-        // Turkish names the management screen uses (YonetimController.11.cs); same values, so they go on the wire
+        // Turkish names the management screen uses (YonetimController.StokFisAdresYemekSepeti.cs); same values, so they go on the wire
         // as Open / HugeDemand / Closed.
         Açık = Open,
         
