@@ -394,7 +394,7 @@ namespace BackEnd.Tests
                 Assert.Equal(120m, (decimal)siparislerim["SonucObject"]["Siparisler"].Single()["TOPLAM_TUTAR"]);
                 Assert.Single(siparislerim["SonucObject"]["SiparisDetaylari"]);
                 // A cookie that was not made by the server is no login.
-                Assert.Equal(2, (int)PostBaslikli(client, url + "api/Kullanici/KullaniciSiparisleriGetir", "x" + kb.Substring(1), "topList", "10")["Sonuc"]);
+                Assert.Equal(2, (int)PostBaslikli(client, url + "api/Kullanici/KullaniciSiparisleriGetir", (kb[0] == 'x' ? "y" : "x") + kb.Substring(1), "topList", "10")["Sonuc"]);
 
                 // The restaurant sees it and approves it: a delivery order with its line.
                 Assert.Contains(Get(client, url + "api/PaketServis/mPaketTempSiparislerView")["SonucObject"], s => (int)s["SIPARIS_BASLIK"]["ID"] == temp.ID);
