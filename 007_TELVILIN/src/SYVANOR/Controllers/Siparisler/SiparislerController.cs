@@ -19,7 +19,7 @@ namespace TELVILIN.Controllers.Siparisler
             try
             {
                 int kullanici_id = int.Parse(HttpContext.Current.Request.Form.Get("kullanici_id"));
-                int kullaniciYetki = int.Parse(HttpContext.Current.Request.Form.Get("kullaniciYetki"));
+                int kullaniciYetki = Convert.ToInt32(new BLL_KULLANICI().GetAll(a => a.ID == kullanici_id).Select(a => a.YETKI_GRUP).FirstOrDefault());
 
                 islemSonucu.Sonuc = 1;
                 islemSonucu.SonucObject = (new BLL_SIPARIS_GORME_HAZIRLAMA_SERVIS()).HazirlanacakServiseSunuculacakSiparisler(kullanici_id, kullaniciYetki);
@@ -38,7 +38,7 @@ namespace TELVILIN.Controllers.Siparisler
             try
             {
                 int kullanici_id = int.Parse(HttpContext.Current.Request.Form.Get("kullanici_id"));
-                int kullaniciYetki = int.Parse(HttpContext.Current.Request.Form.Get("kullaniciYetki"));
+                int kullaniciYetki = Convert.ToInt32(new BLL_KULLANICI().GetAll(a => a.ID == kullanici_id).Select(a => a.YETKI_GRUP).FirstOrDefault());
 
                 islemSonucu.Sonuc = 1;
                 islemSonucu.SonucObject = (new BLL_SIPARIS_GORME_HAZIRLAMA_SERVIS()).HazirlanacakServiseSunuculacakSiparislerUruneGore(kullanici_id, kullaniciYetki);

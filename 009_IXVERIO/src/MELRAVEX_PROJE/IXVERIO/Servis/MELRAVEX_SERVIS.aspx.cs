@@ -67,7 +67,7 @@ namespace IXVERIO.Servis
             try
             {
                 int kullaniciID = int.Parse(Request.Form.Get("kullaniciID"));
-                int kullaniciYetkiID = int.Parse(Request.Form.Get("kullaniciYetkiID"));
+                int kullaniciYetkiID = Convert.ToInt32(new BLL_KULLANICI().GetAll(a => a.ID == kullaniciID).Select(a => a.YETKI_GRUP).FirstOrDefault());
                 List<VW_BOLGE> bolgeListesi = new BLL_VIEW_BOLGE().BolgeListe(kullaniciID, kullaniciYetkiID).ToList();
                 IslemSonucu obj = new IslemSonucu();
                 obj.Sonuc = 1;

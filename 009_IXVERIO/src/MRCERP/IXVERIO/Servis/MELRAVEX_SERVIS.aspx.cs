@@ -118,7 +118,7 @@ namespace IXVERIO.Servis
             try
             {
                 int kullanici_id = int.Parse(Request.Form.Get("kullanici_id"));
-                int kullaniciYetki = int.Parse(Request.Form.Get("kullaniciYetki"));
+                int kullaniciYetki = Convert.ToInt32(new BLL_KULLANICI().GetAll(a => a.ID == kullanici_id).Select(a => a.YETKI_GRUP).FirstOrDefault());
 
                 IslemSonucu islem = new IslemSonucu();
 
@@ -147,7 +147,7 @@ namespace IXVERIO.Servis
             try
             {
                 int kullanici_id = int.Parse(Request.Form.Get("kullanici_id"));
-                int kullaniciYetki = int.Parse(Request.Form.Get("kullaniciYetki"));
+                int kullaniciYetki = Convert.ToInt32(new BLL_KULLANICI().GetAll(a => a.ID == kullanici_id).Select(a => a.YETKI_GRUP).FirstOrDefault());
 
                 IslemSonucu islem = new IslemSonucu();
 
