@@ -87,6 +87,14 @@ namespace TELVILIN.Controllers.DinamikSayfa
                 }
             }
 
+            // Only a page's stored query runs, with parameters that query defines.
+            List<int> kayitliSorgular = new BLL_DINAMIK_SAYFA_SORGU().GetAll(a => a.SORGU == sql && a.SORGU_TIPI == query_type).ToList().Where(a => a.SORGU == sql).Select(a => a.ID).ToList();
+            List<TBL_DINAMIK_SAYFA_SORGU_PARAMETRE> kayitliParametreler = new BLL_DINAMIK_SAYFA_SORGU_PARAMETRE().GetAll(a => kayitliSorgular.Contains(a.SORGU_ID.Value)).ToList();
+            if (!kayitliSorgular.Any(id => lstParametre.All(p => kayitliParametreler.Any(k => k.SORGU_ID == id && k.SUTUN_ADI == p.SUTUN_ADI && k.OPERATOR == p.OPERATOR && k.TIP == p.TIP))))
+            {
+                return BadRequest();
+            }
+
             foreach (var param in lstParametre)
             {
                 if (param.Value != null && param.Value != "")
