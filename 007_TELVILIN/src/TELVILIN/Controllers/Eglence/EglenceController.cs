@@ -47,6 +47,7 @@ namespace TELVILIN.Controllers.Eglence
                 TBL_CARI_KART _cocukCari = Newtonsoft.Json.JsonConvert.DeserializeObject<TBL_CARI_KART>(secilenCariJson);
                 TBL_CARI_KART _veli = Newtonsoft.Json.JsonConvert.DeserializeObject<TBL_CARI_KART>(secilenVeliJson);
                 TBL_URUN_BIRIM birim = Newtonsoft.Json.JsonConvert.DeserializeObject<TBL_URUN_BIRIM>(secilenUrunJson);
+                birim.FIYAT = new VELRILOR.View.BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ID == birim.ID && a.ILK_DEGER < secilenSure && a.SON_DEGER >= secilenSure).Select(a => a.FIYAT).FirstOrDefault();
                 //Günlük sipariş no bulunacak
                 int gunlukSiparisNo = 1;
                 TBL_GUN_ISLEMLERI gunIslemleri = new VELRILOR.Business.BLL_GUN_ISLEMLERI().GetAll().FirstOrDefault();
@@ -193,6 +194,7 @@ namespace TELVILIN.Controllers.Eglence
                 TBL_CARI_KART _cocukCari = Newtonsoft.Json.JsonConvert.DeserializeObject<TBL_CARI_KART>(secilenCariJson);
                 TBL_CARI_KART _veli = Newtonsoft.Json.JsonConvert.DeserializeObject<TBL_CARI_KART>(secilenVeliJson);
                 TBL_URUN_BIRIM birim = Newtonsoft.Json.JsonConvert.DeserializeObject<TBL_URUN_BIRIM>(secilenUrunJson);
+                birim.FIYAT = new VELRILOR.View.BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ID == birim.ID && a.ILK_DEGER < secilenSure && a.SON_DEGER >= secilenSure).Select(a => a.FIYAT).FirstOrDefault();
                 //Günlük sipariş no bulunacak
                 int gunlukSiparisNo = 1;
                 TBL_GUN_ISLEMLERI gunIslemleri = new VELRILOR.Business.BLL_GUN_ISLEMLERI().GetAll().FirstOrDefault();
@@ -246,7 +248,7 @@ namespace TELVILIN.Controllers.Eglence
 
                     detay.URUN_SECENEGI = "Belirsiz Dakika";
                 }
-                VW_URUN_BOLGE_BOLUM urun = new VELRILOR.View.BLL_VIEW_URUN_BOLGE_BOLUM().GetAll(a => a.ID == birim.ID && a.BOLGE_ID == -130).FirstOrDefault();
+                VW_URUN_BOLGE_BOLUM urun = new VELRILOR.View.BLL_VIEW_URUN_BOLGE_BOLUM().GetAll(a => a.URUN_BIRIM_ID == birim.ID && a.BOLGE_ID == -130).FirstOrDefault();
 
                 detay.URUN_BIRIM_ID = urun.URUN_BIRIM_ID;
                 detay.MIKTAR = 1;

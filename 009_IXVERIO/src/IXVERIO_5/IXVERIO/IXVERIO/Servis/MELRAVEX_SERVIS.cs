@@ -37,6 +37,7 @@ namespace IXVERIO.Servis
                 TBL_CARI_KART secilen_cocuk = JsonConvert.DeserializeObject<TBL_CARI_KART>(secilen_cocuk_json);
                 TBL_CARI_KART secilen_veli = JsonConvert.DeserializeObject<TBL_CARI_KART>(secilen_veli_json);
                 TBL_URUN_BIRIM secilen_sureli_oyun = JsonConvert.DeserializeObject<TBL_URUN_BIRIM>(secilen_sureli_oyun_json);
+                secilen_sureli_oyun.FIYAT = new BLL_VW_URUN_BIRIM_SURELI().GetAll(a => a.ID == secilen_sureli_oyun.ID && a.ILK_DEGER < sure && a.SON_DEGER >= sure).Select(a => a.FIYAT).FirstOrDefault();
                 int _sirano = 1;
                 TBL_GUN_ISLEMLERI gi = new BLL_GUN_ISLEMLERI().GetAll().FirstOrDefault();
                 DateTime _guntar = gi.GUN_TARIHI.Value;
