@@ -138,7 +138,7 @@ namespace TELVILIN.Controllers.GetirYemek
 
             try
             {
-                new GetirEntegrasyon().HttpPut<String>("/restaurants/status/" + eylem);
+                new GetirEntegrasyon().HttpPut<String>("/restaurants/status/" + Uri.EscapeDataString(eylem ?? ""));
                 islemSonucu.Sonuc = 1;
                 return Ok(islemSonucu);
             }
