@@ -30,7 +30,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -68,7 +69,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -109,7 +111,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -129,7 +132,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -158,7 +162,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -193,7 +198,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -233,7 +239,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 return Ok(islemSonucu);
             }
@@ -253,7 +260,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 return Ok(islemSonucu);
             }
@@ -276,7 +284,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 return Ok(islemSonucu);
             }
@@ -309,7 +318,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 return Ok(islemSonucu);
             }
@@ -368,7 +378,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 return Ok(islemSonucu);
             }
@@ -393,7 +404,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 return Ok(islemSonucu);
             }
@@ -414,7 +426,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 return Ok(islemSonucu);
             }
@@ -435,7 +448,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -454,7 +468,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -477,7 +492,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -502,7 +518,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -520,7 +537,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
                 return Ok(islemSonucu);
             }
         }
@@ -542,7 +560,8 @@ namespace TELVILIN.Controllers.Ortak
             catch (Exception ex)
             {
                 islemSonucu.Sonuc = 99;
-                islemSonucu.Exception = ex;
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+                islemSonucu.Exception = new Exception("İşlem sırasında bir hata oluştu.");
 
                 return Ok(islemSonucu);
             }
