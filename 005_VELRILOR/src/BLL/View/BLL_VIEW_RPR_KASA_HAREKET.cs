@@ -13,7 +13,7 @@ namespace VELRILOR.View
             KasaGenelRapor raporSonuc = new KasaGenelRapor();
 
             var raporlarVt = GetAll(a => (aranan == string.Empty ? true : a.ADI.ToLower().Contains(aranan.ToLower()))
-            && a.TARIH >= tarih1 && a.TARIH <= tarih2).ToList();
+            && a.TARIH >= tarih1 && a.TARIH <= tarih2 && (odemeTipID > 0 ? a.TUR_ID == odemeTipID : true)).ToList();
             var groupedResult = raporlarVt.GroupBy(c =>
                          new
                          {
