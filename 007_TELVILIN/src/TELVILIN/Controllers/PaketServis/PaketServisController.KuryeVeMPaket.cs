@@ -183,7 +183,6 @@ namespace TELVILIN.Controllers.PaketServis
                             yeniDetay.YAZDIRMA_BILGISI = tempDetay.YAZDIRMA_BILGISI;
 
                             new BLL_SIPARIS_DETAY().Add(yeniDetay);
-                            new BLL_SIPARIS_DETAY_TEMP().Delete(tempDetay);
 
                             List<TBL_SIPARIS_DETAY_SECENEK_TEMP> tempSecenekList = new BLL_SIPARIS_DETAY_SECENEK_TEMP().GetAll(a => a.SIPARIS_DETAY_ID == tempDetay.ID).ToList();
                             if (tempSecenekList.Count > 0)
@@ -200,6 +199,7 @@ namespace TELVILIN.Controllers.PaketServis
                                     new BLL_SIPARIS_DETAY_SECENEK_TEMP().Delete(tempSecenek);
                                 }
                             }
+                            new BLL_SIPARIS_DETAY_TEMP().Delete(tempDetay);
                         }
                     }
 
