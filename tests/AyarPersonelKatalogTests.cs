@@ -169,6 +169,7 @@ namespace BackEnd.Tests
             Assert.Equal(new[] { bolge.ID }, Idler(Sayfa<MELRAVEX_SERVIS>("YetkiliBolgeListesi", "kullaniciID", id, "kullaniciYetkiID", "3")["SonucObject"]));
             // The role is the stored user's, not the one the request names.
             Assert.Equal(new[] { bolge.ID }, Idler(Sayfa<MELRAVEX_SERVIS>("YetkiliBolgeListesi", "kullaniciID", id, "kullaniciYetkiID", "1")["SonucObject"]));
+            Assert.Equal(new[] { bolge.ID }, Idler(Sayfa<MELRAVEX_SERVIS>("SiparisMobilBolgeListesi", "kullaniciID", id, "kullaniciYetkiID", "1")["SonucObject"]));
 
             // The page saves the user again with the right to one table instead.
             kullanici.ADI_SOYADI = "Garson 2 " + ad;
@@ -361,7 +362,9 @@ namespace BackEnd.Tests
             Assert.Equal(4, Sayfa<MELRAVEX_SERVIS>("MasaListesi", "aranan", ad, "skip", "0", "take", "10")["SonucObject"].Count());
             int[] masaIDleri = Idler(masalar).ToArray();
             Assert.Equal(bolge.ID, (int)Sayfa<MRC_SERVIS>("MasaBolgeGetir", "masa_id", masaIDleri[0].ToString())["SonucObject"]);
-            Assert.Equal("4", (string)Sayfa<MELRAVEX_SERVIS>("SiparisMobilBolgeListesi", "kullaniciID", "-1", "kullaniciYetkiID", "1")["SonucObject"]
+            var yonetici = new TBL_KULLANICI { ADI_SOYADI = "Yonetici " + ad, YETKI_GRUP = 1, AKTIFLIK = true };
+            new BLL_KULLANICI().Add(yonetici);
+            Assert.Equal("4", (string)Sayfa<MELRAVEX_SERVIS>("SiparisMobilBolgeListesi", "kullaniciID", yonetici.ID.ToString(), "kullaniciYetkiID", "1")["SonucObject"]
                 .Single(b => (int)b["ID"] == bolge.ID)["MASA_SAYISI"]);
 
             // A region with tables is not deleted; once its tables are gone it is.

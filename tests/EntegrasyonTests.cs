@@ -758,12 +758,31 @@ namespace BackEnd.Tests
         }
 
         // Runs a page's query as the page does: its stored text, its type, the parameters with their values ("|||" between them).
-        static System.Data.DataTable Calistir(TBL_DINAMIK_SAYFA_SORGU sorgu, params object[] parametreler)
+        static System.Web.Http.IHttpActionResult Gonder(TBL_DINAMIK_SAYFA_SORGU sorgu, params object[] parametreler)
         {
             TestIstegi.Form("/api/DinamikSonKullanici/DYN_SELECT", "", "query", sorgu.SORGU, "query_type", sorgu.SORGU_TIPI,
                 "parameters", string.Join("|||", parametreler.Select(p => JsonConvert.SerializeObject(p))));
-            var cevap = (System.Web.Http.Results.OkNegotiatedContentResult<System.Data.DataSet>)new TELVILIN.Controllers.DinamikSayfa.DinamikSonKullaniciController().DYN_SELECT();
-            return cevap.Content.Tables[0];
+            return new TELVILIN.Controllers.DinamikSayfa.DinamikSonKullaniciController().DYN_SELECT();
+        }
+
+        static System.Data.DataTable Calistir(TBL_DINAMIK_SAYFA_SORGU sorgu, params object[] parametreler) =>
+            ((System.Web.Http.Results.OkNegotiatedContentResult<System.Data.DataSet>)Gonder(sorgu, parametreler)).Content.Tables[0];
+
+        // Stores a query with its parameters, as a page's query is stored.
+        static TBL_DINAMIK_SAYFA_SORGU Kaydet(TBL_DINAMIK_SAYFA_SORGU sorgu, params TBL_DINAMIK_SAYFA_SORGU_PARAMETRE[] parametreler)
+        {
+            using (var db = Shop())
+            {
+                db.TBL_DINAMIK_SAYFA_SORGU.Add(sorgu);
+                db.SaveChanges();
+                foreach (var parametre in parametreler)
+                {
+                    parametre.SORGU_ID = sorgu.ID;
+                    db.TBL_DINAMIK_SAYFA_SORGU_PARAMETRE.Add(parametre);
+                }
+                db.SaveChanges();
+            }
+            return sorgu;
         }
 
         [Fact]
@@ -801,6 +820,9 @@ namespace BackEnd.Tests
             System.Data.DataTable satirlar = Calistir(sayfaSorgusu.Sorgu, new { parametre.SUTUN_ADI, parametre.OPERATOR, parametre.TIP, Value = "ürün " + run });
             Assert.Equal(urunID, Convert.ToInt32(satirlar.Rows.Cast<System.Data.DataRow>().Single()["ID"]));
             Assert.Equal("DY" + run, satirlar.Rows[0]["KODU"]);
+            // Only the page's stored query runs: a text the page does not hold, or a column its parameters do not name, is refused.
+            Assert.IsType<System.Web.Http.Results.BadRequestResult>(Gonder(new TBL_DINAMIK_SAYFA_SORGU { SORGU = "select ID, ADI, KODU, AKTIF from TBL_URUN", SORGU_TIPI = "L" }));
+            Assert.IsType<System.Web.Http.Results.BadRequestResult>(Gonder(sayfaSorgusu.Sorgu, new { SUTUN_ADI = "KODU", parametre.OPERATOR, parametre.TIP, Value = "DY" + run }));
 
             // Deleting the page takes its users, queries and their parameters with it.
             Dinamik("DinamikSayfaSil", c => c.DinamikSayfaSil(), "sayfa_id", sayfaID.ToString());
@@ -833,12 +855,14 @@ namespace BackEnd.Tests
                 a => (string)a["CODE"] == "dyn2-" + run);
 
             // GLW: the conditions go in after the query's own "where"; a number is written into the text, an empty value is left out.
-            var sorgu = new TBL_DINAMIK_SAYFA_SORGU { SORGU = "select ID, ADI from TBL_URUN where AKTIF = 1 order by ID", SORGU_TIPI = "GLW" };
+            var sorgu = Kaydet(new TBL_DINAMIK_SAYFA_SORGU { SORGU = "select ID, ADI from TBL_URUN where AKTIF = 1 order by ID", SORGU_TIPI = "GLW" },
+                new TBL_DINAMIK_SAYFA_SORGU_PARAMETRE { SUTUN_ADI = "ID", OPERATOR = "=", TIP = "int" }, new TBL_DINAMIK_SAYFA_SORGU_PARAMETRE { SUTUN_ADI = "KODU", OPERATOR = "=", TIP = "string" });
             System.Data.DataTable satirlar = Calistir(sorgu, new { SUTUN_ADI = "ID", OPERATOR = "=", TIP = "int", Value = urunID.ToString() },
                 new { SUTUN_ADI = "KODU", OPERATOR = "=", TIP = "string", Value = "" });
             Assert.Equal("Dyn2 " + run, satirlar.Rows.Cast<System.Data.DataRow>().Single()["ADI"]);
             // GL: a grouped query gets "having".
-            var gruplu = new TBL_DINAMIK_SAYFA_SORGU { SORGU = "select KODU, count(*) as ADET from TBL_URUN group by KODU", SORGU_TIPI = "GL" };
+            var gruplu = Kaydet(new TBL_DINAMIK_SAYFA_SORGU { SORGU = "select KODU, count(*) as ADET from TBL_URUN group by KODU", SORGU_TIPI = "GL" },
+                new TBL_DINAMIK_SAYFA_SORGU_PARAMETRE { SUTUN_ADI = "KODU", OPERATOR = "=", TIP = "string" });
             Assert.Equal(1L, Convert.ToInt64(Calistir(gruplu, new { SUTUN_ADI = "KODU", OPERATOR = "=", TIP = "string", Value = "D2" + run }).Rows.Cast<System.Data.DataRow>().Single()["ADET"]));
         }
     }

@@ -297,11 +297,31 @@ namespace BackEnd.Tests
             Assert.Equal(1, (int)odemeTipleri["Sonuc"]);
             Assert.Equal(180m, (decimal)odemeTipleri["SonucObject"]["RaporListe"].Single(a => (string)a["ODEME_TIP_ADI"] == k.OdemeTipi)["ODEME_DETAY_NET_TUTAR"]);
 
+            // The cash-desk report of one desk type holds only the desks of that type.
+            using (var db = new MELRAVEXEntities(BaseRepository.conStr))
+            {
+                foreach (short tur in new short[] { 2, 4 })
+                {
+                    var kasa = new TBL_KASA { ADI = "Kasa " + tur + " " + run, TUR_ID = tur, AKTIF = true };
+                    db.TBL_KASA.Add(kasa);
+                    db.SaveChanges();
+                    db.TBL_KASA_HAREKET.Add(new TBL_KASA_HAREKET { KASA_ID = kasa.ID, TUTAR = 10m, GIRIS_CIKIS_DURUMU = 0, TARIH = DateTime.Now });
+                }
+                db.SaveChanges();
+            }
+            string bugun = DateTime.Today.ToString("yyyy-MM-dd");
+            var kasaRaporu = (KasaGenelRapor)Api(() => new RaporlarController().KasaHareketRaporu(), "/api/Raporlar/KasaHareketRaporu",
+                "aranan", run, "tarih1", bugun, "tarih2", bugun, "odeme_tip_id", "4").SonucObject;
+            Assert.Equal(new[] { "Kasa 4 " + run }, kasaRaporu.OdemeTipleri.Select(a => a.ADI));
+
             // The live dashboard counts an occupied table of a region.
             var once = (AnlikBilgi)Api(() => new OrtakController().AnlikBilgiler(), "/api/Ortak/AnlikBilgiler").SonucObject;
             using (var db = new MELRAVEXEntities(BaseRepository.conStr))
             {
-                db.TBL_MASA.Add(new TBL_MASA { ADI = "Dolu " + run, BOLGE_ID = 1, DURUM_ID = 3, AKTIF = true });
+                var bolge = new TBL_BOLGE { ADI = "Bolge " + run, AKTIF = true };
+                db.TBL_BOLGE.Add(bolge);
+                db.SaveChanges();
+                db.TBL_MASA.Add(new TBL_MASA { ADI = "Dolu " + run, BOLGE_ID = bolge.ID, DURUM_ID = 3, AKTIF = true });
                 db.SaveChanges();
             }
             var sonra = (AnlikBilgi)Api(() => new OrtakController().AnlikBilgiler(), "/api/Ortak/AnlikBilgiler").SonucObject;
@@ -556,6 +576,15 @@ namespace BackEnd.Tests
             TBL_SIPARIS_DETAY onOdemeli = baslat(30), acik = baslat(0);
             Assert.Equal((byte)7, onOdemeli.DURUM_ID);
             Assert.Equal((byte)0, acik.DURUM_ID);
+            // The second form finds the game by its place in the play area (region -130).
+            using (var db = new MELRAVEXEntities(BaseRepository.conStr))
+            {
+                db.TBL_URUN_BOLGE_BOLUM.Add(new TBL_URUN_BOLGE_BOLUM { URUN_ID = urunID, BOLGE_ID = -130, BOLUM_ID = -130 });
+                db.SaveChanges();
+            }
+            Assert.Equal(oyun, ((TBL_SIPARIS_DETAY)Api(() => new EglenceController().yeniSureliUrunKaydiOlusturV2(), "/api/Eglence/yeniSureliUrunKaydiOlusturV2",
+                "secilen_cocuk_json", Json(new { ID = cocuk }), "secilen_veli_json", Json(new { ID = veli }), "secilen_sureli_oyun_json", Json(new { ID = oyun, FIYAT = 100m }),
+                "olusturan_personel_id", "1", "sure", "30", "odemetipi", "1").SonucObject).URUN_BIRIM_ID);
 
             Func<VW_SIPARIS_DETAY_SURELI_URUN[]> oyunlar = () => ((IEnumerable<VW_SIPARIS_DETAY_SURELI_URUN>)Api(() => new EglenceController().SureliOyunKayitListele(), "/api/Eglence/SureliOyunKayitListele").SonucObject)
                 .Where(a => a.ID == onOdemeli.ID || a.ID == acik.ID).OrderBy(a => a.ID).ToArray();
@@ -613,6 +642,9 @@ namespace BackEnd.Tests
                 "secilen_sureli_oyun_json", Json(new { ID = oyun, FIYAT = 100m }), "olusturan_personel_id", "1", "sure", "0", "odemetipi", "1");
             Assert.Equal(1, (int)yeni["Sonuc"]);
             long satirID = (long)yeni["SonucObject"]["ID"];
+            // A prepaid game is priced by the stored band of its minutes, whatever price the posted row carries.
+            Assert.Equal(150m, (decimal)Melravex("yeniSureliUrunKaydiOlustur", "secilen_cocuk_json", Json(new { ID = cocuk }), "secilen_veli_json", Json(new { ID = veli }),
+                "secilen_sureli_oyun_json", Json(new { ID = oyun, FIYAT = 100m }), "olusturan_personel_id", "1", "sure", "45", "odemetipi", "1")["SonucObject"]["TUTAR"]);
             Gecir(satirID, 70);
             JToken oyunSatiri = Melravex("SureliOyunKayitListele")["SonucObject"].Single(a => (long)a["ID"] == satirID);
             Assert.Equal(70, (int)oyunSatiri["GECEN_DAKIKA"]);

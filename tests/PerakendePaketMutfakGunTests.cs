@@ -572,6 +572,10 @@ namespace BackEnd.Tests
             Assert.Equal(u.MasaAdi, siparis.MASA_ADI);
             Assert.Equal(1, siparis.YENI_URUN_SAYISI);
             Assert.False(siparis.TUMU_HAZIR);
+            // A waiter with no section sees none of it, whatever authority the request names.
+            var garson = new TBL_KULLANICI { ADI_SOYADI = "Garson", YETKI_GRUP = 3, AKTIFLIK = true };
+            new BLL_KULLANICI().Add(garson);
+            Assert.DoesNotContain(siparisID, MutfakEkrani(garson.ID).Select(a => a.SIPARIS_ID));
             JToken urunle = Sayfa<MELRAVEX_SERVIS>("HazirlanacakServiseSunuculacakSiparislerUruneGore", "kullanici_id", u.KullaniciID.ToString(), "kullaniciYetki", "1");
             Assert.Equal(1, (int)urunle["Sonuc"]);
             Assert.Equal(detayID, (long)urunle["SonucObject"].Single(a => (string)a["URUN_ADI"] == u.Adi)["Detaylar"].Single()["ID"]);
