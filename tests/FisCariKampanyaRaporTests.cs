@@ -674,7 +674,9 @@ namespace BackEnd.Tests
             }
             Assert.Equal(new List<int> { ayse }, (List<int>)Api(() => new OrtakController().BildirimAlacakKullanicilariGetir(), "/api/Ortak/BildirimAlacakKullanicilariGetir",
                 "kullanici_tip_id", grup.ToString()).SonucObject);
-            Assert.Contains(ayse, (List<int>)Api(() => new OrtakController().BildirimAlabilecekKullanicilariListele(), "/api/Ortak/BildirimAlabilecekKullanicilariListele").SonucObject);
+            IslemSonucu alabilecekler = Api(() => new OrtakController().BildirimAlabilecekKullanicilariListele(), "/api/Ortak/BildirimAlabilecekKullanicilariListele");
+            Assert.Equal(1, alabilecekler.Sonuc);
+            Assert.Contains(ayse, (List<int>)alabilecekler.SonucObject);
             Assert.Equal(1, Api(() => new BildirimController().BildirimTurListele(), "/api/Bildirim/BildirimTurListele").Sonuc);
 
             Assert.Equal(1, Api(() => new BildirimController().BildirimEkleGuncelle(), "/api/Bildirim/BildirimEkleGuncelle", "bildirimJson",

@@ -171,6 +171,7 @@ namespace TELVILIN.Controllers.Ortak
                 {
                     lstKullaniciID.Add(tblKullanici.ID);
                 }
+                islemSonucu.Sonuc = 1;
                 islemSonucu.SonucObject = lstKullaniciID;
                 return Ok(islemSonucu);
             }
