@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Transactions;
 using System.Web;
 using System.Web.Http;
 using VELRILOR;
@@ -121,6 +122,8 @@ namespace TELVILIN.Controllers.PaketServis
 
                 TBL_SIPARIS_BASLIK_TEMP tempSiparis = new BLL_SIPARIS_BASLIK_TEMP().GetAll(a => a.ID == siparisBaslikTempID).FirstOrDefault();
 
+                // Sipariş, satırları ve seçenekleri birlikte aktarılır; hata olursa hiçbiri kalmaz.
+                using (TransactionScope scope = new TransactionScope())
                 if (tempSiparis != null)
                 {
                     TBL_SIPARIS_BASLIK yeniSiparis = new TBL_SIPARIS_BASLIK();
@@ -204,6 +207,7 @@ namespace TELVILIN.Controllers.PaketServis
                     }
 
                     new BLL_SIPARIS_BASLIK_TEMP().Delete(tempSiparis);
+                    scope.Complete();
 
                     islemSonucu.Sonuc = 1;
                     islemSonucu.SonucObject = null;
