@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Transactions;
 using System.Web;
 using System.Web.Http;
 
@@ -347,23 +348,27 @@ namespace TELVILIN.Controllers.Muhasebe
 
 
 
-                new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(guncellenmisSiparisDetaylari, false, 0);
-
-
-                var durumuGuncellenecekSiparisIDList = siparisDetaylari.Select(a => a.ID).ToList();
-
-                var durumuGuncellenecekSiparisDetaylari = new BLL_SIPARIS_DETAY().GetAll(a => durumuGuncellenecekSiparisIDList.Contains(a.ID)).ToList();
-
-                foreach (var durumuGuncellenecekSiparisDetay in durumuGuncellenecekSiparisDetaylari)
+                using (TransactionScope scope = new TransactionScope())
                 {
+                    new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(guncellenmisSiparisDetaylari, false, 0);
 
-                    durumuGuncellenecekSiparisDetay.SATIS_FISINE_ISLENDI = 1;
 
+                    var durumuGuncellenecekSiparisIDList = siparisDetaylari.Select(a => a.ID).ToList();
+
+                    var durumuGuncellenecekSiparisDetaylari = new BLL_SIPARIS_DETAY().GetAll(a => durumuGuncellenecekSiparisIDList.Contains(a.ID)).ToList();
+
+                    foreach (var durumuGuncellenecekSiparisDetay in durumuGuncellenecekSiparisDetaylari)
+                    {
+
+                        durumuGuncellenecekSiparisDetay.SATIS_FISINE_ISLENDI = 1;
+
+                    }
+
+                    MELRAVEXEntities entities = new MELRAVEXEntities(BaseRepository.conStr);
+
+                    EntityFramework.Utilities.EFBatchOperation.For(entities, entities.TBL_SIPARIS_DETAY).UpdateAll(durumuGuncellenecekSiparisDetaylari, x => x.ColumnsToUpdate(c => c.SATIS_FISINE_ISLENDI));
+                    scope.Complete();
                 }
-
-                MELRAVEXEntities entities = new MELRAVEXEntities(BaseRepository.conStr);
-
-                EntityFramework.Utilities.EFBatchOperation.For(entities, entities.TBL_SIPARIS_DETAY).UpdateAll(durumuGuncellenecekSiparisDetaylari, x => x.ColumnsToUpdate(c => c.SATIS_FISINE_ISLENDI));
 
                 islemSonucu.Sonuc = 1;
                 return Ok(islemSonucu);

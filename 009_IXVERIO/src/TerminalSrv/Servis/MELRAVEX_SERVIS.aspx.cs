@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.IO.Ports;
 using System.Linq;
+using System.Transactions;
 using System.Security.Cryptography;
 using System.Web;
 using System.Web.Hosting;
@@ -99,15 +100,19 @@ namespace IXVERIO.Servis
 
 
 
-                new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(TOPLU_SATIS_FISINE_ISLENECEK_SIPARIS_DETAYLARI, false, 0);
-                List<long> durumuGuncellenecekSiparisIDList = SATIS_FISINE_ISLENECEK_SIPARIS_DETAYLARI.Select(a => a.ID).ToList();
-                List<TBL_SIPARIS_DETAY> durumuGuncellenecekSiparisList = new BLL_SIPARIS_DETAY().GetAll(a => durumuGuncellenecekSiparisIDList.Contains(a.ID)).ToList();
-                foreach (var item in durumuGuncellenecekSiparisList)
+                using (TransactionScope scope = new TransactionScope())
                 {
-                    item.SATIS_FISINE_ISLENDI = 1;
+                    new BLL_LG_001_01_STFICHE().PerakendeSatisFisiEkle(TOPLU_SATIS_FISINE_ISLENECEK_SIPARIS_DETAYLARI, false, 0);
+                    List<long> durumuGuncellenecekSiparisIDList = SATIS_FISINE_ISLENECEK_SIPARIS_DETAYLARI.Select(a => a.ID).ToList();
+                    List<TBL_SIPARIS_DETAY> durumuGuncellenecekSiparisList = new BLL_SIPARIS_DETAY().GetAll(a => durumuGuncellenecekSiparisIDList.Contains(a.ID)).ToList();
+                    foreach (var item in durumuGuncellenecekSiparisList)
+                    {
+                        item.SATIS_FISINE_ISLENDI = 1;
+                    }
+                    var dbcontext = new MELRAVEXEntities(BaseRepository.conStr);
+                    EFBatchOperation.For(dbcontext, dbcontext.TBL_SIPARIS_DETAY).UpdateAll(durumuGuncellenecekSiparisList, x => x.ColumnsToUpdate(c => c.SATIS_FISINE_ISLENDI));
+                    scope.Complete();
                 }
-                var dbcontext = new MELRAVEXEntities(BaseRepository.conStr);
-                EFBatchOperation.For(dbcontext, dbcontext.TBL_SIPARIS_DETAY).UpdateAll(durumuGuncellenecekSiparisList, x => x.ColumnsToUpdate(c => c.SATIS_FISINE_ISLENDI));
                 IslemSonucu sonuc = new IslemSonucu();
                 sonuc.Sonuc = (int)IslemSonuclari.Basarili;
                 Response.Write(JsonConvert.SerializeObject(sonuc, Newtonsoft.Json.Formatting.Indented));
