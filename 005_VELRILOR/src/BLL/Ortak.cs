@@ -204,7 +204,7 @@ namespace VELRILOR
         #endregion
 
         #region Repository
-        public static IRepository repository = new Repository(new MELRAVEXEntities());
+        public static IRepository repository { get { return new Repository(new MELRAVEXEntities()); } }
         #endregion
 
         /// <summary>

@@ -216,9 +216,9 @@ namespace ZEN_BLL
         }
 
         /// <summary>
-        /// Uygulama içerisinde manuel sınıf çağırmak için gerekli repository objesi
+        /// Uygulama içerisinde manuel sınıf çağırmak için gerekli repository objesi (her erişimde kendi bağlamıyla yeni)
         /// </summary>
-        public static IRepository repository = new Repository(new JalmevexLisansEntities());
+        public static IRepository repository { get { return new Repository(new JalmevexLisansEntities()); } }
 
         public class Sabitler
         {
